@@ -1,0 +1,27 @@
+namespace AWT210PASAV
+{
+    /// <summary>
+    /// Events published in this DTM that allow UI elements to be notified
+    /// and refreshed as necessary.  There is no current case where
+    /// culture could change while the UI element is live, this is
+    /// just for completeness.
+    /// </summary>
+    public delegate void CultureChanged();
+
+    /// <summary>
+    /// To provide strongly typed access to values of an enumerated type.
+    /// </summary>
+    public enum AccessLevels
+    {
+        Read_only,
+        Calibration,
+        Advanced,
+        Service
+    } // enum AccessLevels
+
+    /// <summary>
+    /// Board types used in the module availability.
+    /// </summary>
+    public enum BoardTypes
+    { UNKNOWN = 0, PH = 1, EC = 2, TE = 4, TC = 8 }
+} // Namespace: AWT210PASAV
