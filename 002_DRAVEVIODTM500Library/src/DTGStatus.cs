@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Globalization;
+using DRAVEVIO.DTM500.Library.Common;
 
 
-using ABBPDMasterClassLibrary;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 using System.Globalization;
 using DRAVEVIO.DTM500.Library;
 

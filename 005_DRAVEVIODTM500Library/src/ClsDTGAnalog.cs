@@ -11,9 +11,6 @@ namespace DRAVEVIO.DTM500.Library
     #endregion
 
     #region DTM500_REFERENCE
-    using DRAVEVIO.DTM500.Interfaces;
-    using DRAVEVIO.DTM500.Debugger;
-    using DRAVEVIO.DTM500.Status;
     #endregion
 
     #endregion

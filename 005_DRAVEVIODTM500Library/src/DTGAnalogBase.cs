@@ -6,8 +6,6 @@ namespace DRAVEVIO.DTM500.Library
     using System.Drawing.Drawing2D;
     using System.Globalization;
     using System.Windows.Forms;
-    using DataTypes = DRAVEVIO.DTM500.Engine.Interfaces.DataTypes;
-    using DebuggerCodes = DRAVEVIO.DTM500.Library.DebuggerInitCodes;
 
     /// <summary>
     /// Analog gauge control showing a value with its warning and alarm limits.

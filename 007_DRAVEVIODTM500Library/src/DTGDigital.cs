@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using DRAVEVIO.DTG.Interface;
-using DRAVEVIO.DTG.Status;
-using DRAVEVIO.DTG.Utilities;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -11,7 +11,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Defines a class of intermediatetextbox control on the desing-time and on the run-time.
     /// </summary>
-    [ToolboxBitmap(typeof(global::resfinder), "DTG.DTGIntermediateTextBox.bmp")]
+    [ToolboxBitmap(typeof(global::resFinder), "DTG.DTGIntermediateTextBox.bmp")]
     public partial class DTGIntermediateTextBox : UserControl
     {
         #region "Constants"

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Core;
 
 namespace DRAVEVIO.DTM500.Library
 {

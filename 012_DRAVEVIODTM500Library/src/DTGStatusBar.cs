@@ -9,10 +9,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection.Emit;
 
-using DRAVEVIO.DTM500.Favorites;
-using DRAVEVIO.DTM500.Resources;
-using DRAVEVIO.DTM500.Debugger;
-using DRAVEVIO.DTM500.CalibrationManager;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Xml;
-using DRAVEVIO.DTM500.Debugger;
 
 #endregion
 
