@@ -18,9 +18,14 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Finds the IExposed among a control's parents.</summary>
     public static class IExposedUtils
     {
-        public static void GetIExposedFromParent(Control parent, ref IExposed exposed)
+        public static void GetIExposedFromParent(IResource parent, ref IExposed exposed)
         {
-            for (Control control = parent; control != null; control = control.Parent)
+            if (parent is IExposed)
+            {
+                exposed = (IExposed)parent;
+                return;
+            }
+            for (Control control = parent as Control; control != null; control = control.Parent)
             {
                 if (control is IExposed)
                 {

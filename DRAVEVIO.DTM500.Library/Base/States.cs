@@ -85,11 +85,11 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Status classes, used as indices into the status image list.</summary>
     public enum enumStatus
     {
-        BAD = 0,
-        UNCERTAIN = 1,
-        GOOD = 2,
-        FUNCHK = 3,
-        MAINTAINENCE = 4
+        GOOD = 0,
+        FUNCHK = 1,
+        UNCERTAIN = 2,
+        MAINTAINENCE = 3,
+        BAD = 4
     }
 
     /// <summary>Display mode of the status control.</summary>
