@@ -861,7 +861,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
 
                 if (this.objAppManager != null)
-                    this.objAppManager.fncRegisterView(this);
+                    this.objAppManager.fncUnRegisterView(this);
 
                 this.objResourceParent = null;
                 this.objDlg = null;
