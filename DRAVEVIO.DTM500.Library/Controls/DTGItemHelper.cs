@@ -41,7 +41,7 @@ namespace DRAVEVIO.DTM500.Library
             int size, handle;
             min = max = 0;
             enumeration = null;
-            if (dictionary == null || dictionary.GetObjectDataTypeInfo(name, out label, out type, out size, out format, out formatDefinition) != GeneralCodes.OK)
+            if (dictionary == null || string.IsNullOrEmpty(name) || dictionary.GetObjectDataTypeInfo(name, out label, out type, out size, out format, out formatDefinition) != GeneralCodes.OK)
                 return 0;
             if (dictionary.GetEntryHandleByName("OBJECT", name, out handle) == GeneralCodes.OK)
                 dictionary.GetObjectDataRest(handle, out flags, out min, out max, out ident, out assignments, out enumValue);

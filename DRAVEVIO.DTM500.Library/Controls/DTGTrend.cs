@@ -212,7 +212,10 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 double.TryParse(ReadItem(curve.Min), NumberStyles.Float, CultureInfo.InvariantCulture, out curve.Low);
                 double.TryParse(ReadItem(curve.Max), NumberStyles.Float, CultureInfo.InvariantCulture, out curve.High);
-                curve.UnitText = ReadItem(curve.Unit);
+                Dictionary<int, string> units;
+                double min, max;
+                DTGItemHelper.GetInfo(objAppletItemManager.DDManagInst, curve.Unit, out min, out max, out units);
+                curve.UnitText = DTGItemHelper.Format(ReadItem(curve.Unit), DataTypeId.String, units, 0, CultureInfo.InvariantCulture);
                 AddPoint(curve);
             }
         }
@@ -352,8 +355,11 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     if (points.Count > 1)
                         graphics.DrawLines(pen, points.ToArray());
+                    int precision;
+                    if (!int.TryParse(curve.Precision, out precision))
+                        precision = 2;
                     string last = values.Length == 0 ? "-/-" : values[values.Length - 1].Value.ToString(
-                        "true".Equals(curve.IsOutputCurrent, StringComparison.OrdinalIgnoreCase) ? "00.000" : "F" + (curve.Precision ?? "2"), objTrend.objCurrentCultureInfo);
+                        "true".Equals(curve.IsOutputCurrent, StringComparison.OrdinalIgnoreCase) ? "00.000" : "F" + Math.Max(0, precision), objTrend.objCurrentCultureInfo);
                     graphics.DrawLine(pen, plot.Left, legendTop + 7, plot.Left + 20, legendTop + 7);
                     graphics.DrawString(curve.Caption + ": " + last + " " + curve.UnitText, objTrend.Font, Brushes.Black, plot.Left + 24, legendTop);
                 }
