@@ -57,7 +57,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             get
             {
-                string root = Path.GetDirectoryName(typeof(Dlg).Assembly.Location);
+                // CodeBase is where the assembly was loaded from, also when a host runs a shadow copy.
+                string root = Path.GetDirectoryName(new Uri(typeof(Dlg).Assembly.CodeBase).LocalPath);
                 return root.EndsWith(Path.DirectorySeparatorChar.ToString()) ? root : root + Path.DirectorySeparatorChar;
             }
         }

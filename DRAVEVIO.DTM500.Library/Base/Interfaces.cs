@@ -83,7 +83,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes GetEntryHandleByName(string table, string name, out int handle);
         GeneralCodes GetObjectDataTypeInfo(int handle, out string name, out DataTypeId dataType, out int size, out FormatId format, out string formatDefinition);
         GeneralCodes GetObjectDataTypeInfo(string objectName, out string name, out DataTypeId dataType, out int size, out FormatId format, out string formatDefinition);
-        GeneralCodes GetObjectDataRest(int handle, out Flags flags, out double min, out double max, out string ident, out string valueAssign, out string enumValue);
+        GeneralCodes GetObjectDataRest(int handle, out Flags flags, out double min, out double max, out string ident, out string[] valueAssignments, out string enumValue);
         GeneralCodes GetEnumerationData(int handle, out string name, out Dictionary<int, string> entries);
         GeneralCodes GetEnumerationData(string enumerationName, out string name, out Dictionary<int, string> entries);
         GeneralCodes GetGeneralFilename(string key, out string fileName);

@@ -2,20 +2,21 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// Result of the framework calls. The code names one result under many names; aliases share one value:
-    /// 0 success, 1 "no change, sequence not needed", 2 "sequence already running", 0x80004005 generic failure.
+    /// 0 success, 0x804A0002 "no change, sequence not needed", 0x804A0001 "sequence already running" (views compare
+    /// these two raw numbers), 0x80004005 generic failure.
     /// </summary>
     public enum GeneralCodes
     {
         OK = 0, Ok = OK, Success = OK, SUCCESS = OK, S_OK = OK, E_OK = OK, Pass = OK, NoError = OK,
         GeneralSuccess = OK, GeneralCodes_OK = OK, GENERALRESULT_SUCCESS = OK, ExecSuccessful = OK,
 
-        NoChange = 1, AE_COMPONENT_DATA_NOT_CHANGED = NoChange, E_SIM_NOCHANGE = NoChange,
+        NoChange = unchecked((int)0x804A0002), AE_COMPONENT_DATA_NOT_CHANGED = NoChange, E_SIM_NOCHANGE = NoChange,
         EBP_DEP_NO_REQUEST_PENDING = NoChange, Com_NoChangedValueCanCheck = NoChange, E_NOCHANGE = NoChange,
         NoChangeInValuesSeqNotNeeded = NoChange, NoDataChange = NoChange, NoDataChanged = NoChange,
         NoSequenceNeeded = NoChange, SEQ_NO_MODIFICATION = NoChange, SeqNoValToForce = NoChange,
         SEQUENCE_ALREADYUPTODATE = NoChange, SequenceError_NoChangeValue = NoChange, UpdateInProgress = NoChange,
 
-        SequenceRunning = 2, AE_RESOURCE_BUSY = SequenceRunning, E_SIM_CYCLING = SequenceRunning,
+        SequenceRunning = unchecked((int)0x804A0001), AE_RESOURCE_BUSY = SequenceRunning, E_SIM_CYCLING = SequenceRunning,
         EBP_DEP_REQUEST_ALREADY_PENDING = SequenceRunning, Com_SeqenceIsWorking = SequenceRunning,
         E_ALREADY_RUNNING = SequenceRunning, OperationActive = SequenceRunning,
         SequenceRunningSeqNotNeeded = SequenceRunning, SequenceActive = SequenceRunning,
