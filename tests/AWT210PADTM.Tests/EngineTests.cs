@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Device;
+using DRAVEVIO.DTM500.Library;
+using Xunit;
+
+namespace AWT210PADTM.Tests
+{
+    /// <summary>The engine (item manager, per-view items, sequences) over the shipped dictionary, with the device stand-in.</summary>
+    public class EngineTests
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+        private static readonly string Dictionary =
+            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
+
+        private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
+        private readonly AppletItemManager manager;
+
+        public EngineTests()
+        {
+            manager = new AppletItemManager(Dictionary) { Communication = device };
+        }
+
+        /// <summary>A view that records its notifications.</summary>
+        private sealed class View : IView
+        {
+            internal readonly BlockingCollection<int[]> Notes = new BlockingCollection<int[]>();
+            internal DTGSVItems Items;
+
+            public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+            {
+                Items = new DTGSVItems(clsAppletItemManager, lViewHandle);
+                return ViewResult.OK;
+            }
+
+            public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+            {
+                Notes.Add(new[] { lAppletItemHandle, lStateInfo });
+                return ViewResult.OK;
+            }
+
+            public ViewResult Show() { return ViewResult.OK; }
+
+            public ViewResult Hide() { return ViewResult.OK; }
+
+            public ViewResult Destroy() { return ViewResult.OK; }
+
+            /// <summary>The state word of the next notification.</summary>
+            internal int Next()
+            {
+                int[] note;
+                Assert.True(Notes.TryTake(out note, Wait), "no notification");
+                return note[1];
+            }
+        }
+
+        private View Open()
+        {
+            View view = new View();
+            Assert.Equal(GeneralCodes.OK, manager.fncRegisterView(view));
+            return view;
+        }
+
+        private Sequence[] Run(string sequenceName)
+        {
+            DTGSequence sequence = new DTGSequenceManager(Open().Items).RegisterSequence(sequenceName, 0);
+            BlockingCollection<Sequence> states = new BlockingCollection<Sequence>();
+            sequence.SequenceStateChanged += (s, e) => states.Add(e.SeqState);
+            Assert.Equal(GeneralCodes.OK, sequence.Force());
+            List<Sequence> seen = new List<Sequence>();
+            Sequence state;
+            while (!seen.Contains(Sequence.Idle) && states.TryTake(out state, Wait))
+            {
+                seen.Add(state);
+            }
+            return seen.ToArray();
+        }
+
+        [Fact]
+        public void PutNotifiesOtherViewsAndEchoesTheWriteOnlyToTheWriter()
+        {
+            View writer = Open(), other = Open();
+            writer.Items.Register(DataTypeId.DataTypeBool, "PH_CAL_STATUS", false, DTGSVItemType.SVItem);
+            other.Items.Register(DataTypeId.String, "PH_CAL_STATUS", false, DTGSVItemType.SVItem);
+            Assert.Equal(0x04, writer.Next());
+            Assert.Equal(0x04, other.Next());
+
+            Assert.Equal(GeneralCodes.OK, writer.Items.PutItemValue("PH_CAL_STATUS", "5"));
+
+            Assert.Equal(0x02 | 0x08, writer.Next());
+            Assert.Equal(0x02, other.Next());
+            Assert.Equal((byte)5, other.Items.GetItemCurrentValue("PH_CAL_STATUS"));
+            Assert.Equal((byte)0, other.Items.GetItemOldValue("PH_CAL_STATUS"));
+        }
+
+        [Fact]
+        public void CyclicItemFollowsTheDevice()
+        {
+            View view = Open();
+            view.Items.Register(DataTypeId.eEnum, "PH_CAL_STATUS", true, 4000, 1, DTGSVItemType.eDescriptor);
+            Assert.Equal(0x04, view.Next());
+
+            device["PH_CAL_STATUS"] = "8";
+
+            Assert.Equal(0x04, view.Next());
+            Assert.Equal(8, Convert.ToInt32(view.Items.GetItemCurrentValue("PH_CAL_STATUS", true)));
+        }
+
+        [Fact]
+        public void WriteSequenceWritesItsRecordsThenReadsThemBack()
+        {
+            DTGSVItems items = Open().Items;
+            items.PutItemValue("PH_CAL_MODE", 1);
+            items.PutItemValue("PH_CAL_STATUS", 2d);
+
+            Assert.Equal(new[] { Sequence.Write, Sequence.Read, Sequence.Idle }, Run("WriteCalModeStatus_Ph"));
+            Assert.Equal("1", device["PH_CAL_MODE"]);
+            Assert.Equal("2", device["PH_CAL_STATUS"]);
+        }
+
+        [Fact]
+        public void ReadSequenceBringsDeviceValuesIn()
+        {
+            device["PH_CAL_ERROR_VAL"] = "7";
+
+            Assert.Equal(new[] { Sequence.Read, Sequence.Idle }, Run("ReadCalProgressAndError_ph"));
+            Assert.Equal((byte)7, Open().Items.GetItemCurrentValue("PH_CAL_ERROR_VAL"));
+        }
+
+        [Fact]
+        public void SequenceObjectsOfANameFollowARunStartedByName()
+        {
+            DTGSequence observer = new DTGSequenceManager(Open().Items).RegisterSequence("ResetTofactory");
+            BlockingCollection<Sequence> states = new BlockingCollection<Sequence>();
+            observer.SequenceStateChanged += (s, e) => states.Add(e.SeqState);
+
+            Assert.Equal(GeneralCodes.OK, manager.StartSequence("ResetTofactory"));
+
+            Sequence state;
+            Assert.True(states.TryTake(out state, Wait));
+            Assert.Equal(Sequence.SEQ_where_START_STATE, state);
+        }
+
+        [Fact]
+        public void UnknownNamesFailAsTheirCallersExpect()
+        {
+            DTGSVItems items = Open().Items;
+            DTGSequenceManager sequences = new DTGSequenceManager(items);
+
+            Assert.Null(items.Register(DataTypeId.Int, "NO_SUCH_ITEM", false, DTGSVItemType.SVItem));
+            Assert.NotEqual(GeneralCodes.OK, items.PutItemValue("NO_SUCH_ITEM", 1));
+            Assert.NotEqual(GeneralCodes.OK, items.PutItemValue("PH_CAL_STATUS", "x"));
+            Assert.NotEqual(GeneralCodes.OK, sequences.RegisterSequence("NoSuchSequence", 0).Force());
+            Assert.Null(sequences.GetSequenceByIdentifier(null));
+            manager.Communication = null;
+            Assert.NotEqual(GeneralCodes.OK, sequences.RegisterSequence("ReadCalModeStatus_Ph", 0).Force());
+        }
+    }
+}
