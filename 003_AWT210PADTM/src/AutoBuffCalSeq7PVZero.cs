@@ -173,15 +173,15 @@ namespace AWT210PADTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.ACTIVE:
+                    case Sequence.CANCELED:
                         bReadErrActive = true;
                         break;
 
-                    case Sequence.CANCELED:
+                    case Sequence.ACTIVE:
                         break;
 
                     case Sequence.COMPLETED:
-                        // Guards against a COMPLETED with no ACTIVE before it, and against a
+                        // Guards against a COMPLETED with no CANCELED before it, and against a
                         // second COMPLETED, so the sequence is unregistered and the error read
                         // only once per PerformLoadOperation.
                         if (bReadErrActive)
