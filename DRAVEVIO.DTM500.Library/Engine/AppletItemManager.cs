@@ -528,7 +528,14 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     text = communication.Read(definition.Name);
                 }
-                equal &= text == null || text == DDObject.Format(GetValue(definition.Name, false));
+                try
+                {
+                    equal &= text == null || SameValue(definition.ToValue(text), GetValue(definition.Name, false));
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
+                {
+                    equal = false;
+                }
             }
             PutItemValue("&&private&&DatasetEqualsDevice", equal, 0);
         }
