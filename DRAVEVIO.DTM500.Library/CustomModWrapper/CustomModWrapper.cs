@@ -2,42 +2,38 @@ using System;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>A sequence that ended before all its records were done.</summary>
+    /// <summary>A sequence that ended with its remaining records skipped.</summary>
     public class CMRecordErrorEventArgs : EventArgs
     {
-        public CMRecordErrorEventArgs(string sequenceName, string record, int progress)
+        public CMRecordErrorEventArgs(string sequenceName, string record)
         {
             SequenceName = sequenceName;
             Record = record;
-            Progress = progress;
         }
 
         public string SequenceName { get; private set; }
 
         /// <summary>The record given to Initialize (empty: the whole sequence).</summary>
         public string Record { get; private set; }
-
-        /// <summary>The progress (0-100) the sequence had reached.</summary>
-        public int Progress { get; private set; }
     }
 }
 
 namespace DRAVEVIO.DTM500.Library.CustomModWrapper
 {
     /// <summary>
-    /// Watches one sequence for the status bar: it follows "&amp;&amp;Sequence_Progress&amp;&amp;&lt;sequence&gt;" and
-    /// "&amp;&amp;Sequence_State&amp;&amp;&lt;sequence&gt;", and while Enabled raises RecordError when the sequence finishes
-    /// short of 100 % (cancelled or failed).
+    /// Watches one sequence for the status bar: it follows "&amp;&amp;Sequence_State&amp;&amp;&lt;sequence&gt;" and, while
+    /// Enabled, raises RecordError when the sequence finishes with "&amp;&amp;Sequence_Control&amp;&amp;&lt;sequence&gt;" at 2
+    /// (cancelled, its remaining records skipped).
     /// </summary>
     public class CustomModWrapper : IView
     {
-        private const int USER_PROGRESS = 1;
-        private const int USER_STATE = 2;
+        private const int USER_STATE = 1;
+        private const int CANCEL = 2;
 
         private IAppletItemManager objAppletItemManager;
         private string strSequence, strRecord;
         private bool blnShadow;
-        private int intProgressHandle = -1, intStateHandle = -1, intProgress;
+        private int intStateHandle = -1;
 
         /// <summary>While false no RecordError is raised.</summary>
         public bool Enabled { get; set; }
@@ -52,7 +48,6 @@ namespace DRAVEVIO.DTM500.Library.CustomModWrapper
             strSequence = sequenceName;
             strRecord = record;
             blnShadow = shadow;
-            intProgress = 0;
             return appletItemManager.fncRegisterView(this);
         }
 
@@ -62,24 +57,23 @@ namespace DRAVEVIO.DTM500.Library.CustomModWrapper
             if (objAppletItemManager != null)
                 objAppletItemManager.fncUnRegisterView(this);
             objAppletItemManager = null;
-            intProgressHandle = intStateHandle = -1;
+            intStateHandle = -1;
         }
 
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            GeneralCodes result = clsAppletItemManager.fncRegisterViewAtAppletItem("&&Sequence_Progress&&" + strSequence, blnShadow, lViewHandle, ref intProgressHandle, USER_PROGRESS, 0);
-            result |= clsAppletItemManager.fncRegisterViewAtAppletItem("&&Sequence_State&&" + strSequence, blnShadow, lViewHandle, ref intStateHandle, USER_STATE, 0);
-            return result == GeneralCodes.OK ? ViewResult.OK : ViewResult.TryAgain;
+            return clsAppletItemManager.fncRegisterViewAtAppletItem("&&Sequence_State&&" + strSequence, blnShadow, lViewHandle, ref intStateHandle, USER_STATE, 0)
+                == GeneralCodes.OK ? ViewResult.OK : ViewResult.TryAgain;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            int state = 0;
-            if (lAppletItemHandle == intProgressHandle)
-                objAppletItemManager.fncGetIntValue(intProgressHandle, ref intProgress);
-            else if (lAppletItemHandle == intStateHandle && Enabled && RecordError != null && intProgress < 100
-                && objAppletItemManager.GetUIntValue(intStateHandle, ref state) == GeneralCodes.OK && (Sequence)state == Sequence.SEQUENCE_FINISHED)
-                RecordError(this, new CMRecordErrorEventArgs(strSequence, strRecord, intProgress));
+            int state = -1, control = 0, controlHandle;
+            if (lAppletItemHandle == intStateHandle && Enabled && RecordError != null
+                && objAppletItemManager.GetUIntValue(intStateHandle, ref state) == GeneralCodes.OK && (Sequence)state == Sequence.SEQUENCE_FINISHED
+                && objAppletItemManager.GetItemHandle("&&Sequence_Control&&" + strSequence, out controlHandle) == GeneralCodes.OK
+                && objAppletItemManager.GetUIntValue(controlHandle, ref control) == GeneralCodes.OK && control == CANCEL)
+                RecordError(this, new CMRecordErrorEventArgs(strSequence, strRecord));
             return ViewResult.OK;
         }
 
