@@ -111,7 +111,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ReadItem(int index)
         {
             string raw = string.Empty;
-            if (objAppletItemManager.fncGetAsString(intHandles[index], ref raw, true) == GeneralCodes.OK)
+            if (intHandles[index] >= 0 && objAppletItemManager.fncGetAsString(intHandles[index], ref raw, true) == GeneralCodes.OK)
                 strTexts[index] = DTGItemHelper.Format(raw, DataTypeId.String, dicEnums[index], 0, objCulture);
             Invalidate();
         }

@@ -70,7 +70,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ShowValue()
         {
             bool value = false;
-            if (objAppletItemManager.fncGetBooleanValue(intCheckHandle, ref value) != GeneralCodes.OK)
+            if (intCheckHandle < 0 || objAppletItemManager.fncGetBooleanValue(intCheckHandle, ref value) != GeneralCodes.OK)
                 return;
             blnShowing = true;
             Checked = value;
@@ -119,8 +119,7 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.DiscardParameterChange()
         {
             enmState = DataState.notModified;
-            if (intCheckHandle >= 0)
-                ShowValue();
+            ShowValue();
             return true;
         }
 
@@ -149,8 +148,8 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            if (lAppletItemHandle == intCheckHandle && enmState == DataState.notModified)
-                DTGItemHelper.OnUi(this, ShowValue);
+            if (lAppletItemHandle == intCheckHandle)
+                DTGItemHelper.OnUi(this, () => { if (enmState == DataState.notModified) ShowValue(); });
             return ViewResult.OK;
         }
 

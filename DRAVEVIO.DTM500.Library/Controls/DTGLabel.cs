@@ -61,7 +61,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ShowValue()
         {
             string raw = string.Empty;
-            if (objAppletItemManager.fncGetAsString(intLabelHandle, ref raw, true) == GeneralCodes.OK)
+            if (intLabelHandle >= 0 && objAppletItemManager.fncGetAsString(intLabelHandle, ref raw, true) == GeneralCodes.OK)
                 Text = DTGItemHelper.Format(raw, enmType, dicEnum, SetPrecision, objCulture);
         }
 
@@ -111,7 +111,7 @@ namespace DRAVEVIO.DTM500.Library
             if (intLabelHandle < 0 && !string.IsNullOrEmpty(LabelTextID))
                 Text = objParent.GetTextFromResource(LabelTextID);
             ToolTipTextID = strToolTipTextID;
-            if (objAppletItemManager != null && intLabelHandle >= 0)
+            if (objAppletItemManager != null)
             {
                 objCulture = DTGItemHelper.GetCulture(objAppletItemManager);
                 ShowValue();

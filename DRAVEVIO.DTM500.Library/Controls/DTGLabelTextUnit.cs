@@ -114,7 +114,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ShowValue()
         {
             string raw = string.Empty;
-            if (objAppletItemManager.fncGetAsString(intTextHandle, ref raw, true) != GeneralCodes.OK)
+            if (intTextHandle < 0 || objAppletItemManager.fncGetAsString(intTextHandle, ref raw, true) != GeneralCodes.OK)
                 return;
             blnShowing = true;
             try
@@ -130,7 +130,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ShowUnit()
         {
             string raw = string.Empty;
-            if (objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
+            if (intUnitHandle >= 0 && objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
                 CaptionUnit = DTGItemHelper.Format(raw, DataTypeId.String, dicUnitEnum, 0, objCulture);
         }
 
@@ -185,8 +185,7 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.DiscardParameterChange()
         {
             ResetState();
-            if (intTextHandle >= 0)
-                ShowValue();
+            ShowValue();
             return true;
         }
 
@@ -202,7 +201,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 objCulture = DTGItemHelper.GetCulture(objAppletItemManager);
                 SetCurrentCulture(objCulture);
-                if (intTextHandle >= 0 && enmState == DataState.notModified)
+                if (enmState == DataState.notModified)
                     ShowValue();
             }
             return true;
@@ -252,8 +251,8 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            if (lAppletItemHandle == intTextHandle && enmState == DataState.notModified)
-                DTGItemHelper.OnUi(this, ShowValue);
+            if (lAppletItemHandle == intTextHandle)
+                DTGItemHelper.OnUi(this, () => { if (enmState == DataState.notModified) ShowValue(); });
             else if (lAppletItemHandle == intUnitHandle)
                 DTGItemHelper.OnUi(this, ShowUnit);
             return ViewResult.OK;

@@ -65,7 +65,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             string raw = string.Empty;
             int value;
-            if (objAppletItemManager.fncGetAsString(intComboHandle, ref raw, true) != GeneralCodes.OK
+            if (intComboHandle < 0 || objAppletItemManager.fncGetAsString(intComboHandle, ref raw, true) != GeneralCodes.OK
                 || !int.TryParse(raw.Trim('\0'), NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
                 return;
             blnShowing = true;
@@ -82,7 +82,7 @@ namespace DRAVEVIO.DTM500.Library
         private void ShowUnit()
         {
             string raw = string.Empty;
-            if (objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
+            if (intUnitHandle >= 0 && objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
                 CaptionUnit = DTGItemHelper.Format(raw, DataTypeId.String, dicUnitEnum, 0, CultureInfo.InvariantCulture);
         }
 
@@ -137,8 +137,7 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.DiscardParameterChange()
         {
             ResetState();
-            if (intComboHandle >= 0)
-                ShowValue();
+            ShowValue();
             return true;
         }
 
@@ -200,8 +199,8 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            if (lAppletItemHandle == intComboHandle && enmState == DataState.notModified)
-                DTGItemHelper.OnUi(this, ShowValue);
+            if (lAppletItemHandle == intComboHandle)
+                DTGItemHelper.OnUi(this, () => { if (enmState == DataState.notModified) ShowValue(); });
             else if (lAppletItemHandle == intUnitHandle)
                 DTGItemHelper.OnUi(this, ShowUnit);
             return ViewResult.OK;

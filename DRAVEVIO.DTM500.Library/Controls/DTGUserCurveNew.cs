@@ -226,6 +226,8 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ShowCurve()
         {
+            if (intXHandle < 0)
+                return;
             double[] xs = ReadArray(intXHandle), ys = ReadArray(intYHandle);
             int count = Math.Min(xs.Length, ys.Length), points = count;
             string raw = string.Empty;
@@ -291,8 +293,7 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.DiscardParameterChange()
         {
             enmState = DataState.notModified;
-            if (intXHandle >= 0 && intYHandle >= 0)
-                ShowCurve();
+            ShowCurve();
             return true;
         }
 
@@ -326,9 +327,8 @@ namespace DRAVEVIO.DTM500.Library
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            if (enmState == DataState.notModified && intXHandle >= 0
-                && (lAppletItemHandle == intXHandle || lAppletItemHandle == intYHandle || lAppletItemHandle == intCountHandle))
-                DTGItemHelper.OnUi(this, ShowCurve);
+            if ((lAppletItemHandle == intXHandle || lAppletItemHandle == intYHandle || lAppletItemHandle == intCountHandle))
+                DTGItemHelper.OnUi(this, () => { if (enmState == DataState.notModified) ShowCurve(); });
             return ViewResult.OK;
         }
 
