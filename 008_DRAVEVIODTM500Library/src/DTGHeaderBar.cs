@@ -648,12 +648,12 @@ namespace DRAVEVIO.DTM500.Library
                 // C:\App\Resources\dev.gif. The root therefore has to end with a path separator.
                 objFFAppMgr.GetGeneralFilename("PictureFile", out strGeneralTableName);
 
-                strTempFilePath = objDlg.GetInstallationRoot + @"Resources\" + strGeneralTableName;
+                strTempFilePath = objDlg.GetInstallationRoot + "Resources" + System.IO.Path.DirectorySeparatorChar + strGeneralTableName;
                 // Assigning DeviceImageId loads the file immediately. A missing file throws from
                 // Image.FromFile and ends up in the catch below.
                 DeviceImageId = strTempFilePath;
 
-                strTempFilePath = objDlg.GetInstallationRoot + @"Resources\DRAVEVIO_Std.gif";
+                strTempFilePath = objDlg.GetInstallationRoot + "Resources" + System.IO.Path.DirectorySeparatorChar + "DRAVEVIO_Std.gif";
                 VendorImageId = strTempFilePath;
 
                
