@@ -23,5 +23,11 @@ namespace AWT210PASAV
     /// Board types used in the module availability.
     /// </summary>
     public enum BoardTypes
-    { UNKNOWN = 0, PH = 1, EC = 2, TE = 4, TC = 8 }
+    { UNKNOWN = 0, PH = 1, EC = 2, TE = 4, TC = 8,
+        Invalid = UNKNOWN,
+        Ph = PH, pH = PH, pHBoard = PH, AWT210_PH = PH,
+        Ec = EC, COND = EC, ConductivityBoard = EC, AWT210_EC = EC, Toxic = EC,
+        Te = TE, TURB = TE, DO = TE, TE_ThornBoard = TE, AWT210_TE = TE,
+        Tc = TC, CND = TC, SC4 = TC, TCBoard = TC, AWT210_TC = TC,
+        TE_DigitalHART = 16 }
 } // Namespace: AWT210PASAV
