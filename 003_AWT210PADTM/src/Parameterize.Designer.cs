@@ -295,7 +295,7 @@ namespace AWT210PADTM
             this.ctrSensorSetupTE1.Name = "ctrSensorSetupTE1";
             this.ctrSensorSetupTE1.Size = new System.Drawing.Size(724, 519);
             this.ctrSensorSetupTE1.TabIndex = 2;
-            this.ctrSensorSetupTE1.Tag = "Sensor SetupTE";
+            this.ctrSensorSetupTE1.Tag = "Sensor Setup TE";
             // 
             // ctrSensorSetupTC1
             // 
