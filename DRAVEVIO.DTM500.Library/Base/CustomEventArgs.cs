@@ -2,14 +2,6 @@ using System;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>
-    /// Marker of the DTM's always view, as the DTM object hands it out through
-    /// IFDTManagerCallback.FetchStartAlwaysView; the views cast it to AWT210PASAV.IAlwaysView.
-    /// </summary>
-    public interface IDTMStartAlwaysCallback
-    {
-    }
-
     /// <summary>Carries the new value of an always-view event (user level, FDT lock, board type).</summary>
     public class CustomEventArgs : EventArgs
     {
