@@ -32,7 +32,7 @@ namespace AWT210PASAV
         private readonly IAppletItemManager _itemManager;
         private readonly Dictionary<int, string> _itemNames = new Dictionary<int, string>();
         private readonly Dictionary<string, int> _itemHandles = new Dictionary<string, int>();
-        private int _viewHandle;
+        private DTGSVItems _items;
 
         /// <summary>English until the frame sets its language.</summary>
         private int _countryCode = 1033;
@@ -45,12 +45,15 @@ namespace AWT210PASAV
         private int _menuStateConnect;
 
         /// <summary>
-        /// Creates the always view and registers it at the item manager.
+        /// Creates the always view, makes it the one MethodHelper and HandleAbortSequence use, and
+        /// registers it at the item manager.
         /// </summary>
         /// <param name="itemManager">The DTM's item manager.</param>
         public AlwaysView(IAppletItemManager itemManager)
         {
             _itemManager = itemManager;
+            MethodHelper.AlwaysView = this;
+            HandleAbortSequence.AlwaysView = this;
             _itemManager.fncRegisterView(this);
         }
 
@@ -119,9 +122,15 @@ namespace AWT210PASAV
             get { return BoardPrefix() + "_SECONDARY_VALUE_1"; }
         }
 
+        /// <summary>
+        /// Starts a sequence of Sequences.xml by name; the sequence objects the views registered
+        /// under that name get its states. A run started by the user and a download after a
+        /// commit run alike.
+        /// </summary>
+        /// <returns>OK when started; a failure when offline or the sequence is not defined.</returns>
         public GeneralCodes StartSequence(string sequenceName, bool userTriggered)
         {
-            return GeneralCodes.NotStarted;
+            return _items.StartSequence(sequenceName);
         }
 
         public SV4USER UserLevel
@@ -185,12 +194,12 @@ namespace AWT210PASAV
         /// </summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            _viewHandle = lViewHandle;
+            _items = new DTGSVItems(clsAppletItemManager, lViewHandle);
             foreach (string name in new[] { COUNTRY_CODE, CONNECT, Constants.USERLEVEL, FDT_LOCKED,
                 COMMUNICATION_ACTIVE, Constants.PRIVATE_MENUSTATE_CONNECT, BOARD_TYPE })
             {
                 int handle = 0;
-                if (_itemManager.fncRegisterViewAtAppletItem(name, false, _viewHandle, ref handle, 0, 0) == GeneralCodes.OK)
+                if (_itemManager.fncRegisterViewAtAppletItem(name, false, lViewHandle, ref handle, 0, 0) == GeneralCodes.OK)
                 {
                     _itemNames[handle] = name;
                     _itemHandles[name] = handle;
