@@ -30,6 +30,9 @@ namespace AWT210PASAV
             new ResourceManager("AWT210PASAV.Strings", typeof(AlwaysView).Assembly);
 
         private readonly IAppletItemManager _itemManager;
+
+        /// <summary>Guards the item maps and values: notifications come from the engine's thread.</summary>
+        private readonly object _sync = new object();
         private readonly Dictionary<int, string> _itemNames = new Dictionary<int, string>();
         private readonly Dictionary<string, int> _itemHandles = new Dictionary<string, int>();
         private DTGSVItems _items;
@@ -159,8 +162,13 @@ namespace AWT210PASAV
             set
             {
                 int handle;
-                _communicationActive = value;
-                if (_itemHandles.TryGetValue(COMMUNICATION_ACTIVE, out handle))
+                bool registered;
+                lock (_sync)
+                {
+                    _communicationActive = value;
+                    registered = _itemHandles.TryGetValue(COMMUNICATION_ACTIVE, out handle);
+                }
+                if (registered)
                     _itemManager.fncPutBooleanValue(handle, value);
             }
         }
@@ -201,9 +209,12 @@ namespace AWT210PASAV
                 int handle = 0;
                 if (_itemManager.fncRegisterViewAtAppletItem(name, false, lViewHandle, ref handle, 0, 0) == GeneralCodes.OK)
                 {
-                    _itemNames[handle] = name;
-                    _itemHandles[name] = handle;
-                    ReadItem(handle, name);
+                    lock (_sync)
+                    {
+                        _itemNames[handle] = name;
+                        _itemHandles[name] = handle;
+                    }
+                    ReadItem(handle, name)?.Invoke();
                 }
                 else
                 {
@@ -216,8 +227,13 @@ namespace AWT210PASAV
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             string name;
-            if (_itemNames.TryGetValue(lAppletItemHandle, out name))
-                ReadItem(lAppletItemHandle, name);
+            bool followed;
+            lock (_sync)
+            {
+                followed = _itemNames.TryGetValue(lAppletItemHandle, out name);
+            }
+            if (followed)
+                ReadItem(lAppletItemHandle, name)?.Invoke();
             return ViewResult.OK;
         }
 
@@ -239,60 +255,69 @@ namespace AWT210PASAV
         #endregion IView
 
         /// <summary>
-        /// Takes the current value of a followed item and raises the matching event when it
-        /// changed. A value that cannot be read leaves the last one in place.
+        /// Takes the current value of a followed item. A value that cannot be read leaves the last
+        /// one in place.
         /// </summary>
-        private void ReadItem(int handle, string name)
+        /// <returns>Raises the matching event when the value changed (outside the lock); else null.</returns>
+        private Action ReadItem(int handle, string name)
         {
             double number = 0;
             bool flag = false;
-            switch (name)
+            lock (_sync)
             {
-                case COUNTRY_CODE:
-                    if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK && number > 0 &&
-                        (int)number != _countryCode)
-                    {
-                        _countryCode = (int)number;
-                        _frameCulture = new CultureInfo(_countryCode);
-                        OnCultureChanged?.Invoke(this, new CultureArgsEventArgs(_countryCode));
-                    }
-                    break;
-                case BOARD_TYPE:
-                    if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK &&
-                        (BoardTypes)(int)number != _boardType)
-                    {
-                        _boardType = (BoardTypes)(int)number;
-                        SensorBoardType?.Invoke(this, new CustomEventArgs(_boardType));
-                    }
-                    break;
-                case Constants.USERLEVEL:
-                    if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK &&
-                        (SV4USER)(int)number != _userLevel)
-                    {
-                        _userLevel = (SV4USER)(int)number;
-                        UserLevelUpdate?.Invoke(this, new CustomEventArgs(_userLevel));
-                    }
-                    break;
-                case FDT_LOCKED:
-                    if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK && flag != _fdtLocked)
-                    {
-                        _fdtLocked = flag;
-                        FDTLockStatus?.Invoke(this, new CustomEventArgs(_fdtLocked));
-                    }
-                    break;
-                case COMMUNICATION_ACTIVE:
-                    if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK)
-                        _communicationActive = flag;
-                    break;
-                case CONNECT:
-                    if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK)
-                        _connect = (int)number;
-                    break;
-                case Constants.PRIVATE_MENUSTATE_CONNECT:
-                    if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK)
-                        _menuStateConnect = (int)number;
-                    break;
+                switch (name)
+                {
+                    case COUNTRY_CODE:
+                        if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK && number > 0 &&
+                            (int)number != _countryCode)
+                        {
+                            _countryCode = (int)number;
+                            _frameCulture = new CultureInfo(_countryCode);
+                            CultureArgsEventArgs culture = new CultureArgsEventArgs(_countryCode);
+                            return () => OnCultureChanged?.Invoke(this, culture);
+                        }
+                        break;
+                    case BOARD_TYPE:
+                        if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK &&
+                            (BoardTypes)(int)number != _boardType)
+                        {
+                            _boardType = (BoardTypes)(int)number;
+                            CustomEventArgs board = new CustomEventArgs(_boardType);
+                            return () => SensorBoardType?.Invoke(this, board);
+                        }
+                        break;
+                    case Constants.USERLEVEL:
+                        if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK &&
+                            (SV4USER)(int)number != _userLevel)
+                        {
+                            _userLevel = (SV4USER)(int)number;
+                            CustomEventArgs level = new CustomEventArgs(_userLevel);
+                            return () => UserLevelUpdate?.Invoke(this, level);
+                        }
+                        break;
+                    case FDT_LOCKED:
+                        if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK && flag != _fdtLocked)
+                        {
+                            _fdtLocked = flag;
+                            CustomEventArgs locked = new CustomEventArgs(_fdtLocked);
+                            return () => FDTLockStatus?.Invoke(this, locked);
+                        }
+                        break;
+                    case COMMUNICATION_ACTIVE:
+                        if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK)
+                            _communicationActive = flag;
+                        break;
+                    case CONNECT:
+                        if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK)
+                            _connect = (int)number;
+                        break;
+                    case Constants.PRIVATE_MENUSTATE_CONNECT:
+                        if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK)
+                            _menuStateConnect = (int)number;
+                        break;
+                }
             }
+            return null;
         }
 
         #region IResource
