@@ -337,6 +337,12 @@ namespace AWT210PASAV
             return LoadResString(resourceId);
         }
 
+        /// <summary>The always view is not shown in the frame's windows.</summary>
+        bool IResource.IsLaunchedfromMDI
+        {
+            set { }
+        }
+
         /// <summary>The always view is no page of the Easy Setup wizard.</summary>
         void IResource.IsLaunchedFromEasySetUp()
         {

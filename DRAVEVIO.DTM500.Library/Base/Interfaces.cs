@@ -20,6 +20,7 @@ namespace DRAVEVIO.DTM500.Library
         Icon GetIconFromResource(string resourceId);
         Image GetImageFromResource(string resourceId);
         string GetTextFromResource(string resourceId);
+        bool IsLaunchedfromMDI { set; }
         void IsLaunchedFromEasySetUp();
         void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError);
         void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);

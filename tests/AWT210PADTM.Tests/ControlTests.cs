@@ -34,6 +34,7 @@ namespace AWT210PADTM.Tests
             public Icon GetIconFromResource(string resourceId) { return null; }
             public Image GetImageFromResource(string resourceId) { return null; }
             public string GetTextFromResource(string resourceId) { return resourceId; }
+            public bool IsLaunchedfromMDI { set { } }
             public void IsLaunchedFromEasySetUp() { }
             public void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError) { }
             public void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { }
