@@ -1428,8 +1428,9 @@ namespace DRAVEVIO.DTM500.Library
                 lblTextRO.TextAlign = ContentAlignment.MiddleCenter;
             else
                 lblTextRO.TextAlign = ContentAlignment.MiddleLeft;
-            // Takes the text box width; UpdateControls keeps it equal on later layout passes.
-            lblTextRO.Size              = new Size(txtCtrl.Width, 13);
+            // Takes the text box width; UpdateControls keeps it equal on later layout passes. 14 pixels high:
+            // Mono draws no text in a label lower than its 14-pixel line.
+            lblTextRO.Size              = new Size(txtCtrl.Width, 14);
             if(blnSpaceConstraint == true)
             {
                 lblTextRO.Text = ValueConversion(txtCtrl.Text);

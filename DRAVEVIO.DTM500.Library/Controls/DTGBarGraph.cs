@@ -7,7 +7,7 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// The bar graph sibling of DTGDigital: a horizontal bar filled from the min to the value of ObjectNameValue, scaled by
-    /// the min and max items, with marks at the LoLo/Lo/Hi/HiHi limits, the value text (or the display item) with its unit
+    /// the min and max (items or numbers), with marks at the LoLo/Lo/Hi/HiHi limits, the value text (or the display item) with its unit
     /// and the status icon of ObjectNameStatus. All items are read with CycleTimeValue.
     /// </summary>
     public class DTGBarGraph : UserControl, IRegUnregister, IView
@@ -186,7 +186,8 @@ namespace DRAVEVIO.DTM500.Library
             string[] names = { ObjectNameValue, ObjectNameUnit, ObjectNameMin, ObjectNameMax, ObjectNameLoLoLim, ObjectNameLoLim, ObjectNameHiLim, ObjectNameHiHiLim, ObjectNameDisplay };
             for (int i = 0; i < names.Length; i++)
             {
-                strTexts[i] = i == UNIT ? ObjectNameUnit : string.Empty;
+                // Like DTGDigital: a unit, min, max or limit that names no item is taken as it is (a literal unit or number).
+                strTexts[i] = i == VALUE || i == DISPLAY ? string.Empty : names[i];
                 if (string.IsNullOrEmpty(names[i]) || clsAppletItemManager.fncRegisterViewAtAppletItem(names[i], true, lViewHandle, ref intHandles[i], i, CycleTimeValue) != GeneralCodes.OK)
                     intHandles[i] = -1;
                 else

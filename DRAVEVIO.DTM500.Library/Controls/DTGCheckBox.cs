@@ -21,6 +21,8 @@ namespace DRAVEVIO.DTM500.Library
         public DTGCheckBox()
         {
             ObjectNameCheck = CaptionTextID = string.Empty;
+            // The left 22 pixels are the place of the parameter icon; DTGObserveParam sets the box at x -22 to hide it.
+            Padding = new Padding(22, 0, 0, 0);
         }
 
         /// <summary>The boolean device item.</summary>

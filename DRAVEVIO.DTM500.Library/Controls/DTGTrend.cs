@@ -29,6 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         internal readonly Panel pnlPollingTime = new Panel();
         internal string strLogFileSubName;
         internal readonly Timer logTimer = new Timer();
+        private readonly Timer chartTimer = new Timer { Interval = 1000 };
         private readonly ComboBox cmbScale = new ComboBox();
         private readonly Panel pnlChart = new Panel();
         private IAppletItemManager objAppletItemManager;
@@ -48,6 +49,8 @@ namespace DRAVEVIO.DTM500.Library
             pnlScale.Controls.Add(cmbScale);
             pnlPollingTime.Controls.Add(new Label { Text = "1 min", AutoSize = true, Location = new Point(4, 6) });
             logTimer.Tick += (sender, e) => WriteLog();
+            // The time axis moves on while the values hold: the chart is drawn again every second.
+            chartTimer.Tick += (sender, e) => pnlChart.Invalidate();
             Controls.AddRange(new Control[] { pnlChart, pnlScale, pnlPollingTime });
             Size = new Size(400, 250);
         }
@@ -95,12 +98,13 @@ namespace DRAVEVIO.DTM500.Library
             new XmlLoader(this).LoadFromXML(clsAppletItemManager.DDManagInst);
             objTrendData.RegisterCurves(intConfigCurveCount);
             logTimer.Enabled = !string.IsNullOrEmpty(strLogFileSubName) && logTimer.Interval > 0;
+            chartTimer.Enabled = true;
             return GeneralCodes.OK;
         }
 
         GeneralCodes IRegUnregister.UnRegister()
         {
-            logTimer.Enabled = false;
+            logTimer.Enabled = chartTimer.Enabled = false;
             GeneralCodes result = objAppletItemManager == null ? GeneralCodes.OK : objAppletItemManager.fncUnRegisterView(objTrendData);
             objAppletItemManager = null;
             return result;
@@ -350,6 +354,14 @@ namespace DRAVEVIO.DTM500.Library
                     if (age <= span)
                         points.Add(new PointF((float)(plot.Right - age / span * plot.Width),
                             (float)(plot.Bottom - Math.Max(0, Math.Min(1, (v.Value - low) / (high - low))) * plot.Height)));
+                }
+                // A value holds until the next one: the curve goes on at the newest value up to now.
+                if (values.Length > 0)
+                {
+                    float y = (float)(plot.Bottom - Math.Max(0, Math.Min(1, (values[values.Length - 1].Value - low) / (high - low))) * plot.Height);
+                    if (points.Count == 0)
+                        points.Add(new PointF(plot.Left, y));
+                    points.Add(new PointF(plot.Right, y));
                 }
                 using (Pen pen = new Pen(CurveColors[i], 2))
                 {
