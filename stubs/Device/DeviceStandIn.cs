@@ -3,6 +3,7 @@
 // object. It computes nothing; a tester (or a test) plays the device by setting values through the indexer.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using Jigfdt.Fdt100;
 
@@ -48,6 +49,18 @@ namespace Device
                     values[itemName] = value;
                 }
                 ValueChanged?.Invoke(this, itemName);
+            }
+        }
+
+        /// <summary>The names of the device's items.</summary>
+        public string[] ItemNames
+        {
+            get
+            {
+                lock (values)
+                {
+                    return values.Keys.ToArray();
+                }
             }
         }
 
