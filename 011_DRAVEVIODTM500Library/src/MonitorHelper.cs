@@ -82,6 +82,7 @@ namespace DRAVEVIO.DTM500.Library
             // Rebuilds the monitor: old controls are unregistered and removed, then one control is
             // added for each checked DTGObserveParam, in the order they sit in pnlObserveParams.
             UnregisterControls();
+            intYDimension = 3;
             intPreviousY = 0;
             intAnalogCount = 0;
             DTGObserveParam addobjObserveparam = default(DTGObserveParam);

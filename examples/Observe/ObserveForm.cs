@@ -13,8 +13,9 @@ namespace Observe
 {
     /// <summary>
     /// The host of the library's example. It does the host's part and no more: the item manager over the data
-    /// dictionary with the device stand-in as its communication (connected), the window, and the IResource parent of
-    /// the controls (texts from the library's ResourceServer, which gives the id itself where it has none). The observe
+    /// dictionary with the device stand-in as its communication (connected), the device grid, the window, and the
+    /// IResource parent of the controls (texts from the library's ResourceServer, which gives the id itself where it has
+    /// none). The observe
     /// panel is the library's: one DTGObserveParam per entry of ObserveConfig.xml, drawn by MonitorHelper as bar graph,
     /// analog gauge or digital readout; the trend is a DTGTrend with the curves of Help\DTGTrendConfig.xml.
     /// </summary>
@@ -48,7 +49,10 @@ namespace Observe
             pnlMonitor.AutoScroll = true;
             Trend = new DTGTrend();
             Trend.SetBounds(440, 4, 456, 330);
-            Controls.AddRange(new Control[] { pnlObserveParams, pnlMonitor, Trend });
+            Label deviceCaption = new Label { Text = "Device stand-in (edit a value to play the device)", AutoSize = true, Location = new Point(440, 340) };
+            DeviceGrid grid = new DeviceGrid(Device);
+            grid.SetBounds(440, 360, 456, 276);
+            Controls.AddRange(new Control[] { pnlObserveParams, pnlMonitor, Trend, deviceCaption, grid });
         }
 
         /// <summary>The item manager of the example.</summary>

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using AWT210PADTM;
@@ -24,9 +23,8 @@ namespace FdtFrame
         private readonly IDtm _dtm;
         private readonly DeviceStandIn _device;
         private readonly ListView _functions = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
-        private readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly DeviceGrid _grid;
         private readonly ToolStripStatusLabel _status = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
-        private readonly Dictionary<string, DataGridViewRow> _rows = new Dictionary<string, DataGridViewRow>();
 
         /// <summary>The windows of the open controls, by invoke id.</summary>
         private readonly Dictionary<string, Form> _windows = new Dictionary<string, Form>();
@@ -60,15 +58,7 @@ namespace FdtFrame
 
             _functions.Columns.Add("Function", 280);
             _functions.DoubleClick += (s, e) => OpenSelected();
-            _grid.Columns.Add("Item", "Item");
-            _grid.Columns.Add("Value", "Value");
-            _grid.Columns[0].ReadOnly = true;
-            foreach (string name in _device.ItemNames.OrderBy(n => n, StringComparer.Ordinal))
-            {
-                _rows[name] = _grid.Rows[_grid.Rows.Add(name, _device[name])];
-            }
-            _grid.CellValueChanged += OnCellValueChanged;
-            _device.ValueChanged += (sender, name) => OnUiThread(() => ShowValue(name));
+            _grid = new DeviceGrid(_device) { Dock = DockStyle.Fill };
 
             SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
             split.Panel1.Controls.Add(_functions);
@@ -175,36 +165,6 @@ namespace FdtFrame
             if (invokeId != null && _windows.TryGetValue(invokeId, out window))
             {
                 window.Close();
-            }
-        }
-
-        /// <summary>The tester's edit goes to the device.</summary>
-        private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0 || e.ColumnIndex != 1)
-            {
-                return;
-            }
-            DataGridViewRow row = _grid.Rows[e.RowIndex];
-            string name = (string)row.Cells[0].Value;
-            string value = Convert.ToString(row.Cells[1].Value, CultureInfo.InvariantCulture);
-            if (_device[name] != value)
-            {
-                _device[name] = value;
-            }
-        }
-
-        /// <summary>Shows the device's new value of an item, unless the tester is editing it.</summary>
-        private void ShowValue(string name)
-        {
-            DataGridViewRow row;
-            if (!_rows.TryGetValue(name, out row))
-            {
-                _rows[name] = row = _grid.Rows[_grid.Rows.Add(name, null)];
-            }
-            if (!row.Cells[1].IsInEditMode)
-            {
-                row.Cells[1].Value = _device[name];
             }
         }
     }
