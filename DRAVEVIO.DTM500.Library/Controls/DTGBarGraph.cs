@@ -7,8 +7,8 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// The bar graph sibling of DTGDigital: a horizontal bar filled from the min to the value of ObjectNameValue, scaled by
-    /// the min and max (items or numbers), with marks at the LoLo/Lo/Hi/HiHi limits, the value text (or the display item) with its unit
-    /// and the status icon of ObjectNameStatus. All items are read with CycleTimeValue.
+    /// min and max (items or numbers), with marks at the LoLo/Lo/Hi/HiHi limits, the value text (or the display item)
+    /// with its unit and the status icon of ObjectNameStatus. All items are read with CycleTimeValue.
     /// </summary>
     public class DTGBarGraph : UserControl, IRegUnregister, IView
     {
