@@ -1,5 +1,3 @@
-using System;
-
 namespace AWT210PADTM
 {
     /// <summary>

@@ -90,6 +90,7 @@ namespace AWT210PADTM
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+            DiagHelper.LoadConfigFileAndStoreData(this._objDtgItems, DiagConstants.XMLFILENAME);
             // A failed registration is only logged. The page still loads, but the cached value for
             // that item stays zero and the rules treat it that way.
             if (_objDtgItems.Register(DataTypeId.HART_INTEGER_TYPE, "PB_FE_BOARD_TYPE", false, DTGSVItemType.DeviceItem) == null)
