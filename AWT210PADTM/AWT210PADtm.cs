@@ -29,6 +29,8 @@ namespace AWT210PADTM
         private static readonly Dictionary<string, Func<IDtmActiveXControl>> Controls =
             new Dictionary<string, Func<IDtmActiveXControl>>
             {
+                { "EditPVTempCal", () => new PageHost<EditPVTempCal>((av, parent) => new EditPVTempCal { SetAlwaysView = av, SetParent = parent },
+                    (page, av) => page.ApplyResources(av)) },
             };
 
         private readonly AppletItemManager _itemManager;
@@ -91,10 +93,18 @@ namespace AWT210PADTM
             return true;
         }
 
-        /// <summary>The menus RegisterMenus added, enabled per the connection state.</summary>
+        /// <summary>
+        /// The menus RegisterMenus added, enabled per the connection state, then the functions that have a control but
+        /// no menu (those of the Calibration menu), usable when Calibration is.
+        /// </summary>
         public IList<KeyValuePair<string, bool>> GetFunctions()
         {
-            return _menuManager.Menus.Select(m => new KeyValuePair<string, bool>(m.Name, m.Enabled)).ToList();
+            List<KeyValuePair<string, bool>> functions =
+                _menuManager.Menus.Select(m => new KeyValuePair<string, bool>(m.Name, m.Enabled)).ToList();
+            bool calibration = functions.FirstOrDefault(f => f.Key == Constants.MENU_CALIBRATION).Value;
+            functions.AddRange(Controls.Keys.Where(name => functions.All(f => f.Key != name))
+                .Select(name => new KeyValuePair<string, bool>(name, calibration)));
+            return functions;
         }
 
         public IDtmActiveXControl GetActiveXControl(string functionCall)

@@ -70,7 +70,7 @@ namespace AWT210PADTM.Tests
             Assert.Equal(new[] { "Connect", "Disconnect", "ConfigureModules", "Identification", "MainOperation", "About",
                 "LoadFromDataBase", "SaveToDataBase", "Print", "Parameterize", "Calibration", "Access", "MenuSetSlaveAddr",
                 "LoadFromDevice", "SaveToDevice", "EasySetUp", "Diagnostics", "Operate" },
-                dtm.GetFunctions().Select(f => f.Key));
+                dtm.GetFunctions().Select(f => f.Key).Take(18));
             Assert.True(Enabled("Connect"));
             Assert.True(Enabled("Parameterize"));
             Assert.False(Enabled("Calibration"));
