@@ -31,6 +31,8 @@ namespace AWT210PADTM
             {
                 { "EditPVTempCal", () => new PageHost<EditPVTempCal>((av, parent) => new EditPVTempCal { SetAlwaysView = av, SetParent = parent },
                     (page, av) => page.ApplyResources(av)) },
+                { "Diagnostics", () => new PageHost<DiagnosticsConfiguration>((av, parent) => new DiagnosticsConfiguration { AlwaysView = av },
+                    (page, av) => av.StartSequence("ReadDiagConfiguration", true), writePage: page => page.WriteToDevice()) },
             };
 
         private readonly AppletItemManager _itemManager;

@@ -19,21 +19,28 @@ namespace AWT210PADTM
         private readonly Func<IAlwaysView, IResource, TPage> _createPage;
         private readonly Action<TPage, IAlwaysView> _startPage;
         private readonly Action<TPage> _releasePage;
+        private readonly Action<TPage> _writePage;
 
         private IFDTManagerCallback _dtm;
         private IAlwaysView _alwaysView;
         private IAppletItemManager _itemManager;
         private TPage _page;
+        private DTGCtrlItemHandler _pageControls;
 
         /// <param name="createPage">Makes the page and sets its always view and parent (the setters differ per page).</param>
         /// <param name="startPage">What the page needs once registered (e.g. ApplyResources); null for nothing.</param>
         /// <param name="releasePage">What the page needs before it is unregistered (e.g. UnRegisterControls); null for nothing.</param>
+        /// <param name="writePage">
+        /// For a page with neither buttons nor item handler of its own (DiagnosticsConfiguration): the host registers the
+        /// page's controls, and its Apply button commits them and then calls this (e.g. WriteToDevice); null for nothing.
+        /// </param>
         internal PageHost(Func<IAlwaysView, IResource, TPage> createPage, Action<TPage, IAlwaysView> startPage = null,
-            Action<TPage> releasePage = null)
+            Action<TPage> releasePage = null, Action<TPage> writePage = null)
         {
             _createPage = createPage;
             _startPage = startPage;
             _releasePage = releasePage;
+            _writePage = writePage;
         }
 
         /// <summary>The hosted page, once Init has made it.</summary>
@@ -67,6 +74,15 @@ namespace AWT210PADTM
                 return false;
             }
             _startPage?.Invoke(_page, _alwaysView);
+            if (_writePage != null)
+            {
+                DTGButtonControl buttons = new DTGButtonControl { Dock = DockStyle.Bottom, ShowButton4 = true };
+                buttons.Button4Click += (sender, e) => Apply();
+                Controls.Add(buttons);
+                _pageControls = new DTGCtrlItemHandler { Visible = false };
+                Controls.Add(_pageControls);
+                _pageControls.Register(_itemManager, this);
+            }
             _page.Show();
             return true;
         }
@@ -77,6 +93,7 @@ namespace AWT210PADTM
             if (_page != null)
             {
                 _releasePage?.Invoke(_page);
+                _pageControls?.UnRegister();
                 _itemManager.fncUnRegisterView(_page);
                 _page.Destroy();
             }
@@ -84,6 +101,15 @@ namespace AWT210PADTM
         }
 
         #endregion IDtmActiveXControl
+
+        /// <summary>Apply: the page's edits go to its items, then the page writes them.</summary>
+        internal void Apply()
+        {
+            if (_pageControls.CommitDataChanges())
+            {
+                _writePage(_page);
+            }
+        }
 
         #region IView (the host has no items of its own)
 

@@ -196,7 +196,7 @@ namespace AWT210PADTM
             this.cmbSensorDiagnostics1.MaxDropDownItems = 8;
             this.cmbSensorDiagnostics1.MaxLength = 0;
             this.cmbSensorDiagnostics1.Name = "cmbSensorDiagnostics1";
-            this.cmbSensorDiagnostics1.ObjectNameCombo = "SENSOR_DIAG";
+            this.cmbSensorDiagnostics1.ObjectNameCombo = "MVMeasurement_sensorDiag";
             this.cmbSensorDiagnostics1.ObjectNameUnit = "";
             this.cmbSensorDiagnostics1.RegisterStatusCombo = false;
             this.cmbSensorDiagnostics1.RegisterStatusUnit = false;
