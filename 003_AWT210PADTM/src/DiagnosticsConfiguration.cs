@@ -90,6 +90,7 @@ namespace AWT210PADTM
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+            DiagHelper.LoadConfigFileAndStoreData(this._objDtgItems, DiagConstants.XMLFILENAME);
             // A failed registration is only logged. The page still loads, but the cached value for
             // that item stays zero and the rules treat it that way.
             if (_objDtgItems.Register(DataTypeId.HART_INTEGER_TYPE, "PB_FE_BOARD_TYPE", false, DTGSVItemType.DeviceItem) == null)
@@ -195,7 +196,7 @@ namespace AWT210PADTM
             this.cmbSensorDiagnostics1.MaxDropDownItems = 8;
             this.cmbSensorDiagnostics1.MaxLength = 0;
             this.cmbSensorDiagnostics1.Name = "cmbSensorDiagnostics1";
-            this.cmbSensorDiagnostics1.ObjectNameCombo = "SENSOR_DIAG";
+            this.cmbSensorDiagnostics1.ObjectNameCombo = "MVMeasurement_sensorDiag";
             this.cmbSensorDiagnostics1.ObjectNameUnit = "";
             this.cmbSensorDiagnostics1.RegisterStatusCombo = false;
             this.cmbSensorDiagnostics1.RegisterStatusUnit = false;
