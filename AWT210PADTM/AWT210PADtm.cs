@@ -29,6 +29,10 @@ namespace AWT210PADTM
         private static readonly Dictionary<string, Func<IDtmActiveXControl>> Controls =
             new Dictionary<string, Func<IDtmActiveXControl>>
             {
+                { "DTM_PV_SPAN_CAL", () => new PageHost<PVSpanLoader>((av, parent) => new PVSpanLoader { AlwaysView = av, SetParent = parent },
+                    null, page => page.UnRegisterControls()) },
+                { "DTM_TEMP_CAL", () => new PageHost<TempCalLoader>((av, parent) => new TempCalLoader { AlwaysView = av, SetParent = parent },
+                    null, page => page.UnRegisterControls()) },
                 { "EditPVTempCal", () => new PageHost<EditPVTempCal>((av, parent) => new EditPVTempCal { SetAlwaysView = av, SetParent = parent },
                     (page, av) => page.ApplyResources(av)) },
             };

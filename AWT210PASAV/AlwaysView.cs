@@ -207,7 +207,8 @@ namespace AWT210PASAV
                 COMMUNICATION_ACTIVE, Constants.PRIVATE_MENUSTATE_CONNECT, BOARD_TYPE })
             {
                 int handle = 0;
-                if (_itemManager.fncRegisterViewAtAppletItem(name, false, lViewHandle, ref handle, 0, 0) == GeneralCodes.OK)
+                // The board type follows the device: read every second while connected.
+                if (_itemManager.fncRegisterViewAtAppletItem(name, false, lViewHandle, ref handle, 0, (short)(name == BOARD_TYPE ? 1 : 0)) == GeneralCodes.OK)
                 {
                     lock (_sync)
                     {

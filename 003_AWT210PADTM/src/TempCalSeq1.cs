@@ -6,9 +6,7 @@ using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 using Telerik.WinControls;
 using System.Threading;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Data;
 using System.Reflection;
 using System.Drawing.Drawing2D;
 using AWT210PASAV;
@@ -133,7 +131,7 @@ namespace AWT210PADTM
 
                 // Binds the temperature field to the item and unit names supplied by AlwaysView
                 // and the compensation field to this board's item. The temperature field is then
-                // registered for cyclic updates at 5 for both value and unit.
+                // registered for cyclic updates at 5 for both value and unit, then the compensation field.
                 objRegUnReg = dtgLabelTextUnit3;
                 dtgLabelTextUnit3.ObjectNameText = objAlwaysView.SetMapperSvObject;
                 dtgLabelTextUnit3.ObjectNameUnit = objAlwaysView.SetSvUnitType;
@@ -141,6 +139,7 @@ namespace AWT210PADTM
                 dtgLabelTextUnit3.CycleTimeText = 5;
                 dtgLabelTextUnit3.CycleTimeUnit = 5;
                 objRegUnReg.Register(objAppManager, objParentResource);
+                ((IRegUnregister)dtgLabelTextUnit1).Register(objAppManager, objParentResource);
             }
         }
 
