@@ -18,7 +18,7 @@ namespace AWT210PADTM
     public class CalScreen : UserControl
     {
         private readonly GroupBox grpCal = new GroupBox { Location = new Point(17, 12), Size = new Size(440, 60) };
-        private readonly Button btnOk = new Button { Size = new Size(90, 23) };
+        private readonly Button btnOk = new Button { Name = "btnOk", Size = new Size(90, 23) };
         private readonly Button btnAbort;
         private readonly string okNext;
 
@@ -44,7 +44,7 @@ namespace AWT210PADTM
             grpCal.Controls.Add(btnOk);
             if (abort)
             {
-                btnAbort = new Button { Text = "DTM_CAL_1_PT_MAN_CAL_ABORT_BUTT", Size = btnOk.Size, Location = new Point(8, 0) };
+                btnAbort = new Button { Name = "btnAbort", Text = "DTM_CAL_1_PT_MAN_CAL_ABORT_BUTT", Size = btnOk.Size, Location = new Point(8, 0) };
                 btnAbort.Click += (sender, e) => OnAbort();
                 grpCal.Controls.Add(btnAbort);
             }
@@ -139,7 +139,7 @@ namespace AWT210PADTM
         public override void ApplyResources(IAlwaysView objAlwaysView)
         {
             base.ApplyResources(objAlwaysView);
-            foreach (DTGLabelTextUnit value in values)
+            foreach (DTGLabelTextUnit value in objAlwaysView == null ? values.Take(0) : values)
             {
                 value.CaptionLabel = objAlwaysView.LoadResString(value.LabelTextId);
                 ((IRegUnregister)value).Register(objAppManager, objParentResource);
@@ -306,6 +306,10 @@ namespace AWT210PADTM
         public override void ApplyResources(IAlwaysView objAlwaysView)
         {
             base.ApplyResources(objAlwaysView);
+            if (objAlwaysView == null)
+            {
+                return;
+            }
             RunSequence("ReadCalProgressAndError_Tc", () =>
             {
                 uint error = Convert.ToUInt32(DTGItems.GetItemCurrentValue("TC_CAL_ERROR_VAL"), CultureInfo.InvariantCulture);
