@@ -1,13 +1,9 @@
 using System;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AWT210PASAV;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
-
-// The tests drive the pages through their internal members (loaders' ShowControl, the host's Page).
-[assembly: InternalsVisibleTo("AWT210PADTM.Tests")]
 
 namespace AWT210PADTM
 {
