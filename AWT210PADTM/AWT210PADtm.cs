@@ -29,6 +29,7 @@ namespace AWT210PADTM
         private static readonly Dictionary<string, Func<IDtmActiveXControl>> Controls =
             new Dictionary<string, Func<IDtmActiveXControl>>
             {
+                { Constants.MENU_EASY_SETUP, () => new EasySetupWizard() },
             };
 
         private readonly AppletItemManager _itemManager;

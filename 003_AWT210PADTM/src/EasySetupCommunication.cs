@@ -157,11 +157,11 @@ namespace AWT210PADTM
 
         /// <summary>
         /// Writes pending edits to the device and marks this page as the wizard's last.
-        /// nextControlIndex and isError are left as passed in.
+        /// isError reports an edit that did not commit; nextControlIndex is left as passed in.
         /// </summary>
         void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
         {
-            dtgCtrlItemHandler1.CommitDataChanges();
+            isError = !dtgCtrlItemHandler1.CommitDataChanges();
             isLastControl = true;
         }
         

@@ -142,8 +142,8 @@ namespace AWT210PADTM
         void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
         {
             // Pending edits are committed before the download records are rebuilt. The caller is
-            // then sent to step 7, and the flags report no last control and no error.
-            dtgCtrlItemHandler1.CommitDataChanges();
+            // then sent to step 7; isError reports an edit that did not commit.
+            isError = !dtgCtrlItemHandler1.CommitDataChanges();
             SetRecordsForEc();
             nextControlIndex = 7;
             isLastControl = false;

@@ -167,7 +167,7 @@ namespace AWT210PADTM
                 return;
             }
             _blnInNext = true;
-            dtgCtrlItemHandler1.CommitDataChanges();
+            isError = !dtgCtrlItemHandler1.CommitDataChanges();
             SetRecordsFoTc();
             nextControlIndex = 7;
             isLastControl = false;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AWT210PASAV;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
-using DRAVEVIO.DTM500.Library.Graph;
 
 namespace AWT210PADTM
 {
@@ -212,7 +211,7 @@ namespace AWT210PADTM
             }
 
             //commit pending changes
-            this.dtgCtrlItemHandler1.CommitDataChanges();
+            isError = !this.dtgCtrlItemHandler1.CommitDataChanges();
             // Runs after CommitDataChanges, so the values being queued are the ones the user just
             // confirmed.
             this.SetRecordsFoTE();

@@ -144,7 +144,7 @@ namespace AWT210PADTM
             _blnInNext = true;
             // Commit the edits before the download records are queued, so the queued records carry
             // the values just entered.
-            dtgCtrlItemHandler1.CommitDataChanges();
+            isError = !dtgCtrlItemHandler1.CommitDataChanges();
             SetRecordsForPH();
             nextControlIndex = 7;
             isLastControl = false;

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Device;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
+using Xunit;
+
+namespace AWT210PADTM.Tests
+{
+    /// <summary>The Easy Setup wizard as the DTM opens it for the frame, online with the device stand-in.</summary>
+    public sealed class EasySetupTests : IDisposable
+    {
+        private static readonly string Dictionary =
+            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
+
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+
+        private readonly AWT210PADtm dtm = new AWT210PADtm();
+        private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
+        private readonly List<string> closeRequests = new List<string>();
+        private readonly Form window = new Form();
+        private IDtmActiveXControl wizard;
+
+        public EasySetupTests()
+        {
+            dtm.SetCommunication(device);
+            dtm.Connect();
+            dtm.CloseActiveXControlRequest += (sender, invokeId) => closeRequests.Add(invokeId);
+        }
+
+        public void Dispose()
+        {
+            window.Dispose();
+        }
+
+        /// <summary>Opens EasySetUp as the frame does: the control in a shown window, then Init.</summary>
+        private void Open(string boardType)
+        {
+            device["PB_FE_BOARD_TYPE"] = boardType;
+            wizard = dtm.GetActiveXControl("EasySetUp");
+            ((Control)wizard).Dock = DockStyle.Fill;
+            window.Controls.Add((Control)wizard);
+            window.Show();
+            Assert.True(wizard.Init("wizard-1", "EasySetUp", dtm));
+            Assert.IsType<EasySetupDeviceType>(Shown());
+        }
+
+        private Control Shown()
+        {
+            return ((Control)wizard).Controls.OfType<Panel>().Single().Controls.Cast<Control>().Single(c => c.Visible);
+        }
+
+        /// <summary>A control of the shown page, or of the wizard's button bar.</summary>
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)Shown().Controls.Find(name, true).Concat(((Control)wizard).Controls.Find(name, true)).First();
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            DateTime end = DateTime.Now + Wait;
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Presses Next (again while the page has not had the board type yet) until the page changes.</summary>
+        private Control Next()
+        {
+            Control before = Shown();
+            Button next = Find<Button>("btn2");
+            Pump(() =>
+            {
+                next.PerformClick();
+                return closeRequests.Count > 0 || Shown() != before;
+            });
+            return closeRequests.Count > 0 ? null : Shown();
+        }
+
+        private DTGLblCmbUnit Combo(string name)
+        {
+            DTGLblCmbUnit combo = Find<DTGLblCmbUnit>(name);
+            Pump(() => combo.SelectedItem != null);
+            return combo;
+        }
+
+        [Fact]
+        public void PhBoardGoesToItsPageAndCommunicationThenDownloadsWhatWasEnteredAndCloses()
+        {
+            Open("1");
+            Assert.IsType<EasySetuppH>(Next());
+            Combo("pHSensorType").SelectedIndex = 2;
+            Assert.IsType<EasySetupCommunication>(Next());
+            Find<DTGLabelTextUnit>("txtHARTTag1").Text = "TANK_1";
+
+            Assert.Null(Next());
+
+            Assert.True(SpinWait.SpinUntil(() => device["PB_TAG_DESC"] == "TANK_1", Wait));
+            Assert.True(SpinWait.SpinUntil(() => device["PH_SENSOR_TYPE"] == "2", Wait));
+            Assert.True(closeRequests.All(id => id == "wizard-1"));
+            Assert.True(wizard.PrepareToRelease());
+        }
+
+        [Theory]
+        [InlineData("2", typeof(EasySetupEC))]
+        [InlineData("4", typeof(EasySetupTE))]
+        [InlineData("8", typeof(EasySetupTC))]
+        public void OtherBoardsGoToTheirPageThenCommunication(string boardType, Type boardPage)
+        {
+            Open(boardType);
+            Assert.IsType(boardPage, Next());
+            Assert.IsType<EasySetupCommunication>(Next());
+        }
+
+        [Fact]
+        public void ClosingBeforeTheEndLeavesTheDeviceUnchanged()
+        {
+            Open("2");
+            Assert.IsType<EasySetupEC>(Next());
+            Combo("MeasurementType").SelectedIndex = 1;
+            Assert.IsType<EasySetupCommunication>(Next());
+
+            Assert.True(wizard.PrepareToRelease());
+
+            Assert.Equal(new[] { "wizard-1" }, closeRequests.Distinct());
+            Thread.Sleep(500);
+            Assert.Equal("113", device["EC_MEASUREMENT_TYPE"]);
+        }
+
+        [Fact]
+        public void AnInvalidEntryKeepsTheWizardOnItsPageUntilMended()
+        {
+            Open("4");
+            Assert.IsType<EasySetupTE>(Next());
+            Find<DTGLabelTextUnit>("CellConstant").Text = "abc";
+
+            Find<Button>("btn2").PerformClick();
+
+            Assert.IsType<EasySetupTE>(Shown());
+            Find<DTGLabelTextUnit>("CellConstant").Text = "2.5";
+            Find<Button>("btn2").PerformClick();
+            Assert.IsType<EasySetupCommunication>(Shown());
+        }
+    }
+}
