@@ -37,6 +37,7 @@ namespace AWT210PADTM
                     (page, av) => page.ApplyResources(av)) },
                 { "Diagnostics", () => new PageHost<DiagnosticsConfiguration>((av, parent) => new DiagnosticsConfiguration { AlwaysView = av },
                     (page, av) => av.StartSequence("ReadDiagConfiguration", true), writePage: page => page.WriteToDevice()) },
+                { Constants.MENU_EASY_SETUP, () => new EasySetupWizard() },
             };
 
         private readonly AppletItemManager _itemManager;
