@@ -31,6 +31,10 @@ namespace AWT210PADTM
             {
                 { "EditPVTempCal", () => new PageHost<EditPVTempCal>((av, parent) => new EditPVTempCal { SetAlwaysView = av, SetParent = parent },
                     (page, av) => page.ApplyResources(av)) },
+                { AutoBufferLoader.START, CalibrationLoader.Host<AutoBufferLoader> },
+                { PVZeroLoader.START, CalibrationLoader.Host<PVZeroLoader> },
+                { ManualPVLoader.START, CalibrationLoader.Host<ManualPVLoader> },
+                { CondConcLoader.START, CalibrationLoader.Host<CondConcLoader> },
             };
 
         private readonly AppletItemManager _itemManager;

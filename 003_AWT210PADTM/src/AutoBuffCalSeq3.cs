@@ -245,6 +245,7 @@ namespace AWT210PADTM
                 dtgLblBufferTemp.CycleTimeText = 5;
                 dtgLblBufferTemp.CycleTimeUnit = 5;
                 objRegUnReg.Register(objAppManager, objParentResource);
+                ((IRegUnregister)dtgLblBuffVal1).Register(objAppManager, objParentResource);
             }
         }
 

@@ -103,6 +103,8 @@ namespace AWT210PADTM
                 dtgLblTxtNewCalVal.CycleTimeText = 0;
                 dtgLblTxtNewCalVal.CycleTimeUnit = 5;
                 _objRegUnReg.Register(_objAppManager, ObjParentResource);
+                ((IRegUnregister)dtgLblBuffTyp).Register(_objAppManager, ObjParentResource);
+                ((IRegUnregister)dtgLblCalNewVal).Register(_objAppManager, ObjParentResource);
 
                 // The read sequence is always started on the UI thread.
                 if (this.InvokeRequired)

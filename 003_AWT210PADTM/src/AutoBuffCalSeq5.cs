@@ -138,6 +138,7 @@ namespace AWT210PADTM
                 dtgLblBuffTemp.CycleTimeText = 5;
                 dtgLblBuffTemp.CycleTimeUnit = 5;
                 objRegUnReg.Register(objAppManager, objParentResource);
+                ((IRegUnregister)dtgLblBuffVal2).Register(objAppManager, objParentResource);
             }
         }
 

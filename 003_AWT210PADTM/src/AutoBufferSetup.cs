@@ -563,6 +563,12 @@ namespace AWT210PADTM
 
                 this.btnStartCal.Text = objAlwaysView.LoadResString(this.btnStartCal.Text);
 
+                // The buffer combos show their items once registered; button3_Click commits them.
+                foreach (IRegUnregister combo in new IRegUnregister[] { this.dtgLblCboBuffTyp, this.dtgLblCboBuff1Val, this.dtgLblCboBuff2Val })
+                {
+                    combo.Register(this.DTGItems.AppletItemManager, this.objParentResource);
+                }
+
                 this.ApplyBusinessRule_BufferValueCmb();
 
                 this.FillGrid();
@@ -954,13 +960,20 @@ namespace AWT210PADTM
         }
 
         /// <summary>
-        /// Marks the calibration as in progress, then asks the parent to show one of two pages
+        /// A write-protected device (as just read) gets a message. Else marks the calibration as in
+        /// progress, then asks the parent to show one of two pages
         /// depending on the device calibration status. Status 0, 7, 8 or 11 leads to
         /// "AutoBuffSeq1"; any other status leads to "AutoBuffCal_NoSecSeq". Nothing is shown when
         /// no OnShowGUI handler is attached.
         /// </summary>
         private void PerformAutoBufferCalOP()
         {
+            if (this.GetLockState())
+            {
+                this.DisplayMessagenAbort();
+                return;
+            }
+
             this.DTGItems.PutItemValue("dummy_CalInProgress", true);
 
             uint functionCode = Convert.ToUInt16(this.DTGItems.GetItemCurrentValue("PH_CAL_STATUS", true), this.objCurrentCultureInfo.NumberFormat);
@@ -1080,18 +1093,11 @@ namespace AWT210PADTM
         #endregion
 
         /// <summary>
-        /// Start button. The lock check comes first, so a protected device gets a message and no
-        /// sequence. The read sequence then leads to PerformAutoBufferCalOP when it finishes.
+        /// Start button. The read sequence leads to PerformAutoBufferCalOP when it finishes, which
+        /// checks the lock state just read.
         /// </summary>
         private void button2_Click_1(object sender, EventArgs e)
         {
-            bool blnLockState = this.GetLockState();
-            if (blnLockState)
-            {
-                this.DisplayMessagenAbort();
-                return;
-            }
-
             if (this.InvokeRequired)
             {
                 MethodInvoker objEvent = delegate()
