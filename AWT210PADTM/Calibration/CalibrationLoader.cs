@@ -56,8 +56,11 @@ namespace AWT210PADTM
         /// <summary>The always view the screens get; set before SetAppletItemManagRef.</summary>
         public IAlwaysView AlwaysView { protected get; set; }
 
+        /// <summary>The screen shown last (another family's loader when that family is shown).</summary>
+        internal Control Current { get; private set; }
+
         /// <summary>The item manager, from SetAppletItemManagRef.</summary>
-        protected IAppletItemManager AppletItemManager { get; private set; }
+        protected IAppletItemManager ItemManager { get; private set; }
 
         /// <summary>The loader's own items (the screens keep theirs).</summary>
         protected DTGSVItems Items { get; private set; }
@@ -77,7 +80,7 @@ namespace AWT210PADTM
         protected void Register(IView screen)
         {
             _registered.Add(screen);
-            AppletItemManager.fncRegisterView(screen);
+            ItemManager.fncRegisterView(screen);
         }
 
         /// <summary>Joins the steps written for the names the first commit has no class for (CalibrationStep).</summary>
@@ -95,6 +98,7 @@ namespace AWT210PADTM
         /// <summary>Shows a screen alone, in front; the caller applies its resources.</summary>
         protected T Show<T>(T screen) where T : Control
         {
+            Current = screen;
             screen.Visible = true;
             screen.BringToFront();
             return screen;
@@ -146,15 +150,28 @@ namespace AWT210PADTM
             }
         }
 
-        /// <summary>Releases every registered screen (and another family's loader with its screens).</summary>
+        /// <summary>
+        /// Releases every registered screen (and another family's loader with its screens), and the device values the
+        /// screens registered themselves and left registered.
+        /// </summary>
         internal void UnRegisterControls()
         {
             foreach (IView screen in _registered)
             {
                 (screen as CalibrationLoader)?.UnRegisterControls();
-                AppletItemManager.fncUnRegisterView(screen);
+                ItemManager.fncUnRegisterView(screen);
             }
             _registered.Clear();
+            UnRegisterValues(this);
+        }
+
+        private static void UnRegisterValues(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                (control as IRegUnregister)?.UnRegister();
+                UnRegisterValues(control);
+            }
         }
 
         private void Start()
@@ -168,7 +185,7 @@ namespace AWT210PADTM
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             Items = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            AppletItemManager = clsAppletItemManager;
+            ItemManager = clsAppletItemManager;
             if (InvokeRequired)
             {
                 BeginInvoke(new MethodInvoker(Start));

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Windows.Forms;
 using AWT210PASAV;
 
 namespace AWT210PADTM
@@ -35,9 +34,10 @@ namespace AWT210PADTM
                 onePtManCondConcCalSeq4_EC1, onePtManCondConcCalSeq5Conc_EC1, onePtManCondConcCalSeq5TE1);
         }
 
+        /// <summary>Whether the board is a TE board, as the start screen's read (ReadCalModeStatus_Ec) found it.</summary>
         private bool IsTE
         {
-            get { return AlwaysView.GetBoardType == BoardTypes.TE; }
+            get { return (BoardTypes)Convert.ToInt32(Items.GetItemCurrentValue("PB_FE_BOARD_TYPE"), CultureInfo.InvariantCulture) == BoardTypes.TE; }
         }
 
         private bool IsConcentration
