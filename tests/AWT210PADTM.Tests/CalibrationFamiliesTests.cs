@@ -9,19 +9,15 @@ using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
 
+// Mono's WinForms is not safe on several threads at once: the test classes that open views run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AWT210PADTM.Tests
 {
-    /// <summary>Mono's WinForms is not safe on several threads at once: these tests run alone.</summary>
-    [CollectionDefinition("CalibrationFamilies", DisableParallelization = true)]
-    public sealed class CalibrationFamiliesCollection
-    {
-    }
-
     /// <summary>
     /// The auto buffer, PV zero, manual PV and conductivity/concentration calibrations, opened as the frame opens
     /// them (the DTM's page host with the family's loader), the device stand-in playing the device.
     /// </summary>
-    [Collection("CalibrationFamilies")]
     public sealed class CalibrationFamiliesTests : IDisposable
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
@@ -32,6 +28,7 @@ namespace AWT210PADTM.Tests
         private readonly AWT210PADtm dtm = new AWT210PADtm();
         private readonly DTGSVItems items;
         private readonly TestThreadContext context = new TestThreadContext();
+        private readonly SynchronizationContext previous = SynchronizationContext.Current;
         private readonly Form form;
 
         public CalibrationFamiliesTests()
@@ -49,6 +46,7 @@ namespace AWT210PADTM.Tests
         {
             form.Dispose();
             WindowsFormsSynchronizationContext.AutoInstall = true;
+            SynchronizationContext.SetSynchronizationContext(previous);
         }
 
         private T Open<T>(string function) where T : CalibrationLoader
