@@ -38,6 +38,10 @@ namespace AWT210PADTM
                 { "Diagnostics", () => new PageHost<DiagnosticsConfiguration>((av, parent) => new DiagnosticsConfiguration { AlwaysView = av },
                     (page, av) => av.StartSequence("ReadDiagConfiguration", true), writePage: page => page.WriteToDevice()) },
                 { Constants.MENU_EASY_SETUP, () => new EasySetupWizard() },
+                { AutoBufferLoader.START, CalibrationLoader.Host<AutoBufferLoader> },
+                { PVZeroLoader.START, CalibrationLoader.Host<PVZeroLoader> },
+                { ManualPVLoader.START, CalibrationLoader.Host<ManualPVLoader> },
+                { CondConcLoader.START, CalibrationLoader.Host<CondConcLoader> },
             };
 
         private readonly AppletItemManager _itemManager;
