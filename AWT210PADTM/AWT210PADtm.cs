@@ -29,6 +29,7 @@ namespace AWT210PADTM
         private static readonly Dictionary<string, Func<IDtmActiveXControl>> Controls =
             new Dictionary<string, Func<IDtmActiveXControl>>
             {
+                { "Parameterize", () => new Parameterize() },
             };
 
         private readonly AppletItemManager _itemManager;

@@ -36,6 +36,7 @@ namespace AWT210PADTM
             this.txtPVRangeHigh1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtDamping1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.userCurveUserDefTCCurve2 = new DRAVEVIO.DTM500.Library.DTGUserCurveNew();
             this.grpAnalogOutput1.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
@@ -273,6 +274,25 @@ namespace AWT210PADTM
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Damping";
             // 
+            // userCurveUserDefTCCurve2
+            // 
+            this.userCurveUserDefTCCurve2.Location = new System.Drawing.Point(14, 232);
+            this.userCurveUserDefTCCurve2.MaxNoOfRows = 5;
+            this.userCurveUserDefTCCurve2.Name = "userCurveUserDefTCCurve2";
+            this.userCurveUserDefTCCurve2.ObjectNamePointCount = "FUNC_GEN_TABLE";
+            this.userCurveUserDefTCCurve2.ObjectNameX = "FUNC_GEN_TABLE_X_INPUT";
+            this.userCurveUserDefTCCurve2.ObjectNameY = "FUNC_GEN_TABLE_Y_OUTPUT";
+            this.userCurveUserDefTCCurve2.TabIndex = 2;
+            this.userCurveUserDefTCCurve2.UserCurveCaptionID = "FUNC_GEN_TABLE";
+            this.userCurveUserDefTCCurve2.X_AxisTitle = "Input %";
+            this.userCurveUserDefTCCurve2.X_MaxValue = 100;
+            this.userCurveUserDefTCCurve2.Y_AxisTitle = "Output %";
+            this.userCurveUserDefTCCurve2.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.NoOfPointsFixedButValuesEditable;
+            this.userCurveUserDefTCCurve2.Y_MaxValue = 100;
+            this.userCurveUserDefTCCurve2.ReadUserCurve += new System.EventHandler(this.userCurveUserDefTCCurve2_ReadUserCurve);
+            this.userCurveUserDefTCCurve2.WriteUserCurve += new System.EventHandler(this.userCurveUserDefTCCurve2_WriteUserCurve);
+            this.userCurveUserDefTCCurve2.OnImportAndLoadfromDB += new System.EventHandler(this.userCurveUserDefTCCurve2_OnImportAndLoadfromDB);
+            // 
             // InputOutput
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -280,6 +300,7 @@ namespace AWT210PADTM
             this.AutoScroll = true;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.grpAnalogOutput1);
+            this.Controls.Add(this.userCurveUserDefTCCurve2);
             this.Name = "InputOutput";
             this.Size = new System.Drawing.Size(719, 340);
             this.Tag = "Input/Output";
@@ -298,5 +319,6 @@ namespace AWT210PADTM
         private DTGLabelTextUnit txtDamping1;
         private DTGLblCmbUnit cmbPVUnit1;
         private System.Windows.Forms.GroupBox groupBox1;
+        private DTGUserCurveNew userCurveUserDefTCCurve2;
     } // InputOutput partial class
 } // AWT210PADTM Namespace

@@ -37,7 +37,7 @@ namespace AWT210PADTM
         private int _intFDTInvokeIdHdl = -1;
         private int _intFDTOperationHdl = -1;
 
-        internal CultureInfo ObjCurrentCultureInfo;
+        internal CultureInfo ObjCurrentCultureInfo = new CultureInfo(1033);
         private bool _blnConnected;
         private bool _blnDevice;
         private bool _blnDisposed;
@@ -363,6 +363,12 @@ namespace AWT210PADTM
 
         private void CheckAccess()
         {
+            // Lock and user level changes arrive off the UI thread; the buttons are made on it.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(CheckAccess));
+                return;
+            }
             // A lock, or any level other than Technician or BasicSetup, hides OK/Cancel/Apply and
             // shows only Close. It also blocks print, save to database and device transfers.
             if (_blnFdtLocked || (_objAlwaysView.UserLevel != SV4USER.Technician &&
@@ -1103,6 +1109,11 @@ namespace AWT210PADTM
                         @"Failed to Register SVD Object TE_SECONDARY_VALUE_UNIT_1");
 
                 #endregion
+                // Notifications come from the item manager's thread, after the tree is built: the board and the
+                // connection it is built for are taken now.
+                _frontEndInterfaceFrontEndBoardType = Convert.ToUInt32(_svItems.GetItemCurrentValue("PB_FE_BOARD_TYPE"), ObjCurrentCultureInfo.NumberFormat);
+                _connectState = (ConnectState)Convert.ToInt16(_svItems.GetItemCurrentValue("&&private&&Connect"), ObjCurrentCultureInfo.NumberFormat);
+                _blnConnected = _connectState == ConnectState.Connected;
                 // This handler is never detached in Cleanup.
                 _objAlwaysView.SensorBoardType+=_objAlwaysView_SensorBoardType;
                 return ViewResult.OK;

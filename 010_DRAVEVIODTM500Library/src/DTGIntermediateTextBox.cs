@@ -1429,7 +1429,7 @@ namespace DRAVEVIO.DTM500.Library
             else
                 lblTextRO.TextAlign = ContentAlignment.MiddleLeft;
             // Takes the text box width; UpdateControls keeps it equal on later layout passes.
-            lblTextRO.Size              = new Size(txtCtrl.Width, 13);
+            lblTextRO.Size              = new Size(txtCtrl.Width, 20);
             if(blnSpaceConstraint == true)
             {
                 lblTextRO.Text = ValueConversion(txtCtrl.Text);

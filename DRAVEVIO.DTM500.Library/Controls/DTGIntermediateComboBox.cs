@@ -59,10 +59,10 @@ namespace DRAVEVIO.DTM500.Library
 
         private void PlaceControls()
         {
-            lblLabel.SetBounds(intLeftLabel, 3, intWidthLabel, 13);
+            lblLabel.SetBounds(intLeftLabel, 3, intWidthLabel, 16);
             picIconBox.Location = new Point(intLeftCombo - PIC_WIDTH - 2, 2);
             cmbCtrl.Location = new Point(intLeftCombo, 0);
-            lblUnit.SetBounds(intLeftUnit, 3, intWidthUnit, 13);
+            lblUnit.SetBounds(intLeftUnit, 3, intWidthUnit, 16);
         }
 
         public ContentAlignment AlignmentLabel { get { return lblLabel.TextAlign; } set { lblLabel.TextAlign = value; } }

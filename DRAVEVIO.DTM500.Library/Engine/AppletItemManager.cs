@@ -607,8 +607,13 @@ namespace DRAVEVIO.DTM500.Library
                 observers = owner != null ? new List<DTGSequence> { owner } : sequenceObjects.Where(s => s.Name == sequenceName).ToList();
                 observers.ForEach(o => { o.Running = true; o.AbortRequested = false; });
             }
-            List<Item> records = ResolveRecords(definition.Records);
             bool write = definition.Type != SequenceType.DeviceToPC;
+            // A record "ITEM=value" is a command: a write sequence sends that value (e.g. write locking on or off).
+            foreach (string[] command in definition.Records.Select(r => r.Split('=')).Where(c => c.Length == 2 && write))
+            {
+                Put(FindItem(command[0].Trim()), command[1].Trim(), 0);
+            }
+            List<Item> records = ResolveRecords(definition.Records.Select(r => r.Split('=')[0]));
             ThreadPool.QueueUserWorkItem(state => Run(sequenceName, records, write, observers));
             return GeneralCodes.OK;
         }

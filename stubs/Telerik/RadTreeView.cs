@@ -1,6 +1,6 @@
 // Stand-in for the Telerik WinForms tree view (Telerik.WinControls.UI.RadTreeView, RadTreeNode,
 // RadTreeViewMouseEventArgs): only the members this project uses, drawn by a WinForms TreeView.
-// A node's Visible, Selected, Text and Font are kept on the node and shown on the next layout.
+// A node's Text and Font are kept on the node and shown on the next layout; Visible and Selected lay the tree out again.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,6 +12,7 @@ namespace Telerik.WinControls.UI
     public class RadTreeNode
     {
         internal bool selected;
+        private bool visible;
 
         public RadTreeNode()
         {
@@ -27,7 +28,20 @@ namespace Telerik.WinControls.UI
         public string Text { get; set; }
         public object Tag { get; set; }
         public Font Font { get; set; }
-        public bool Visible { get; set; }
+
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (Root.TreeView != null)
+                {
+                    Root.TreeView.InvalidateLayout();
+                }
+            }
+        }
+
         public RadTreeNode Parent { get; internal set; }
         public RadTreeNodeCollection Nodes { get; private set; }
         internal RadTreeView TreeView { get; set; }
@@ -88,6 +102,12 @@ namespace Telerik.WinControls.UI
             this.tree = tree;
         }
 
+        /// <summary>The node at the index; null past the end (the views test Nodes[0] for a tree not built yet).</summary>
+        public new RadTreeNode this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] : null; }
+        }
+
         public RadTreeNode Add(string text)
         {
             RadTreeNode node = new RadTreeNode(text);
@@ -129,6 +149,7 @@ namespace Telerik.WinControls.UI
 
         public RadTreeView()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Nodes = new RadTreeNodeCollection(this);
             view.Dock = DockStyle.Fill;
             view.HideSelection = false;
@@ -141,6 +162,7 @@ namespace Telerik.WinControls.UI
                     NodeMouseUp(this, new RadTreeViewMouseEventArgs(node, e));
                 }
             };
+            view.HandleCreated += (sender, e) => BeginInvoke(new MethodInvoker(InvalidateLayout));
             Controls.Add(view);
         }
 
@@ -162,9 +184,21 @@ namespace Telerik.WinControls.UI
             view.ExpandAll();
         }
 
-        /// <summary>Draws the tree again from the nodes: text, font, visibility and selection.</summary>
+        /// <summary>
+        /// Draws the tree again from the nodes: text, font, visibility and selection, on the UI thread; a tree not
+        /// shown yet is drawn when its window is made.
+        /// </summary>
         public void InvalidateLayout()
         {
+            if (!view.IsHandleCreated)
+            {
+                return;
+            }
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(InvalidateLayout));
+                return;
+            }
             view.BeginUpdate();
             view.Nodes.Clear();
             Fill(view.Nodes, Nodes);

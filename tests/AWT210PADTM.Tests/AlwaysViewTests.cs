@@ -91,7 +91,7 @@ namespace AWT210PADTM.Tests
         {
             Put("PB_WRITE_LOCKING", 0);
 
-            Assert.Equal(GeneralCodes.OK, alwaysView.StartSequence("WriteSoftwareWriteProtection_Off", true));
+            Assert.Equal(GeneralCodes.OK, alwaysView.StartSequence("WriteSoftwareWriteProtection_On", true));
 
             Assert.True(SpinWait.SpinUntil(() => device["PB_WRITE_LOCKING"] == "0", Wait));
             Assert.NotEqual(GeneralCodes.OK, alwaysView.StartSequence("NoSuchSequence", true));
