@@ -42,6 +42,7 @@ namespace AWT210PADTM
                 { PVZeroLoader.START, CalibrationLoader.Host<PVZeroLoader> },
                 { ManualPVLoader.START, CalibrationLoader.Host<ManualPVLoader> },
                 { CondConcLoader.START, CalibrationLoader.Host<CondConcLoader> },
+                { "Parameterize", () => new Parameterize() },
             };
 
         private readonly AppletItemManager _itemManager;
