@@ -27,6 +27,9 @@ namespace AWT210PADTM
         private TPage _page;
         private DTGCtrlItemHandler _pageControls;
 
+        /// <summary>The access the page's screens have: they are made enabled.</summary>
+        private bool _access = true;
+
         /// <param name="createPage">Makes the page and sets its always view and parent (the setters differ per page).</param>
         /// <param name="startPage">What the page needs once registered (e.g. ApplyResources); null for nothing.</param>
         /// <param name="releasePage">What the page needs before it is unregistered (e.g. UnRegisterControls); null for nothing.</param>
@@ -83,6 +86,9 @@ namespace AWT210PADTM
                 Controls.Add(_pageControls);
                 _pageControls.Register(_itemManager, this);
             }
+            _alwaysView.UserLevelUpdate += OnAccessChanged;
+            _alwaysView.FDTLockStatus += OnAccessChanged;
+            OnAccessChanged(this, null);
             _page.Show();
             return true;
         }
@@ -92,6 +98,8 @@ namespace AWT210PADTM
         {
             if (_page != null)
             {
+                _alwaysView.UserLevelUpdate -= OnAccessChanged;
+                _alwaysView.FDTLockStatus -= OnAccessChanged;
                 _releasePage?.Invoke(_page);
                 _pageControls?.UnRegister();
                 _itemManager.fncUnRegisterView(_page);
@@ -108,6 +116,36 @@ namespace AWT210PADTM
             if (_pageControls.CommitDataChanges())
             {
                 _writePage(_page);
+            }
+        }
+
+        /// <summary>
+        /// Parameterize's access check, on the page's screens (IUserAccess): device values are edited at Technician
+        /// or BasicSetup and not under the FDT lock. Applied when shown and when the user level or lock changes, and
+        /// only when it differs from what the screens have, so an allowed screen keeps the states of its own rules.
+        /// </summary>
+        private void OnAccessChanged(object sender, CustomEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => OnAccessChanged(sender, e)));
+                return;
+            }
+            bool access = !_alwaysView.GetFDTLockStatus &&
+                          (_alwaysView.UserLevel == SV4USER.Technician || _alwaysView.UserLevel == SV4USER.BasicSetup);
+            if (access != _access)
+            {
+                _access = access;
+                ApplyUserAccess(_page, access);
+            }
+        }
+
+        private static void ApplyUserAccess(Control control, bool access)
+        {
+            (control as IUserAccess)?.ApplyUserAccess(access);
+            foreach (Control child in control.Controls)
+            {
+                ApplyUserAccess(child, access);
             }
         }
 

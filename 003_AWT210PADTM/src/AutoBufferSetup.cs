@@ -12,7 +12,7 @@ using Library = DRAVEVIO.DTM500.Library;
 
 namespace AWT210PADTM
 {
-    public sealed class AutoBufferSetup : UserControl, DRAVEVIO.DTM500.Library.IView
+    public sealed class AutoBufferSetup : UserControl, DRAVEVIO.DTM500.Library.IView, IUserAccess
     {
 
         #region Fields

@@ -10,7 +10,7 @@ namespace AWT210PADTM
     /// <summary>
     /// EditPVTempCal lets the user view and edit the PV and temperature calibration slope and offset.
     /// </summary>
-    public sealed class EditPVTempCal : UserControl, IView
+    public sealed class EditPVTempCal : UserControl, IView, IUserAccess
     {
         #region Fields
 

@@ -12,7 +12,7 @@ namespace AWT210PADTM
     /// Panel that starts span calibration: reads the calibration state, aborts on write protection,
     /// writes status and mode, then tells the host which step to show next.
     /// </summary>
-    public sealed class StartPVSpanCal : UserControl, IView
+    public sealed class StartPVSpanCal : UserControl, IView, IUserAccess
     {
         public StartPVSpanCal()
         {

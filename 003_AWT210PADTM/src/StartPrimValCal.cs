@@ -9,7 +9,7 @@ namespace AWT210PADTM
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    public sealed class StartPrimValCal : UserControl, IView
+    public sealed class StartPrimValCal : UserControl, IView, IUserAccess
     {
         private const string STR_COMPONENT_NAME = "Calibration - StartPVCal";
         private bool _bOnePtManCal;

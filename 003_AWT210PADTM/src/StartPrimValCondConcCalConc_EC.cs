@@ -12,7 +12,7 @@ namespace AWT210PADTM
     /// <summary>
     /// Start Primary Value Concentration Calibration - Electrode(EC).
     /// </summary>
-    public sealed class StartPrimValCondConcCalConc_EC : UserControl, IView
+    public sealed class StartPrimValCondConcCalConc_EC : UserControl, IView, IUserAccess
     {
         #region Private Variables
         private bool bOnePtManCal;

@@ -281,7 +281,7 @@ namespace AWT210PADTM
         #endregion
     }
 
-    public sealed class StartTempCal : UserControl, DRAVEVIO.DTM500.Library.IView
+    public sealed class StartTempCal : UserControl, DRAVEVIO.DTM500.Library.IView, IUserAccess
     {
         private bool bCurrStateActive;
 

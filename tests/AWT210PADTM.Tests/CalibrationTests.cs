@@ -203,6 +203,20 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
+        public void CalibrationStartsOnlyForTechnicianWithoutLockAndFollowsChangesWhileOpen()
+        {
+            dtm.SetUserLevel((int)SV4USER.ADMIN);
+            Until(() => ((IAlwaysView)dtm.FetchStartAlwaysView()).UserLevel == SV4USER.ADMIN);
+            Button start = Find<Button>(Open<TempCalLoader>("DTM_TEMP_CAL"), "btnStartTempCal");
+            Assert.False(start.Enabled);
+
+            dtm.SetUserLevel((int)SV4USER.Technician);
+            Until(() => start.Enabled);
+            dtm.SetLocked(true);
+            Until(() => !start.Enabled);
+        }
+
+        [Fact]
         public void LoadersShowTheScreenOfEachName()
         {
             PVSpanLoader span = new PVSpanLoader();
