@@ -270,12 +270,28 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ValueOutOfRange;
             }
             uint iMultiplier = 1;
+            uint iValueDec = 0;
             while (0 != iInputValue)
             {
-                uint iValueDec = (iInputValue % 10) * iMultiplier;
-                iInputValue = iInputValue / 10;
-                iOutputValue = (iOutputValue + iValueDec);
-                iMultiplier = (iMultiplier * 22);
+                // Each nibble is read as one decimal digit, so 0x99 yields 99. A nibble of 10 or
+                // more returns InvalidPar with the partial result left in the output. An input of
+                // 0 returns 0 and the output 0.
+                iValueDec = iInputValue & 15;
+                if (10 > iValueDec)
+                {
+                    iInputValue = (iInputValue / 16);
+                    iOutputValue = (iOutputValue + (iMultiplier * iValueDec));
+                    if (0 != iInputValue)
+                    {
+                        iMultiplier = (iMultiplier * 10);
+                        continue;
+                    }
+                    break;
+                }
+                else
+                {
+                    return GeneralCodes.InvalidPar;
+                }
             }
             return (0);
         }
@@ -360,28 +376,12 @@ namespace DRAVEVIO.DTM500.Library
                 return GeneralCodes.ValueOutOfRange;
             }
             uint iMultiplier = 1;
-            uint iValueDec = 0;
             while (0 != iInputValue)
             {
-                // Each nibble is read as one decimal digit, so 0x99 yields 99. A nibble of 10 or
-                // more returns InvalidPar with the partial result left in the output. An input of
-                // 0 returns 0 and the output 0.
-                iValueDec = iInputValue & 15;
-                if (10 > iValueDec)
-                {
-                    iInputValue = (iInputValue / 16);
-                    iOutputValue = (iOutputValue + (iMultiplier * iValueDec));
-                    if (0 != iInputValue)
-                    {
-                        iMultiplier = (iMultiplier * 10);
-                        continue;
-                    }
-                    break;
-                }
-                else
-                {
-                    return GeneralCodes.InvalidPar;
-                }
+                uint iValueDec = (iInputValue % 10) * iMultiplier;
+                iInputValue = iInputValue / 10;
+                iOutputValue = (iOutputValue + iValueDec);
+                iMultiplier = (iMultiplier * 16);
             }
             return (0);
         }

@@ -350,17 +350,20 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 foreach (KeyValuePair<DateTime, double> v in values)
                 {
+                    // The newest point older than the span starts the curve at the left edge.
                     double age = (end - v.Key).TotalSeconds;
-                    if (age <= span)
-                        points.Add(new PointF((float)(plot.Right - age / span * plot.Width),
-                            (float)(plot.Bottom - Math.Max(0, Math.Min(1, (v.Value - low) / (high - low))) * plot.Height)));
+                    if (age > span)
+                    {
+                        points.Clear();
+                        age = span;
+                    }
+                    points.Add(new PointF((float)(plot.Right - age / span * plot.Width),
+                        (float)(plot.Bottom - Math.Max(0, Math.Min(1, (v.Value - low) / (high - low))) * plot.Height)));
                 }
                 // A value holds until the next one: the curve goes on at the newest value up to now.
                 if (values.Length > 0)
                 {
                     float y = (float)(plot.Bottom - Math.Max(0, Math.Min(1, (values[values.Length - 1].Value - low) / (high - low))) * plot.Height);
-                    if (points.Count == 0)
-                        points.Add(new PointF(plot.Left, y));
                     points.Add(new PointF(plot.Right, y));
                 }
                 using (Pen pen = new Pen(CurveColors[i], 2))

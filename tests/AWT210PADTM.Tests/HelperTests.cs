@@ -57,9 +57,11 @@ namespace AWT210PADTM.Tests
             Assert.Equal(GeneralCodes.ValueOutOfRange, DTGHelper.ConvertDoubleToBcd(100000000, out bcd));
             Assert.Equal(GeneralCodes.ValueOutOfRange, DTGHelper.ConvertDoubleToBcd(-1, out bcd));
             uint digits;
-            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertUIntToBcd(0x99, out digits));
-            Assert.Equal(99u, digits);
-            Assert.Equal(GeneralCodes.InvalidPar, DTGHelper.ConvertUIntToBcd(0x1F, out digits));
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertBcdToUInt(0x9876, out digits));
+            Assert.Equal(9876u, digits);
+            Assert.Equal(GeneralCodes.InvalidPar, DTGHelper.ConvertBcdToUInt(0x1F, out digits));
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertUIntToBcd(9876, out digits));
+            Assert.Equal(0x9876u, digits);
             Assert.Equal(GeneralCodes.ValueOutOfRange, DTGHelper.ConvertUIntToBcd(100000000, out digits));
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -73,6 +75,24 @@ namespace AWT210PADTM.Tests
                 Assert.Equal(5, LoadTrend(form, null, 1, 2, 3, 4, 5, 6, 7).intConfigCurveCount);
                 Assert.Equal(3, LoadTrend(form, null, 1, 2, 3).intConfigCurveCount);
                 Assert.Equal(0, LoadTrend(form, null).intConfigCurveCount);
+            }
+        }
+
+        [Fact]
+        public void TrendStartsTheValueHeldBeforeAChangeAtItsLeftEdge()
+        {
+            using (ObserveForm form = new ObserveForm())
+            using (Bitmap chart = new Bitmap(400, 250))
+            {
+                DTGTrend trend = LoadTrend(form, null, 1);
+                TrendData.Curve curve = trend.objTrendData.Curves[0];
+                curve.High = 10;
+                curve.Points.Add(new KeyValuePair<DateTime, double>(DateTime.Now.AddSeconds(-120), 2));
+                curve.Points.Add(new KeyValuePair<DateTime, double>(DateTime.Now.AddSeconds(-10), 8));
+                using (Graphics graphics = Graphics.FromImage(chart))
+                    trend.objChartHelper.Draw(graphics, new Rectangle(0, 0, 400, 250));
+                // The plot's left edge is x = 10; the held 2 of 0..10 lies 28 px above its bottom (y = 150).
+                Assert.Contains(Enumerable.Range(115, 15), y => chart.GetPixel(12, y).ToArgb() == Color.Blue.ToArgb());
             }
         }
 
