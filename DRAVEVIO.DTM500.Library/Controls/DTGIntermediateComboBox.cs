@@ -123,7 +123,8 @@ namespace DRAVEVIO.DTM500.Library
         public IFormatProvider FormatInfo { get { return cmbCtrl.FormatInfo; } set { cmbCtrl.FormatInfo = value; } }
         public bool FormattingEnabled { get { return cmbCtrl.FormattingEnabled; } set { cmbCtrl.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return cmbCtrl.IntegralHeight; } set { cmbCtrl.IntegralHeight = value; } }
-        public int ItemHeight { get { return cmbCtrl.ItemHeight; } set { cmbCtrl.ItemHeight = value; } }
+        /// <summary>Not below the row height the combo box gives its font: Mono draws no text in a lower row.</summary>
+        public int ItemHeight { get { return cmbCtrl.ItemHeight; } set { cmbCtrl.ItemHeight = Math.Max(value, cmbCtrl.Font.Height + 2); } }
         public int MaxDropDownItems { get { return cmbCtrl.MaxDropDownItems; } set { cmbCtrl.MaxDropDownItems = value; } }
         public int MaxLength { get { return cmbCtrl.MaxLength; } set { cmbCtrl.MaxLength = value; } }
         public bool Sorted { get { return cmbCtrl.Sorted; } set { cmbCtrl.Sorted = value; } }

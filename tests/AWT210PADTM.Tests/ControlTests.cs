@@ -84,10 +84,11 @@ namespace AWT210PADTM.Tests
         [Fact]
         public void ComboListsTheEnumerationAndCommitsTheValue()
         {
-            DTGLblCmbUnit combo = Add(new DTGLblCmbUnit { ObjectNameCombo = "PH_PV_UNIT" });
+            DTGLblCmbUnit combo = Add(new DTGLblCmbUnit { ObjectNameCombo = "PH_PV_UNIT", ItemHeight = 13 });
             IRegUnregister control = combo;
             control.Register(manager, parent);
             Assert.Equal("pH", combo.SelectedItem);
+            Assert.Equal(new ComboBox().ItemHeight, combo.ItemHeight); // the designers' 13 rows show no text under Mono
 
             combo.SelectedIndex = 1;
             Assert.Equal("mV", combo.SelectedItem);
