@@ -6,7 +6,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Caption, value and unit of one device item. The value box shows ObjectNameText (or the display item
     /// ObjectNameDispVal) in the user's culture with SetPrecision; the unit comes from the unit item ObjectNameUnit, or is
-    /// that text itself when no such item registers. An edit is checked against MinLimt/MaxLimt (else the item's range),
+    /// that text itself when no such item registers. An edit is checked against MinLimt/MaxLimt (else the item's current limits),
     /// marked Modified or Invalid, written to the item on commit and dropped on discard.
     /// Set the object names and cycle times before Register; a cycle time below 0 leaves the item unregistered.
     /// </summary>
@@ -53,10 +53,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Resource id of the unit text.</summary>
         public string UnitTextId { get; set; }
 
-        /// <summary>Upper input limit (invariant number); empty takes the item's range.</summary>
+        /// <summary>Upper input limit (invariant number); empty takes the item's current limit.</summary>
         public string MaxLimt { get; set; }
 
-        /// <summary>Lower input limit (invariant number); empty takes the item's range.</summary>
+        /// <summary>Lower input limit (invariant number); empty takes the item's current limit.</summary>
         public string MinLimt { get; set; }
 
         /// <summary>True once the value item is registered.</summary>
@@ -103,12 +103,23 @@ namespace DRAVEVIO.DTM500.Library
             if (!double.TryParse(Text, NumberStyles.Float | NumberStyles.AllowThousands, objCulture, out number)
                 || (enmType != DataTypeId.REAL && number != System.Math.Floor(number)))
                 return false;
-            double min = string.IsNullOrEmpty(MinLimt) ? dblMin : double.Parse(MinLimt, CultureInfo.InvariantCulture);
-            double max = string.IsNullOrEmpty(MaxLimt) ? dblMax : double.Parse(MaxLimt, CultureInfo.InvariantCulture);
+            double min = string.IsNullOrEmpty(MinLimt) ? CurrentLimit("&&CurrentLimitMin&&", dblMin) : double.Parse(MinLimt, CultureInfo.InvariantCulture);
+            double max = string.IsNullOrEmpty(MaxLimt) ? CurrentLimit("&&CurrentLimitMax&&", dblMax) : double.Parse(MaxLimt, CultureInfo.InvariantCulture);
             if (min < max && (number < min || number > max))
                 return false;
             value = number.ToString("R", CultureInfo.InvariantCulture);
             return true;
+        }
+
+        /// <summary>The item's current limit (the pseudo-item a page may set), else its range from the dictionary.</summary>
+        private double CurrentLimit(string prefix, double range)
+        {
+            string name;
+            int handle;
+            if (objAppletItemManager.GetItemName(intTextHandle, out name) == GeneralCodes.OK
+                && objAppletItemManager.GetItemHandle(prefix + name, out handle) == GeneralCodes.OK)
+                objAppletItemManager.fncGetUIntValue(handle, ref range);
+            return range;
         }
 
         private void ShowValue()

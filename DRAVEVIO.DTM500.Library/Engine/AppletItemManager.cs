@@ -297,7 +297,7 @@ namespace DRAVEVIO.DTM500.Library
             object typed;
             try
             {
-                typed = item.Definition != null ? item.Definition.ToValue(value) : value is Array ? ((Array)value).Clone() : value;
+                typed = item.Definition != null ? Typed(item.Definition, value) : value is Array ? ((Array)value).Clone() : value;
             }
             catch (OverflowException)
             {
@@ -309,6 +309,17 @@ namespace DRAVEVIO.DTM500.Library
             }
             SetValue(item, typed, ChangedByApplication, writerView, false);
             return GeneralCodes.OK;
+        }
+
+        /// <summary>A value in the item's type, within the item's current limits (the pseudo-items, which start at its range).</summary>
+        private object Typed(DDObject definition, object value)
+        {
+            if (definition.Min == null || definition.Max == null)
+            {
+                return definition.ToValue(value, definition.Min, definition.Max);
+            }
+            return definition.ToValue(value, Convert.ToDouble(GetValue("&&CurrentLimitMin&&" + definition.Name, false), CultureInfo.InvariantCulture),
+                Convert.ToDouble(GetValue("&&CurrentLimitMax&&" + definition.Name, false), CultureInfo.InvariantCulture));
         }
 
         /// <summary>Stores a value and notifies the registrations of the item (device reads only when it changed).</summary>
@@ -445,7 +456,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (text != null)
                 {
-                    SetValue(item, item.Definition.ToValue(text), ReadFromDevice, 0, true);
+                    SetValue(item, Typed(item.Definition, text), ReadFromDevice, 0, true);
                 }
                 return text != null;
             }
@@ -530,7 +541,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 try
                 {
-                    equal &= text == null || SameValue(definition.ToValue(text), GetValue(definition.Name, false));
+                    equal &= text == null || SameValue(Typed(definition, text), GetValue(definition.Name, false));
                 }
                 catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
                 {

@@ -63,26 +63,26 @@ namespace DRAVEVIO.DTM500.Library
                 return Count > 0 ? Array.CreateInstance(ClrType, Count)
                     : ClrType == typeof(string) ? string.Empty : Activator.CreateInstance(ClrType);
             }
-            return ToValue(Default);
+            return ToValue(Default, Min, Max);
         }
 
         /// <summary>Converts a value (text in invariant culture, a number, a bool or a list) to this object's type.</summary>
         /// <exception cref="FormatException">The text is no value of the type.</exception>
-        /// <exception cref="OverflowException">The value is outside the type or the dictionary range.</exception>
-        internal object ToValue(object value)
+        /// <exception cref="OverflowException">The value is outside the type or min..max (the range in use; null is open).</exception>
+        internal object ToValue(object value, double? min, double? max)
         {
             if (Count == 0)
             {
-                return ToScalar(value);
+                return ToScalar(value, min, max);
             }
             IEnumerable source = value is string ? ((string)value).Split(';') : value as IEnumerable ?? new[] { value };
-            object[] elements = source.Cast<object>().Select(ToScalar).ToArray();
+            object[] elements = source.Cast<object>().Select(v => ToScalar(v, min, max)).ToArray();
             Array array = Array.CreateInstance(ClrType, elements.Length);
             Array.Copy(elements, array, elements.Length);
             return array;
         }
 
-        private object ToScalar(object value)
+        private object ToScalar(object value, double? min, double? max)
         {
             string text = value as string;
             if (Type == DataTypeId.String)
@@ -96,7 +96,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             double number = text == null ? Convert.ToDouble(value, CultureInfo.InvariantCulture)
                 : double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
-            if (number < Min || number > Max)
+            if (number < min || number > max)
             {
                 throw new OverflowException(Name + " outside its range");
             }

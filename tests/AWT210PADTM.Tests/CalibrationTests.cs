@@ -188,7 +188,7 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void EditCalibrationDataReadsWritesAndRefusesAnOutOfRangeEntry()
+        public void EditCalibrationDataReadsWritesAndChecksTheOffsetAgainstTheLimitsOfItsUnit()
         {
             device["PH_PV_CAL_SLOPE"] = "98.5";
             EditPVTempCal page = Open<EditPVTempCal>("EditPVTempCal");
@@ -200,6 +200,13 @@ namespace AWT210PADTM.Tests
             Click(page, "button1");
             Until(() => Number("PH_PV_CAL_SLOPE") == 97);
             Assert.Equal(0, Number("PH_TEMP_CAL_OFFSET"));
+
+            DTGSVItems items = new DTGSVItems(dtm.FetchAppletItemmanager(), 0);
+            items.PutItemValue("PH_SECONDARY_VALUE_UNIT_1", 1002);
+            Until(() => Equals(items.GetItemCurrentValue("&&CurrentLimitMax&&PH_TEMP_CAL_OFFSET"), 72.0));
+            Find<DTGLabelTextUnit>(page, "txtTempOffset").Text = "60";
+            Click(page, "button1");
+            Until(() => Number("PH_TEMP_CAL_OFFSET") == 60);
         }
 
         [Fact]
