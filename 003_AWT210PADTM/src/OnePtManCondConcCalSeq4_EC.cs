@@ -106,12 +106,15 @@ namespace AWT210PADTM
                 lblCalSuccessMsg.Text = objAlwaysView.LoadResString(lblCalSuccessMsg.Text);
                 btnOk.Text = objAlwaysView.LoadResString(btnOk.Text);
                 grpOnePtManualCal.Text = objAlwaysView.LoadResString(grpOnePtManualCal.Text);
+                // The items follow the board the calibration runs on: TE on a TE board, else EC.
+                bool bTeBoard = objAlwaysView.GetBoardType == BoardTypes.TE;
+                string strBoard = bTeBoard ? "TE" : "EC";
                 #region Register items
                 // objRegUnReg is only a working reference that is pointed at each label in turn;
                 // it holds no lasting state, and the OK handler points it at the labels again
                 // before unregistering.
                 objRegUnReg = dtgLblTxtPrimValSlp;
-                dtgLblTxtPrimValSlp.ObjectNameText = "EC_PV_CAL_SLOPE";
+                dtgLblTxtPrimValSlp.ObjectNameText = strBoard + "_PV_CAL_SLOPE";
                 dtgLblTxtPrimValSlp.CaptionUnit = "%";
                 // CycleTimeText is 5 here, overriding the -1 set in InitializeComponent, so both
                 // values refresh cyclically only after this method runs.
@@ -124,10 +127,10 @@ namespace AWT210PADTM
                 objRegUnReg.Register(objAppManager, objParentResource);
 
                 objRegUnReg = dtgLblTxtPrimValOffSet;
-                // ObjectNameText is replaced here with "TE_PV_CAL_OFFSET", although
-                // InitializeComponent set "EC_PV_CAL_OFFSET"; the offset field is registered under
-                // the name set last, so registration must come after this assignment.
-                dtgLblTxtPrimValOffSet.ObjectNameText = "TE_PV_CAL_OFFSET";
+                // ObjectNameText is replaced here with the board's offset, as the slope's above; the
+                // offset field is registered under the name set last, so registration must come
+                // after this assignment.
+                dtgLblTxtPrimValOffSet.ObjectNameText = strBoard + "_PV_CAL_OFFSET";
                 dtgLblTxtPrimValOffSet.CaptionUnit = "µS/cm";
                 dtgLblTxtPrimValOffSet.CycleTimeText = 5;
                 dtgLblTxtPrimValOffSet.CycleTimeUnit = 0;
@@ -137,18 +140,18 @@ namespace AWT210PADTM
                 #endregion
 
                 #region DTMItems
-                // EC_CAL_MODE and EC_CAL_STATUS are registered only long enough to write 0 into
+                // The board's CAL_MODE and CAL_STATUS are registered only long enough to write 0 into
                 // each, then unregistered straight away. PutItemValue needs the item registered,
                 // so this order of register, put, unregister must hold.
-                DTGItems.Register(DataTypeId.INT, "EC_CAL_MODE", false, DTGSVItemType.Registered);
-                DTGItems.Register(DataTypeId.INT, "EC_CAL_STATUS", false, DTGSVItemType.Registered);
-                DTGItems.PutItemValue("EC_CAL_MODE", 0);
-                DTGItems.PutItemValue("EC_CAL_STATUS", 0);
+                DTGItems.Register(DataTypeId.INT, strBoard + "_CAL_MODE", false, DTGSVItemType.Registered);
+                DTGItems.Register(DataTypeId.INT, strBoard + "_CAL_STATUS", false, DTGSVItemType.Registered);
+                DTGItems.PutItemValue(strBoard + "_CAL_MODE", 0);
+                DTGItems.PutItemValue(strBoard + "_CAL_STATUS", 0);
 
                 // Unregistering here means NotifyChanged never sees these two items again;
                 // GetItemByHandle returns null for them and the notification is dropped with OK.
-                DTGItems.UnRegister(DTGItems.GetItemByName("EC_CAL_STATUS"));
-                DTGItems.UnRegister(DTGItems.GetItemByName("EC_CAL_MODE"));
+                DTGItems.UnRegister(DTGItems.GetItemByName(strBoard + "_CAL_STATUS"));
+                DTGItems.UnRegister(DTGItems.GetItemByName(strBoard + "_CAL_MODE"));
                 #endregion
 
                 // ApplyResources can be called off the UI thread; starting the sequence through
@@ -158,13 +161,13 @@ namespace AWT210PADTM
                 {
                     MethodInvoker infoDelegate = delegate
                     {
-                        ExecuteWriteCalModeStatus("WriteCalModeStatus_Ec");
+                        ExecuteWriteCalModeStatus(bTeBoard ? "WriteCalModeStatus_Te" : "WriteCalModeStatus_Ec");
                     };
                     BeginInvoke(infoDelegate);
                 }
                 else
                 {
-                    ExecuteWriteCalModeStatus("WriteCalModeStatus_Ec");
+                    ExecuteWriteCalModeStatus(bTeBoard ? "WriteCalModeStatus_Te" : "WriteCalModeStatus_Ec");
                 }
             }
         }

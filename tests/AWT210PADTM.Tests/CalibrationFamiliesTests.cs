@@ -181,18 +181,40 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void ConcentrationCalibrationOfATEBoardWritesTheNewValue()
+        public void ConcentrationCalibrationWritesTheNewValueAndTheSuccessFollowsTheBoard()
         {
             device["PB_FE_BOARD_TYPE"] = "4";
+            Play("EC_PV_CAL_SLOPE", 1); Play("EC_PV_CAL_OFFSET", 2); Play("TE_PV_CAL_SLOPE", 3); Play("TE_PV_CAL_OFFSET", 4);
             CondConcLoader loader = Open<CondConcLoader>("DTM_CAL_COND_CONCEN_CAL");
             Click(Shows<StartPrimValCondConcCalConc_EC>(loader), "Start");
             Click(Shows<OnePtManCondConcCalSeq2ConcTE>(loader), "Continue");
             OnePtManCalSeq3 newValue = Shows<OnePtManCalSeq3>(loader);
             All(newValue).OfType<DTGLabelTextUnit>().Single().Text = "12.5";
+            device["EC_CAL_MODE"] = "1";
+            device["EC_CAL_STATUS"] = "2";
             Click(newValue, "Continue");
-
             Shows<OnePtManCondConcCalSeq4_EC>(loader);
-            Assert.Equal(new[] { "12.5", "2" }, new[] { device["TE_CAL_POINT"], device["TE_CAL_STATUS"] });
+            Assert.Equal("12.5", device["TE_CAL_POINT"]);
+            Succeeds("TE", "EC", "3.00", "4.00");
+
+            device["TE_CAL_MODE"] = "1";
+            device["TE_CAL_STATUS"] = "2";
+            Play("PB_FE_BOARD_TYPE", 2);
+            Until(() => ((AWT210PASAV.IAlwaysView)dtm.FetchStartAlwaysView()).GetBoardType == AWT210PASAV.BoardTypes.EC);
+            Show(loader, "OnePtCalSeq4");
+            Succeeds("EC", "TE", "1.00", "2.00");
+
+            // On each board the success screen shows that board's slope and offset, and OK leaves its mode and
+            // status at 0 and the other board's as they were.
+            void Succeeds(string board, string other, string slope, string offset)
+            {
+                OnePtManCondConcCalSeq4_EC success = Shows<OnePtManCondConcCalSeq4_EC>(loader);
+                Until(() => All(success).OfType<DTGLabelTextUnit>().Select(l => l.Text).SequenceEqual(new[] { offset, slope }));
+                Click(success, "OK");
+                Shows<StartPrimValCondConcCalConc_EC>(loader);
+                Until(() => device[board + "_CAL_MODE"] == "0" && device[board + "_CAL_STATUS"] == "0");
+                Assert.Equal(new[] { "1", "2" }, new[] { device[other + "_CAL_MODE"], device[other + "_CAL_STATUS"] });
+            }
         }
 
         [Fact]
