@@ -56,6 +56,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             ObjectNameX = ObjectNameY = ObjectNamePointCount = ObjectNameFixedCurves = UserCurveCaptionID = string.Empty;
             MaxNoOfRows = 22;
+            Size = new Size(410, 360);
             lblCaption.SetBounds(4, 4, 400, 16);
             grdPoints.SetBounds(4, 24, 190, 300);
             grdPoints.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
@@ -83,7 +84,6 @@ namespace DRAVEVIO.DTM500.Library
             btnWrite.Click += (sender, e) => Raise(WriteUserCurve);
             btnImport.Click += (sender, e) => Raise(OnImportAndLoadfromDB);
             Controls.AddRange(new Control[] { lblCaption, grdPoints, pnlChart, btnRead, btnWrite, btnImport });
-            Size = new Size(410, 360);
             VisibleReadWriteCmdItems = true;
         }
 

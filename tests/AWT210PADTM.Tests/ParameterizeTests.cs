@@ -247,6 +247,7 @@ namespace AWT210PADTM.Tests
 
             Show("INPUT_OUTPUT");
             DTGUserCurveNew table = Find<DTGUserCurveNew>(c => c.ObjectNameX == "FUNC_GEN_TABLE_X_INPUT");
+            Assert.All(table.Controls.OfType<Button>(), b => Assert.True(table.ClientRectangle.Contains(b.Bounds), b.Text + " lies outside the table"));
             device["FUNC_GEN_TABLE_Y_OUTPUT"] = "0;10;20;30;100";
             table.Controls.OfType<Button>().Single(b => b.Text == "Read").PerformClick();
             Until(() => Item("FUNC_GEN_TABLE_Y_OUTPUT") == "0;10;20;30;100");
