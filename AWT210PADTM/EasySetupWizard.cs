@@ -13,7 +13,8 @@ namespace AWT210PADTM
     /// starts a control (Init with the wizard's invoke id) and is told that Easy Setup launched it. Next asks the
     /// shown page which page comes next; the board pages commit their edits and queue their records in the sequence
     /// EasySetup_Download on the way. After the last page the DTM runs that sequence and the wizard ends; Cancel or
-    /// closing the window ends it without the download, so the device keeps its values. Ending releases every page,
+    /// closing the window ends it without the download, so the device keeps its values, and reads the device again, so
+    /// the DTM's items drop what the pages committed and are as they were read at the start. Ending releases every page,
     /// and the pages then ask the frame themselves to close the wizard (CloseActivex with its invoke id).
     /// </summary>
     public class EasySetupWizard : UserControl, IDtmActiveXControl
@@ -128,7 +129,7 @@ namespace AWT210PADTM
             if (isLastPage)
             {
                 _dtm.NormalSequenceRequest(Guid.NewGuid().ToString(), DOWNLOAD_SEQUENCE);
-                EndWizard();
+                EndWizard(true);
             }
             else if (_pages.ContainsKey(nextPage))
             {
@@ -145,8 +146,11 @@ namespace AWT210PADTM
             }
         }
 
-        /// <summary>Releases every page once; each page launched from Easy Setup asks the frame to close the wizard.</summary>
-        private void EndWizard()
+        /// <summary>
+        /// Releases every page once (their pending edits are dropped); each page launched from Easy Setup asks the frame to
+        /// close the wizard. Without the download the items are read from the device again.
+        /// </summary>
+        private void EndWizard(bool downloaded = false)
         {
             if (_ended)
             {
@@ -158,6 +162,11 @@ namespace AWT210PADTM
                 page.PrepareToRelease();
             }
             ((IRegUnregister)_buttons).UnRegister();
+            AppletItemManager engine = _dtm == null ? null : _dtm.FetchAppletItemmanager() as AppletItemManager;
+            if (!downloaded && engine != null)
+            {
+                engine.LoadFromDevice(string.Empty);
+            }
         }
     }
 }

@@ -67,6 +67,14 @@ namespace DRAVEVIO.DTM500.Library
             return DTGHelper.ConvertToCultureSpecificNumericValue(culture, value.ToString(culture), type == DataTypeId.REAL ? precision : 0);
         }
 
+        /// <summary>Puts a control's edit as the item's shadow value (null drops it); the views registered at the item follow it.</summary>
+        internal static void PutShadow(IAppletItemManager manager, int itemHandle, object value)
+        {
+            AppletItemManager engine = manager as AppletItemManager;
+            if (engine != null && itemHandle >= 0)
+                engine.PutShadowValue(itemHandle, value);
+        }
+
         /// <summary>Runs the action on the control's thread (queued when called from another thread).</summary>
         internal static void OnUi(Control control, MethodInvoker action)
         {

@@ -7,7 +7,8 @@ namespace DRAVEVIO.DTM500.Library
     /// Caption, value and unit of one device item. The value box shows ObjectNameText (or the display item
     /// ObjectNameDispVal) in the user's culture with SetPrecision; the unit comes from the unit item ObjectNameUnit, or is
     /// that text itself when no such item registers. An edit is checked against MinLimt/MaxLimt (else the item's range),
-    /// marked Modified or Invalid, written to the item on commit and dropped on discard.
+    /// marked Modified or Invalid, put as the item's shadow value when valid (so that the views registered at the item
+    /// follow it), written to the item on commit and dropped on discard.
     /// Set the object names and cycle times before Register; a cycle time below 0 leaves the item unregistered.
     /// </summary>
     public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister, IView
@@ -79,6 +80,8 @@ namespace DRAVEVIO.DTM500.Library
                 string value;
                 enmState = TryGetItemValue(out value) ? DataState.modified : DataState.error;
                 SetIcon = enmState == DataState.modified ? ParameterIcon.Modified : ParameterIcon.Invalid;
+                if (enmState == DataState.modified)
+                    DTGItemHelper.PutShadow(objAppletItemManager, intTextHandle, value);
             }
             base.OnTextChanged(e);
         }
@@ -157,6 +160,8 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes IRegUnregister.UnRegister()
         {
             GeneralCodes result = GeneralCodes.OK;
+            if (enmState != DataState.notModified)
+                DTGItemHelper.PutShadow(objAppletItemManager, intTextHandle, null);
             if (objAppletItemManager != null)
                 result = objAppletItemManager.fncUnRegisterView(this);
             objAppletItemManager = null;
@@ -184,6 +189,8 @@ namespace DRAVEVIO.DTM500.Library
 
         bool IRegUnregister.DiscardParameterChange()
         {
+            if (enmState != DataState.notModified)
+                DTGItemHelper.PutShadow(objAppletItemManager, intTextHandle, null);
             ResetState();
             ShowValue();
             return true;

@@ -5,8 +5,9 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// Caption, selection list and unit of one enumerated device item. The list holds the texts of the item's enumeration
-    /// and shows the item's value; a selection is marked Modified and its enumeration value (not its index) is written to
-    /// the item on commit. The unit comes from ObjectNameUnit as in DTGLabelTextUnit.
+    /// and shows the item's value; a selection is marked Modified and put as the item's shadow value, so that the views
+    /// registered at the item follow it, and its enumeration value (not its index) is written to the item on commit. The
+    /// unit comes from ObjectNameUnit as in DTGLabelTextUnit.
     /// </summary>
     public class DTGLblCmbUnit : DTGIntermediateComboBox, IRegUnregister, IView
     {
@@ -50,13 +51,15 @@ namespace DRAVEVIO.DTM500.Library
             get { return SelectedIndex >= 0 && SelectedIndex < lstValues.Count ? lstValues[SelectedIndex] : SelectedIndex; }
         }
 
-        /// <summary>A selection not made by the control itself is a user edit.</summary>
+        /// <summary>A selection not made by the control itself is a user edit: marked and put as the item's shadow value.</summary>
         protected override void OnSelectedIndexChanged(System.EventArgs e)
         {
             if (!blnShowing && intComboHandle >= 0)
             {
                 enmState = DataState.modified;
                 ShowStateIcon(enmState);
+                if (SelectedIndex >= 0 && SelectedIndex < lstValues.Count)
+                    objAppletItemManager.PutUIntValue(intComboHandle, lstValues[SelectedIndex], true);
             }
             base.OnSelectedIndexChanged(e);
         }
@@ -109,6 +112,8 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes IRegUnregister.UnRegister()
         {
             GeneralCodes result = GeneralCodes.OK;
+            if (enmState != DataState.notModified)
+                DTGItemHelper.PutShadow(objAppletItemManager, intComboHandle, null);
             if (objAppletItemManager != null)
                 result = objAppletItemManager.fncUnRegisterView(this);
             objAppletItemManager = null;
@@ -136,6 +141,8 @@ namespace DRAVEVIO.DTM500.Library
 
         bool IRegUnregister.DiscardParameterChange()
         {
+            if (enmState != DataState.notModified)
+                DTGItemHelper.PutShadow(objAppletItemManager, intComboHandle, null);
             ResetState();
             ShowValue();
             return true;

@@ -228,10 +228,10 @@ namespace DRAVEVIO.DTM500.Library
             return Get(itemHandle, false, DDObject.Format, ref value);
         }
 
-        /// <summary>The value as invariant-culture text; an enumerated item gives its numeric value.</summary>
+        /// <summary>The value (or the pending edit, for shadow) as invariant-culture text; an enumerated item gives its numeric value.</summary>
         public GeneralCodes fncGetAsString(int itemHandle, ref string value, bool shadow)
         {
-            return Get(itemHandle, false, DDObject.Format, ref value);
+            return Get(itemHandle, false, DDObject.Format, ref value, shadow);
         }
 
         public GeneralCodes fncPutValueAsString(int itemHandle, string value)
@@ -251,16 +251,22 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes PutUIntValue(int itemHandle, int value, bool shadow)
         {
-            return Put(ItemByHandle(itemHandle), value, 0);
+            return Put(ItemByHandle(itemHandle), value, 0, shadow);
         }
 
-        /// <summary>The current value of a known item, typed per the dictionary; null for an unknown name.</summary>
-        internal object GetValue(string itemName, bool old)
+        /// <summary>Puts a control's edit as the item's shadow value, or drops the shadow for null (a discard).</summary>
+        internal GeneralCodes PutShadowValue(int itemHandle, object value)
+        {
+            return Put(ItemByHandle(itemHandle), value, 0, true);
+        }
+
+        /// <summary>The current value of a known item (its pending edit, for shadow), typed per the dictionary; null for an unknown name.</summary>
+        internal object GetValue(string itemName, bool old, bool shadow = false)
         {
             Item item = FindItem(itemName);
             lock (sync)
             {
-                return item == null ? null : old ? item.OldValue : item.Value;
+                return item == null ? null : old ? item.OldValue : shadow && item.Shadow != null ? item.Shadow : item.Value;
             }
         }
 
@@ -270,7 +276,7 @@ namespace DRAVEVIO.DTM500.Library
             return Put(FindItem(itemName), value, writerView);
         }
 
-        private GeneralCodes Get<T>(int itemHandle, bool old, Func<object, T> convert, ref T value)
+        private GeneralCodes Get<T>(int itemHandle, bool old, Func<object, T> convert, ref T value, bool shadow = false)
         {
             Item item = ItemByHandle(itemHandle);
             if (item == null)
@@ -279,7 +285,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             try
             {
-                value = convert(GetValue(item.Name, old));
+                value = convert(GetValue(item.Name, old, shadow));
                 return GeneralCodes.OK;
             }
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
@@ -288,7 +294,8 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        private GeneralCodes Put(Item item, object value, int writerView)
+        /// <summary>Puts the item's value (dropping its shadow), or with shadow an edit as its shadow value.</summary>
+        private GeneralCodes Put(Item item, object value, int writerView, bool shadow = false)
         {
             if (item == null)
             {
@@ -297,7 +304,7 @@ namespace DRAVEVIO.DTM500.Library
             object typed;
             try
             {
-                typed = item.Definition != null ? item.Definition.ToValue(value) : value is Array ? ((Array)value).Clone() : value;
+                typed = shadow && value == null ? null : item.Definition != null ? item.Definition.ToValue(value) : value is Array ? ((Array)value).Clone() : value;
             }
             catch (OverflowException)
             {
@@ -307,8 +314,29 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.FormatError;
             }
+            if (shadow)
+            {
+                SetShadow(item, typed, writerView);
+                return GeneralCodes.OK;
+            }
+            lock (sync)
+            {
+                item.Shadow = null;
+            }
             SetValue(item, typed, ChangedByApplication, writerView, false);
             return GeneralCodes.OK;
+        }
+
+        /// <summary>Stores (null drops) the item's shadow value and notifies the registrations of the item.</summary>
+        private void SetShadow(Item item, object value, int writerView)
+        {
+            List<Registration> targets;
+            lock (sync)
+            {
+                item.Shadow = value;
+                targets = registrations.Where(r => r.Item == item).ToList();
+            }
+            targets.ForEach(r => Notify(r, ChangedByApplication | (r.View == writerView ? OwnWrite : 0)));
         }
 
         /// <summary>Stores a value and notifies the registrations of the item (device reads only when it changed).</summary>
@@ -680,7 +708,7 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
-        /// <summary>An item: one handle for the whole manager, its value and the value before the last change.</summary>
+        /// <summary>An item: one handle for the whole manager, its value, the value before the last change and a pending edit.</summary>
         private sealed class Item
         {
             internal int Handle;
@@ -688,6 +716,13 @@ namespace DRAVEVIO.DTM500.Library
             internal DDObject Definition;
             internal object Value;
             internal object OldValue;
+
+            /// <summary>
+            /// A control's pending edit (null when none), notified like a put: reads that ask for the shadow see it
+            /// until a put of the value (the commit) or the control's discard drops it; device reads, writes and the
+            /// saved data set take the value.
+            /// </summary>
+            internal object Shadow;
         }
 
         /// <summary>A view's registration at an item.</summary>

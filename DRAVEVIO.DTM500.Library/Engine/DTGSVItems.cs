@@ -195,16 +195,16 @@ namespace DRAVEVIO.DTM500.Library
             return item == null ? null : GetItemCurrentValue(item.ItemName);
         }
 
-        /// <summary>The item's value, typed per the data dictionary; null for an unknown item.</summary>
+        /// <summary>The item's current value, typed per the data dictionary: a control's pending edit while there is one; null for an unknown item.</summary>
         public object GetItemCurrentValue(string itemName)
         {
-            return Engine == null ? null : Engine.GetValue(itemName, false);
+            return GetItemCurrentValue(itemName, true);
         }
 
-        /// <summary>The item's value; the item manager keeps one value per item, shadow or not.</summary>
+        /// <summary>The item's value, or with shadow a control's pending edit while there is one.</summary>
         public object GetItemCurrentValue(string itemName, bool shadow)
         {
-            return GetItemCurrentValue(itemName);
+            return Engine == null ? null : Engine.GetValue(itemName, false, shadow);
         }
 
         /// <summary>The item's value before its last change.</summary>

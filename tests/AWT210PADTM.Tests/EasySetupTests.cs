@@ -95,14 +95,20 @@ namespace AWT210PADTM.Tests
         {
             Open("1");
             Assert.IsType<EasySetuppH>(Next());
+            DTGLabelTextUnit isopotential = Find<DTGLabelTextUnit>("IsopotentialPoint");
+            Pump(() => !isopotential.Visible);
+            Assert.False(isopotential.Visible);
             Combo("pHSensorType").SelectedIndex = 2;
+            Pump(() => isopotential.Visible);
+            Assert.True(isopotential.Visible);
+            isopotential.Text = "6.5";
             Assert.IsType<EasySetupCommunication>(Next());
             Find<DTGLabelTextUnit>("txtHARTTag1").Text = "TANK_1";
 
             Assert.Null(Next());
 
             Assert.True(SpinWait.SpinUntil(() => device["PB_TAG_DESC"] == "TANK_1", Wait));
-            Assert.True(SpinWait.SpinUntil(() => device["PH_SENSOR_TYPE"] == "2", Wait));
+            Assert.True(SpinWait.SpinUntil(() => device["PH_SENSOR_TYPE"] == "2" && device["PH_ISO_POTENTIAL"] == "6.5", Wait));
             Assert.True(closeRequests.All(id => id == "wizard-1"));
             Assert.True(wizard.PrepareToRelease());
         }
@@ -119,18 +125,27 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void ClosingBeforeTheEndLeavesTheDeviceUnchanged()
+        public void CancelLeavesTheDeviceAndTheItemsUnchanged()
         {
+            DTGSVItems items = new DTGSVItems(dtm.FetchAppletItemmanager(), 0);
             Open("2");
             Assert.IsType<EasySetupEC>(Next());
+            DTGLblCmbUnit solution = Find<DTGLblCmbUnit>("ConcSolution");
+            Pump(() => !solution.Visible);
+            Assert.False(solution.Visible);
             Combo("MeasurementType").SelectedIndex = 1;
+            Pump(() => solution.Visible);
+            Assert.True(solution.Visible);
             Assert.IsType<EasySetupCommunication>(Next());
+            Find<DTGLabelTextUnit>("txtHARTTag1").Text = "TANK_2";
 
-            Assert.True(wizard.PrepareToRelease());
+            Find<Button>("btn3").PerformClick();
 
             Assert.Equal(new[] { "wizard-1" }, closeRequests.Distinct());
             Thread.Sleep(500);
             Assert.Equal("113", device["EC_MEASUREMENT_TYPE"]);
+            Assert.Equal((byte)113, items.GetItemCurrentValue("EC_MEASUREMENT_TYPE"));
+            Assert.Equal(device["PB_TAG_DESC"], items.GetItemCurrentValue("PB_TAG_DESC"));
         }
 
         [Fact]

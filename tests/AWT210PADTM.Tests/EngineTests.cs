@@ -97,6 +97,22 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
+        public void AnEditReachesTheViewsAsShadowValueOnlyPlainReadsMissItAndAPutOfTheValueDropsIt()
+        {
+            View view = Open();
+            int handle = view.Items.Register(DataTypeId.eEnum, "PH_SENSOR_TYPE", false, DTGSVItemType.SVItem).ItemHandle;
+            Assert.Equal(0x04, view.Next());
+
+            Assert.Equal(GeneralCodes.OK, manager.PutUIntValue(handle, 2, true));
+
+            Assert.Equal(0x02, view.Next());
+            Assert.Equal((byte)2, view.Items.GetItemCurrentValue("PH_SENSOR_TYPE"));
+            Assert.Equal((byte)0, view.Items.GetItemCurrentValue("PH_SENSOR_TYPE", false));
+            manager.fncPutUIntValue(handle, 1);
+            Assert.Equal((byte)1, view.Items.GetItemCurrentValue("PH_SENSOR_TYPE"));
+        }
+
+        [Fact]
         public void CyclicItemFollowsTheDevice()
         {
             View view = Open();

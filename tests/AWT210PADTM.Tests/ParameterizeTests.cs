@@ -272,10 +272,12 @@ namespace AWT210PADTM.Tests
             Header("tsbDev");
             Until(() => Item("&&private&&CurrentSource") == "2");
             DTGLblCmbUnit option = Find<DTGLblCmbUnit>(c => c.ObjectNameCombo == "TC_AUTO_TC_OPTION");
-            option.SelectedItem = "User curve";
-            Click("btn3");
             DTGUserCurveNew curve = Find<DTGUserCurveNew>(c => c.ObjectNameX == "TC_USER_DEF_TC_CURVE_X_TEMP");
-            Until(() => curve.Visible && device["TC_AUTO_TC_OPTION"] == "6");
+            Assert.False(curve.Visible);
+            option.SelectedItem = "User curve";
+            Until(() => curve.Visible);
+            Click("btn3");
+            Until(() => device["TC_AUTO_TC_OPTION"] == "6");
 
             curve.DisplayUserCurve(new[] { new[] { 0d, 20, 40, 60, 80, 100 }, new[] { 0.5, 1, 1.5, 2, 2.5, 3 } });
             Click("btn3");
