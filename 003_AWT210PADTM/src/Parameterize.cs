@@ -1703,6 +1703,8 @@ namespace AWT210PADTM
                 // second call skip the unregistration and disposal.
                 if (_svItems != null)
                 {
+                    foreach (IView page in new IView[] { ctrSensorSetupEC1, ctrSensorSetuppH1, ctrSensorSetupTC1, ctrSensorSetupTE1, ctrInputOutput1, ctrDeviceSetup1 })
+                        _svItems.AppletItemManager.fncUnRegisterView(page);
                     _svItems.AppletItemManager.fncUnRegisterView(this);
                     _svItems.Dispose();
                     _svItems = null;

@@ -131,6 +131,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 int handle = views.FirstOrDefault(v => ReferenceEquals(v.Value, view)).Key;
                 registrations.RemoveAll(r => r.View == handle);
+                sequenceObjects.RemoveAll(s => s.View == handle);
                 return views.Remove(handle) ? GeneralCodes.OK : GeneralCodes.Fail;
             }
         }

@@ -87,6 +87,9 @@ namespace DRAVEVIO.DTM500.Library
 
         internal string Name { get; private set; }
 
+        /// <summary>The handle of the view whose sequence manager registered it; unregistering the view drops it.</summary>
+        internal int View { get; set; }
+
         internal bool Running { get; set; }
 
         internal bool AbortRequested { get; set; }
@@ -155,11 +158,13 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGSequenceManager
     {
         private readonly AppletItemManager engine;
+        private readonly int view;
         private readonly Dictionary<string, DTGSequence> sequences = new Dictionary<string, DTGSequence>();
 
         public DTGSequenceManager(DTGSVItems items)
         {
             engine = items.AppletItemManager as AppletItemManager;
+            view = items.ViewHandle;
         }
 
         public DTGSequence RegisterSequence(string sequenceName)
@@ -172,7 +177,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <param name="options">SequenceOptions; no option changes a run.</param>
         public DTGSequence RegisterSequence(string sequenceName, short options)
         {
-            DTGSequence sequence = new DTGSequence(engine, sequenceName);
+            DTGSequence sequence = new DTGSequence(engine, sequenceName) { View = view };
             lock (sequences)
             {
                 sequences[sequence.Identifier] = sequence;

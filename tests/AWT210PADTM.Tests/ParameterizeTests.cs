@@ -206,8 +206,18 @@ namespace AWT210PADTM.Tests
         [Fact]
         public void J2SwitchesWriteProtectionAndRunsTheFactoryResetWithItsProgress()
         {
+            // A view closed before must not answer, so each press acts once. It is closed as the frame closes its
+            // window, and the window is kept (hidden) as the frame's UI thread outlives its windows: a page still
+            // registered would get the sequence's states.
+            Open(3, true);
+            ((IDtmActiveXControl)view).PrepareToRelease();
+            Until(() => closed.Count == 1);
+            Form closedWindow = window;
+            closedWindow.Hide();
             Open(3, true);
             Show("DEVICE_SETUP");
+            List<string> writes = new List<string>();
+            device.ValueChanged += (s, name) => { lock (writes) writes.Add(name); };
             Button protection = Find<Button>(b => b.Text == "Set Write Protection");
             Assert.True(protection.Enabled);
 
@@ -216,21 +226,26 @@ namespace AWT210PADTM.Tests
             protection.PerformClick();
             Until(() => device["PB_WRITE_LOCKING"] == "2457");
 
-            bool progressShown = false;
+            int progressShown = 0;
             System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 };
             watch.Tick += (s, e) =>
             {
                 Form progress = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Reset" && f.Visible);
-                if (progress != null)
+                if (progress != null && progress.Controls.OfType<ProgressBar>().Any())
                 {
-                    progressShown = progress.Controls.OfType<ProgressBar>().Any();
+                    progressShown++;
                     progress.Close();
                 }
             };
             watch.Start();
             Find<Button>(b => b.Text == "Reset To Defaults").PerformClick();
-            Until(() => progressShown);
+            Until(() => progressShown > 0);
+            Pump(1500);
             watch.Dispose();
+            closedWindow.Dispose();
+            Assert.Equal(1, progressShown);
+            lock (writes)
+                Assert.Equal(new[] { 2, 1 }, new[] { "PB_WRITE_LOCKING", "PB_FACTORY_RESET" }.Select(n => writes.Count(w => w == n)));
         }
 
         [Fact]
