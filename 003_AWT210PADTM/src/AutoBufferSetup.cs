@@ -132,7 +132,7 @@ namespace AWT210PADTM
 
         public AutoBufferSetup()
         {
-            this.nOldTempVal = 32;
+            this.nOldTempVal = 0;
             this.InitializeComponent();
             // The array order must match the digit at the end of each grid name, because GetIndex
             // maps that digit to this index.
@@ -1215,9 +1215,8 @@ namespace AWT210PADTM
                                 break;
                             }
                             // The grid temperatures are converted only when the unit really
-                            // changes and a previous unit is known. nOldTempVal starts at 32, so
-                            // the first 1001 or 1002 notification also differs from it and
-                            // triggers a conversion.
+                            // changes and a previous unit is known. nOldTempVal starts at 0, so
+                            // the first 1001 or 1002 notification only takes the unit.
                             if (!dblTmp.Equals(this.nOldTempVal) && this.nOldTempVal != 0)
                             {
                                 this.ApplyTempLimitBussinessLogic();

@@ -16,8 +16,8 @@ namespace DRAVEVIO.DTM500.Library
     /// A change notifies every view registered at the item through IView.NotifyChanged, from a notification thread,
     /// with the state bits 0x02 (changed by the application), 0x04 (read from the device) and 0x08 (echo of the
     /// receiving view's own write); never 0x10, never 0. Registrations with a cycle time (seconds) are read from
-    /// the device on that cycle while they last. Sequences (Help\Sequences.xml) write or read their records and
-    /// report their states to the views' sequence objects.
+    /// the device on that cycle while they last, and notified of each of these reads, changed or not. Sequences
+    /// (Help\Sequences.xml) write or read their records and report their states to the views' sequence objects.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
@@ -137,7 +137,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Registers a view at an item; the view gets one notification at once, then one per change. A registration
-        /// with a cycle time (seconds) also reads the item from the device on that cycle.
+        /// with a cycle time (seconds) also reads the item from the device on that cycle, and is notified of each read.
         /// </summary>
         public GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int itemHandle, int userLong, short cycleTime)
         {
@@ -311,14 +311,17 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        /// <summary>Stores a value and notifies the registrations of the item (device reads only when it changed).</summary>
-        private void SetValue(Item item, object value, int state, int writerView, bool onlyIfChanged)
+        /// <summary>
+        /// Stores a value and notifies the registrations of the item (device reads only when it changed; a cyclic read
+        /// also when not, then only the registrations it was made for, polled).
+        /// </summary>
+        private void SetValue(Item item, object value, int state, int writerView, bool onlyIfChanged, List<Registration> polled = null)
         {
             List<Registration> targets;
             lock (sync)
             {
                 bool changed = !SameValue(item.Value, value);
-                if (!changed && onlyIfChanged)
+                if (!changed && onlyIfChanged && polled == null)
                 {
                     return;
                 }
@@ -327,7 +330,7 @@ namespace DRAVEVIO.DTM500.Library
                     item.OldValue = item.Value;
                     item.Value = value;
                 }
-                targets = registrations.Where(r => r.Item == item).ToList();
+                targets = changed || !onlyIfChanged ? registrations.Where(r => r.Item == item).ToList() : polled;
             }
             foreach (Registration registration in targets)
             {
@@ -429,7 +432,9 @@ namespace DRAVEVIO.DTM500.Library
         #region Device
 
         /// <summary>Reads a device item into the store; false when offline or the device has no such item.</summary>
-        private bool ReadItem(Item item)
+        /// <param name="item">The device item.</param>
+        /// <param name="polled">The cyclic registrations the read is made for; null for other reads.</param>
+        private bool ReadItem(Item item, List<Registration> polled = null)
         {
             IFdtCommunication communication = Communication;
             if (communication == null || item.Definition == null || item.Name.StartsWith("&&", StringComparison.Ordinal))
@@ -445,7 +450,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (text != null)
                 {
-                    SetValue(item, item.Definition.ToValue(text), ReadFromDevice, 0, true);
+                    SetValue(item, item.Definition.ToValue(text), ReadFromDevice, 0, true, polled);
                 }
                 return text != null;
             }
@@ -473,15 +478,14 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                List<Item> due;
+                List<Registration> cyclic;
                 lock (sync)
                 {
                     DateTime now = DateTime.UtcNow;
-                    List<Registration> cyclic = registrations.Where(r => r.CycleMs > 0 && r.NextRead <= now).ToList();
+                    cyclic = registrations.Where(r => r.CycleMs > 0 && r.NextRead <= now).ToList();
                     cyclic.ForEach(r => r.NextRead = now.AddMilliseconds(r.CycleMs));
-                    due = cyclic.Select(r => r.Item).Distinct().ToList();
                 }
-                due.ForEach(item => ReadItem(item));
+                cyclic.GroupBy(r => r.Item).ToList().ForEach(due => ReadItem(due.Key, due.ToList()));
             }
             catch (Exception e)
             {

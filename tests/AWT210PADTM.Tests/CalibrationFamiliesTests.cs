@@ -125,11 +125,22 @@ namespace AWT210PADTM.Tests
         [Fact]
         public void AutoBufferCalibrationWalksBothBuffersToSuccessAndEndsTheCalibration()
         {
+            Play("PH_AUTO_CAL_BUFF_TYPE", 0);
+            items.PutItemValue("PH_USER_DEF_BUFF1_TEMP_VAL_index_4", 35);
             AutoBufferLoader loader = Open<AutoBufferLoader>("DTM_PERFORM_AUTO_BUFF_CAL");
-            Click(Shows<AutoBufferSetup>(loader), "Start");
+            AutoBufferSetup setup = Shows<AutoBufferSetup>(loader);
+            DataGridView table1 = All(setup).OfType<DataGridView>().Single(g => g.Name == "grdUserDefSoln1");
+            Assert.Equal(new[] { "0", "10", "20", "25", "35" }, table1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            items.PutItemValue("PH_SECONDARY_VALUE_UNIT_1", 1001);
+            Click(setup, "Send to device");
+            Until(() => device["PH_USER_DEF_BUFF1_TEMP_VAL_index_4"] == "35");
+
+            Click(setup, "Start");
             Click(Shows<AutoBuffCalSeq1>(loader), "Continue");
-            Shows<AutoBuffCalSeq3>(loader);
+            ProgressBar progress = All(Shows<AutoBuffCalSeq3>(loader)).OfType<ProgressBar>().Single();
             Assert.Equal("4", device["PH_CAL_STATUS"]);
+            device["PH_CAL_PROGRESS_TIMER"] = "40";
+            Until(() => progress.Value == 40);
 
             Play("PH_CAL_STATUS", 5);
             Click(Shows<AutoBuffCalSeq4>(loader), "Continue");

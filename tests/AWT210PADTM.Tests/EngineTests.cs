@@ -99,13 +99,15 @@ namespace AWT210PADTM.Tests
         [Fact]
         public void CyclicItemFollowsTheDevice()
         {
-            View view = Open();
+            View view = Open(), other = Open();
+            other.Items.Register(DataTypeId.eEnum, "PH_CAL_STATUS", false, DTGSVItemType.SVItem);
             view.Items.Register(DataTypeId.eEnum, "PH_CAL_STATUS", true, 4000, 1, DTGSVItemType.eDescriptor);
-            Assert.Equal(0x04, view.Next());
+            Assert.Equal(new[] { 0x04, 0x04, 0x04 }, new[] { other.Next(), view.Next(), view.Next() });
+            Assert.Empty(other.Notes);
 
             device["PH_CAL_STATUS"] = "8";
 
-            Assert.Equal(0x04, view.Next());
+            Assert.Equal(0x04, other.Next());
             Assert.Equal(8, Convert.ToInt32(view.Items.GetItemCurrentValue("PH_CAL_STATUS", true)));
         }
 
