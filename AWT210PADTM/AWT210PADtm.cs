@@ -127,7 +127,7 @@ namespace AWT210PADTM
 
         public void SetLanguage(int languageId)
         {
-            _items.PutItemValue("&&private&&CountryCode", languageId);
+            _items.PutItemValue(PRIVATE_VARIABLES.COUNTRY_CODE, languageId);
         }
 
         public void SetUserLevel(int userLevel)

@@ -16,10 +16,6 @@ namespace AWT210PASAV
     public class AlwaysView : IAlwaysView, IDTMStartAlwaysCallback, IResource, IView
     {
         private const string COMPONENT_NAME = "AlwaysView";
-        private const string COUNTRY_CODE = "&&private&&CountryCode";
-        private const string CONNECT = "&&private&&Connect";
-        private const string FDT_LOCKED = "&&private_Fdt&&Locked";
-        private const string COMMUNICATION_ACTIVE = "&&private&&CommunicationActive";
         private const string BOARD_TYPE = "PB_FE_BOARD_TYPE";
 
         /// <summary>Bit of "&amp;&amp;Menu_State&amp;&amp;Connect" that is set while a communication channel is set.</summary>
@@ -166,7 +162,7 @@ namespace AWT210PASAV
                 lock (_sync)
                 {
                     _communicationActive = value;
-                    registered = _itemHandles.TryGetValue(COMMUNICATION_ACTIVE, out handle);
+                    registered = _itemHandles.TryGetValue(PRIVATE_VARIABLES.COMMUNICATION_ACTIVE, out handle);
                 }
                 if (registered)
                     _itemManager.fncPutBooleanValue(handle, value);
@@ -203,8 +199,8 @@ namespace AWT210PASAV
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             _items = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            foreach (string name in new[] { COUNTRY_CODE, CONNECT, Constants.USERLEVEL, FDT_LOCKED,
-                COMMUNICATION_ACTIVE, Constants.PRIVATE_MENUSTATE_CONNECT, BOARD_TYPE })
+            foreach (string name in new[] { PRIVATE_VARIABLES.COUNTRY_CODE, PRIVATE_VARIABLES.CONNECT_APPLET_ITEM, Constants.USERLEVEL,
+                PRIVATE_VARIABLES.PRIVATE_FDT_LOCK, PRIVATE_VARIABLES.COMMUNICATION_ACTIVE, Constants.PRIVATE_MENUSTATE_CONNECT, BOARD_TYPE })
             {
                 int handle = 0;
                 // The board type follows the device: read every second while connected.
@@ -268,7 +264,7 @@ namespace AWT210PASAV
             {
                 switch (name)
                 {
-                    case COUNTRY_CODE:
+                    case PRIVATE_VARIABLES.COUNTRY_CODE:
                         if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK && number > 0 &&
                             (int)number != _countryCode)
                         {
@@ -296,7 +292,7 @@ namespace AWT210PASAV
                             return () => UserLevelUpdate?.Invoke(this, level);
                         }
                         break;
-                    case FDT_LOCKED:
+                    case PRIVATE_VARIABLES.PRIVATE_FDT_LOCK:
                         if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK && flag != _fdtLocked)
                         {
                             _fdtLocked = flag;
@@ -304,11 +300,11 @@ namespace AWT210PASAV
                             return () => FDTLockStatus?.Invoke(this, locked);
                         }
                         break;
-                    case COMMUNICATION_ACTIVE:
+                    case PRIVATE_VARIABLES.COMMUNICATION_ACTIVE:
                         if (_itemManager.fncGetBooleanValue(handle, ref flag) == GeneralCodes.OK)
                             _communicationActive = flag;
                         break;
-                    case CONNECT:
+                    case PRIVATE_VARIABLES.CONNECT_APPLET_ITEM:
                         if (_itemManager.fncGetUIntValue(handle, ref number) == GeneralCodes.OK)
                             _connect = (int)number;
                         break;

@@ -1,3 +1,5 @@
+using System;
+
 namespace AWT210PADTM
 {
     /// <summary>

@@ -12,15 +12,13 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     internal static class DTGItemHelper
     {
-        internal const string COUNTRY_CODE = "&&private&&CountryCode";
-
         /// <summary>The culture of "&amp;&amp;private&amp;&amp;CountryCode"; en-US when it cannot be read.</summary>
         internal static CultureInfo GetCulture(IAppletItemManager manager)
         {
             int handle, lcid = 0;
             try
             {
-                if (manager.GetItemHandle(COUNTRY_CODE, out handle) == GeneralCodes.OK
+                if (manager.GetItemHandle(PRIVATE_VARIABLES.COUNTRY_CODE, out handle) == GeneralCodes.OK
                     && manager.GetUIntValue(handle, ref lcid) == GeneralCodes.OK && lcid > 0)
                     return new CultureInfo(lcid);
             }

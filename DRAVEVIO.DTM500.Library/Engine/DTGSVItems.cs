@@ -238,7 +238,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool RegisterFDTItems()
         {
             string[] names = { PRIVATE_VARIABLES.CONNECT_APPLET_ITEM, PRIVATE_VARIABLES.COMMUNICATION_ACTIVE,
-                PRIVATE_VARIABLES.USER_LEVEL, "&&private&&CountryCode", PRIVATE_VARIABLES.PRIVATE_FDT_LOCK };
+                PRIVATE_VARIABLES.USER_LEVEL, PRIVATE_VARIABLES.COUNTRY_CODE, PRIVATE_VARIABLES.PRIVATE_FDT_LOCK };
             return names.All(n => Register(DataTypeId.UINT, n, false, DTGSVItemType.FDT) != null);
         }
 

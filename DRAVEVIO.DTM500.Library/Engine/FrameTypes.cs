@@ -30,6 +30,7 @@ namespace DRAVEVIO.DTM500.Library
         public const string CONNECT_APPLET_ITEM = "&&private&&Connect";
         public const string COMMUNICATION_ACTIVE = "&&private&&CommunicationActive";
         public const string USER_LEVEL = "&&private&&UserLevel";
+        public const string COUNTRY_CODE = "&&private&&CountryCode";
         public const string PRIVATE_FDT_LOCK = "&&private_Fdt&&Locked";
         public const string SEQUENCE = "&&private&&Sequence";
     }

@@ -129,7 +129,7 @@ namespace FdtFrame
             IDtmActiveXControl control = _dtm.GetActiveXControl(function);
             if (control == null)
             {
-                _status.Text = function + ": the view of this function is not joined yet";
+                _status.Text = function + ": a menu the DTM registers; no view of the project implements it";
                 return;
             }
             string invokeId = Guid.NewGuid().ToString();

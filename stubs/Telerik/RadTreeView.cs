@@ -108,13 +108,6 @@ namespace Telerik.WinControls.UI
             get { return index >= 0 && index < Count ? base[index] : null; }
         }
 
-        public RadTreeNode Add(string text)
-        {
-            RadTreeNode node = new RadTreeNode(text);
-            Add(node);
-            return node;
-        }
-
         protected override void InsertItem(int index, RadTreeNode item)
         {
             item.Parent = owner;
