@@ -5,7 +5,7 @@ namespace AWT210PADTM
     /// (AutoBuffCal_NoSecSeq, TwoPtManualCal_NoSecSeq, and OnePtCalSeq1 of the conductivity/concentration start), in
     /// the manner of AutoBuffCalNoSecSeqPVZero: the message, and OK returns to the family's start.
     /// </summary>
-    public sealed class CalNoSecSeq : CalibrationStep
+    public class CalNoSecSeq : CalibrationStep
     {
         /// <param name="titleId">Resource id of the family's title.</param>
         /// <param name="startName">The family's start name.</param>

@@ -74,11 +74,12 @@ namespace AWT210PADTM
         }
 
         /// <summary>Adds a message line.</summary>
-        protected void AddMessage(string textId)
+        protected Label AddMessage(string textId)
         {
             Label label = new Label { Location = new Point(7, nextTop), Size = new Size(385, 30) };
             nextTop += 32;
             AddText(label, textId);
+            return label;
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace AWT210PADTM.Tests
 
         private static T Find<T>(Control screen, string name) where T : Control
         {
-            return All(screen).OfType<T>().Single(c => name == null || c.Name == name);
+            return All(screen).OfType<T>().Single(c => name == null || c.Name == name || c.Text == name);
         }
 
         private static void Click(Control screen, string name = null)
@@ -106,13 +106,13 @@ namespace AWT210PADTM.Tests
             Control relOpCurr = Shown<AutoBuffCalRelOpCurrPVSpan>(loader);
             Assert.Equal(new[] { "7", "1" }, new[] { device["TC_CAL_MODE"], device["TC_CAL_STATUS"] });
 
-            Click(relOpCurr, "btnOk");
-            Click(Shown<AutoBuffCalSeq1PVSpan>(loader), "btnOk");
+            Click(relOpCurr, "Continue");
+            Click(Shown<AutoBuffCalSeq1PVSpan>(loader), "Continue");
             Shown<AutoBuffCalSeq5PVSpan>(loader);
             Assert.Equal("2", device["TC_CAL_STATUS"]);
 
             device["TC_CAL_STATUS"] = "11";
-            Click(Shown<SC_Success>(loader), "btnOk");
+            Click(Shown<SC_Success>(loader));
             Shown<StartPVSpanCal>(loader);
             Until(() => device["TC_CAL_MODE"] == "0" && device["TC_CAL_STATUS"] == "0");
         }
