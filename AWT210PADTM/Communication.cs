@@ -27,16 +27,16 @@ namespace AWT210PADTM
             // 
             // grpCommunication1
             // 
-            grpCommunication1.Controls.Add(NewText("txtHARTTag1", "HART_TAG", "PB_TAG_DESC", 19,
-                "A configurable 8-character HART tag used for identification."));
-            grpCommunication1.Controls.Add(NewText("txtHARTDescriptor1", "HART_DESCRIPTOR", "PB_DESCRIPTOR", 48,
-                "A configurable 16-character description of the device."));
-            grpCommunication1.Controls.Add(NewText("txtMessage1", "MESSAGE", "PB_DEVICE_MESSAGE", 77,
-                "A configurable 32-character message stored in the device."));
-            grpCommunication1.Controls.Add(NewText("txtManufID1", "MANUF_ID", "PB_DEVICE_MAN_ID", 106,
-                "Identification number of the manufacturer."));
-            grpCommunication1.Controls.Add(NewText("txtDeviceID1", "DEVICE_ID", "PB_DEVICE_ID", 135,
-                "Identification of the device type."));
+            grpCommunication1.Controls.Add(SensorSetuppH.NewText("txtHARTTag1", "HART_TAG", "PB_TAG_DESC", "", 19,
+                "A configurable 8-character HART tag used for identification.", 350));
+            grpCommunication1.Controls.Add(SensorSetuppH.NewText("txtHARTDescriptor1", "HART_DESCRIPTOR", "PB_DESCRIPTOR", "", 48,
+                "A configurable 16-character description of the device.", 350));
+            grpCommunication1.Controls.Add(SensorSetuppH.NewText("txtMessage1", "MESSAGE", "PB_DEVICE_MESSAGE", "", 77,
+                "A configurable 32-character message stored in the device.", 350));
+            grpCommunication1.Controls.Add(SensorSetuppH.NewText("txtManufID1", "MANUF_ID", "PB_DEVICE_MAN_ID", "", 106,
+                "Identification number of the manufacturer.", 350));
+            grpCommunication1.Controls.Add(SensorSetuppH.NewText("txtDeviceID1", "DEVICE_ID", "PB_DEVICE_ID", "", 135,
+                "Identification of the device type.", 350));
             grpCommunication1.Location = new Point(12, 19);
             grpCommunication1.Name = "grpCommunication1";
             grpCommunication1.Size = new Size(600, 172);
@@ -50,25 +50,6 @@ namespace AWT210PADTM
             Size = new Size(724, 519);
             grpCommunication1.ResumeLayout(false);
             ResumeLayout(false);
-        }
-
-        /// <summary>One line of the group: caption and value of the item.</summary>
-        private static DTGLabelTextUnit NewText(string name, string labelTextId, string objectName, int top,
-            string toolTip)
-        {
-            return new DTGLabelTextUnit
-            {
-                Name = name,
-                LabelTextId = labelTextId,
-                ObjectNameText = objectName,
-                Location = new Point(6, top),
-                Size = new Size(522, 20),
-                LeftText = 150,
-                TextWidth = 350,
-                LeftUnit = 506,
-                WidthLabel = 120,
-                ToolTipText = toolTip
-            };
         }
 
         #endregion

@@ -234,9 +234,9 @@ namespace AWT210PADTM
             };
         }
 
-        /// <summary>A value line of a group; the unit is an item or the unit text itself.</summary>
-        private static DTGLabelTextUnit NewText(string name, string labelTextId, string objectName, string unit, int top,
-            string toolTip)
+        /// <summary>A value line of a group (of this page and Communication); the unit is an item or the unit text itself.</summary>
+        internal static DTGLabelTextUnit NewText(string name, string labelTextId, string objectName, string unit, int top,
+            string toolTip, int textWidth = 120)
         {
             return new DTGLabelTextUnit
             {
@@ -245,11 +245,11 @@ namespace AWT210PADTM
                 ObjectNameText = objectName,
                 ObjectNameUnit = unit,
                 Location = new Point(8, top),
-                Size = new Size(400, 20),
+                Size = new Size(280 + textWidth, 20),
                 WidthLabel = 120,
                 LeftText = 150,
-                TextWidth = 120,
-                LeftUnit = 275,
+                TextWidth = textWidth,
+                LeftUnit = 155 + textWidth,
                 WidthUnit = 80,
                 ToolTipText = toolTip
             };

@@ -63,14 +63,14 @@ namespace DRAVEVIO.DTM500.Library.CustomModWrapper
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
             return clsAppletItemManager.fncRegisterViewAtAppletItem("&&Sequence_State&&" + strSequence, blnShadow, lViewHandle, ref intStateHandle, USER_STATE, 0)
-                == GeneralCodes.OK ? ViewResult.OK : ViewResult.TryAgain;
+                == GeneralCodes.OK ? ViewResult.OK : ViewResult.E_FAIL;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             int state = -1, control = 0, controlHandle;
             if (lAppletItemHandle == intStateHandle && Enabled && RecordError != null
-                && objAppletItemManager.GetUIntValue(intStateHandle, ref state) == GeneralCodes.OK && (Sequence)state == Sequence.SEQUENCE_FINISHED
+                && objAppletItemManager.GetUIntValue(intStateHandle, ref state) == GeneralCodes.OK && (Sequence)state == Sequence.Idle
                 && objAppletItemManager.GetItemHandle("&&Sequence_Control&&" + strSequence, out controlHandle) == GeneralCodes.OK
                 && objAppletItemManager.GetUIntValue(controlHandle, ref control) == GeneralCodes.OK && control == CANCEL)
                 RecordError(this, new CMRecordErrorEventArgs(strSequence, strRecord));

@@ -141,7 +141,7 @@ namespace AWT210PADTM.Tests
 
             Sequence state;
             Assert.True(states.TryTake(out state, Wait));
-            Assert.Equal(Sequence.SEQ_where_START_STATE, state);
+            Assert.Equal(Sequence.Write, state);
         }
 
         [Fact]
