@@ -80,9 +80,17 @@ namespace DRAVEVIO.DTM500.Library
             return MessageBox.Show(text, caption, buttons, icon, defaultButton, options);
         }
 
+        /// <summary>Opens the address in the system's browser; where none is installed, the trace tells so.</summary>
         public void LaunchIE(string url)
         {
-            System.Diagnostics.Process.Start(url);
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception e)
+            {
+                DebugTrace.LogError("Dlg", "No browser opens " + url + ": " + e.Message);
+            }
         }
     }
 }
