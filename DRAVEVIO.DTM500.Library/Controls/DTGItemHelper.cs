@@ -65,6 +65,32 @@ namespace DRAVEVIO.DTM500.Library
             return DTGHelper.ConvertToCultureSpecificNumericValue(culture, value.ToString(culture), type == DataTypeId.REAL ? precision : 0);
         }
 
+        /// <summary>
+        /// Registers a control's view at its unit item and gives the unit's text; a name that is no item (or a cycle time below
+        /// 0) is the unit text itself, with the handle -1.
+        /// </summary>
+        internal static string RegisterUnit(IAppletItemManager manager, int viewHandle, string unitName, int userLong, short cycleTime,
+            ref int unitHandle, out Dictionary<int, string> enumeration)
+        {
+            double min, max;
+            enumeration = null;
+            if (cycleTime < 0 || manager.fncRegisterViewAtAppletItem(unitName, true, viewHandle, ref unitHandle, userLong, cycleTime) != GeneralCodes.OK)
+            {
+                unitHandle = -1;
+                return unitName;
+            }
+            GetInfo(manager.DDManagInst, unitName, out min, out max, out enumeration);
+            return UnitText(manager, unitHandle, enumeration, unitName);
+        }
+
+        /// <summary>The text of a unit item's value (its enumeration text); shown when the item can't be read.</summary>
+        internal static string UnitText(IAppletItemManager manager, int unitHandle, Dictionary<int, string> enumeration, string shown)
+        {
+            string raw = string.Empty;
+            return unitHandle >= 0 && manager.fncGetAsString(unitHandle, ref raw, true) == GeneralCodes.OK
+                ? Format(raw, DataTypeId.String, enumeration, 0, CultureInfo.InvariantCulture) : shown;
+        }
+
         /// <summary>Puts a control's edit as the item's shadow value (null drops it); the views registered at the item follow it.</summary>
         internal static void PutShadow(IAppletItemManager manager, int itemHandle, object value)
         {

@@ -143,9 +143,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ShowUnit()
         {
-            string raw = string.Empty;
-            if (intUnitHandle >= 0 && objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
-                CaptionUnit = DTGItemHelper.Format(raw, DataTypeId.String, dicUnitEnum, 0, objCulture);
+            CaptionUnit = DTGItemHelper.UnitText(objAppletItemManager, intUnitHandle, dicUnitEnum, CaptionUnit);
         }
 
         private void ResetState()
@@ -250,19 +248,8 @@ namespace DRAVEVIO.DTM500.Library
                 intTextHandle = -1;
             if (!string.IsNullOrEmpty(ObjectNameUnit))
             {
-                double min, max;
-                RegisterStatusUnit = CycleTimeUnit >= 0
-                    && clsAppletItemManager.fncRegisterViewAtAppletItem(ObjectNameUnit, true, lViewHandle, ref intUnitHandle, USER_UNIT, CycleTimeUnit) == GeneralCodes.OK;
-                if (RegisterStatusUnit)
-                {
-                    DTGItemHelper.GetInfo(clsAppletItemManager.DDManagInst, ObjectNameUnit, out min, out max, out dicUnitEnum);
-                    ShowUnit();
-                }
-                else
-                {
-                    intUnitHandle = -1;
-                    CaptionUnit = ObjectNameUnit;
-                }
+                CaptionUnit = DTGItemHelper.RegisterUnit(clsAppletItemManager, lViewHandle, ObjectNameUnit, USER_UNIT, CycleTimeUnit, ref intUnitHandle, out dicUnitEnum);
+                RegisterStatusUnit = intUnitHandle >= 0;
             }
             return ViewResult.OK;
         }

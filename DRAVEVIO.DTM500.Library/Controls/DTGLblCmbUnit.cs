@@ -84,9 +84,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ShowUnit()
         {
-            string raw = string.Empty;
-            if (intUnitHandle >= 0 && objAppletItemManager.fncGetAsString(intUnitHandle, ref raw, true) == GeneralCodes.OK)
-                CaptionUnit = DTGItemHelper.Format(raw, DataTypeId.String, dicUnitEnum, 0, CultureInfo.InvariantCulture);
+            CaptionUnit = DTGItemHelper.UnitText(objAppletItemManager, intUnitHandle, dicUnitEnum, CaptionUnit);
         }
 
         private void ResetState()
@@ -189,17 +187,8 @@ namespace DRAVEVIO.DTM500.Library
                 intComboHandle = -1;
             if (!string.IsNullOrEmpty(ObjectNameUnit))
             {
-                RegisterStatusUnit = clsAppletItemManager.fncRegisterViewAtAppletItem(ObjectNameUnit, true, lViewHandle, ref intUnitHandle, USER_UNIT, 0) == GeneralCodes.OK;
-                if (RegisterStatusUnit)
-                {
-                    DTGItemHelper.GetInfo(clsAppletItemManager.DDManagInst, ObjectNameUnit, out min, out max, out dicUnitEnum);
-                    ShowUnit();
-                }
-                else
-                {
-                    intUnitHandle = -1;
-                    CaptionUnit = ObjectNameUnit;
-                }
+                CaptionUnit = DTGItemHelper.RegisterUnit(clsAppletItemManager, lViewHandle, ObjectNameUnit, USER_UNIT, 0, ref intUnitHandle, out dicUnitEnum);
+                RegisterStatusUnit = intUnitHandle >= 0;
             }
             return ViewResult.OK;
         }
