@@ -21,14 +21,14 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
-        private const string ComponentName = "AppletItemManager";
-        private const int ChangedByApplication = 0x02;
-        private const int ReadFromDevice = 0x04;
-        private const int OwnWrite = 0x08;
-        private const int PollPeriod = 250;
+        private const string COMPONENT_NAME = "AppletItemManager";
+        private const int CHANGED_BY_APPLICATION = 0x02;
+        private const int READ_FROM_DEVICE = 0x04;
+        private const int OWN_WRITE = 0x08;
+        private const int POLL_PERIOD = 250;
 
         /// <summary>Prefixes of the items outside the dictionary that hold whatever is put (private items, enum masks).</summary>
-        private static readonly string[] UntypedPrefixes = { "&&private", "&&ObjectLimit&&" };
+        private static readonly string[] UNTYPED_PREFIXES = { "&&private", "&&ObjectLimit&&" };
 
         private readonly object sync = new object();
         private readonly object deviceLock = new object();
@@ -64,7 +64,7 @@ namespace DRAVEVIO.DTM500.Library
             notifier.Name = "Item notifications";
             notifier.Start();
             pollTimer = new Timer(Poll);
-            pollTimer.Change(PollPeriod, Timeout.Infinite);
+            pollTimer.Change(POLL_PERIOD, Timeout.Infinite);
         }
 
         /// <summary>The frame's channel to the device; null while offline. The DTM object sets it.</summary>
@@ -114,7 +114,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                DebugTrace.LogError(ComponentName, "SetAppletItemManagRef failed: " + e.Message);
+                DebugTrace.LogError(COMPONENT_NAME, "SetAppletItemManagRef failed: " + e.Message);
                 return GeneralCodes.Fail;
             }
         }
@@ -156,7 +156,7 @@ namespace DRAVEVIO.DTM500.Library
                 registrations.Add(registration);
             }
             itemHandle = item.Handle;
-            Notify(registration, ReadFromDevice);
+            Notify(registration, READ_FROM_DEVICE);
             return GeneralCodes.OK;
         }
 
@@ -323,7 +323,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 item.Shadow = null;
             }
-            SetValue(item, typed, ChangedByApplication, writerView, false);
+            SetValue(item, typed, CHANGED_BY_APPLICATION, writerView, false);
             return GeneralCodes.OK;
         }
 
@@ -347,7 +347,7 @@ namespace DRAVEVIO.DTM500.Library
                 item.Shadow = value;
                 targets = registrations.Where(r => r.Item == item).ToList();
             }
-            targets.ForEach(r => Notify(r, ChangedByApplication | (r.View == writerView ? OwnWrite : 0)));
+            targets.ForEach(r => Notify(r, CHANGED_BY_APPLICATION | (r.View == writerView ? OWN_WRITE : 0)));
         }
 
         /// <summary>Stores a value and notifies the registrations of the item (device reads only when it changed).</summary>
@@ -370,7 +370,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             foreach (Registration registration in targets)
             {
-                Notify(registration, state | (registration.View == writerView ? OwnWrite : 0));
+                Notify(registration, state | (registration.View == writerView ? OWN_WRITE : 0));
             }
         }
 
@@ -400,7 +400,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 catch (Exception e)
                 {
-                    DebugTrace.LogError(ComponentName, "NotifyChanged failed for " + registration.Item.Name + ": " + e.Message);
+                    DebugTrace.LogError(COMPONENT_NAME, "NotifyChanged failed for " + registration.Item.Name + ": " + e.Message);
                 }
             });
         }
@@ -420,7 +420,7 @@ namespace DRAVEVIO.DTM500.Library
                     return item;
                 }
                 DDObject definition = dictionary.FindObject(itemName) ?? PseudoItem(itemName);
-                if (definition == null && !UntypedPrefixes.Any(p => itemName.StartsWith(p, StringComparison.Ordinal)))
+                if (definition == null && !UNTYPED_PREFIXES.Any(p => itemName.StartsWith(p, StringComparison.Ordinal)))
                 {
                     return null;
                 }
@@ -484,13 +484,13 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (text != null)
                 {
-                    SetValue(item, Typed(item.Definition, text), ReadFromDevice, 0, true);
+                    SetValue(item, Typed(item.Definition, text), READ_FROM_DEVICE, 0, true);
                 }
                 return text != null;
             }
             catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
             {
-                DebugTrace.LogError(ComponentName, "Device value of " + item.Name + " is no " + item.Definition.Type + ": " + text);
+                DebugTrace.LogError(COMPONENT_NAME, "Device value of " + item.Name + " is no " + item.Definition.Type + ": " + text);
                 return false;
             }
         }
@@ -502,7 +502,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (communication == null || !communication.Write(item.Name, DDObject.Format(GetValue(item.Name, false))))
                 {
-                    DebugTrace.LogError(ComponentName, "Device did not take " + item.Name);
+                    DebugTrace.LogError(COMPONENT_NAME, "Device did not take " + item.Name);
                 }
             }
         }
@@ -524,11 +524,11 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                DebugTrace.LogError(ComponentName, "Cyclic read failed: " + e.Message);
+                DebugTrace.LogError(COMPONENT_NAME, "Cyclic read failed: " + e.Message);
             }
             finally
             {
-                pollTimer.Change(PollPeriod, Timeout.Infinite);
+                pollTimer.Change(POLL_PERIOD, Timeout.Infinite);
             }
         }
 
@@ -706,7 +706,7 @@ namespace DRAVEVIO.DTM500.Library
                     Item item = name.StartsWith("&&", StringComparison.Ordinal) ? null : FindItem(name);
                     if (item == null || item.Definition == null)
                     {
-                        DebugTrace.LogError(ComponentName, "Record " + record + " names no device item");
+                        DebugTrace.LogError(COMPONENT_NAME, "Record " + record + " names no device item");
                     }
                     else if (!resolved.Contains(item))
                     {

@@ -123,8 +123,8 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     internal sealed class DDManager : IDDManager
     {
-        private const string ObjectTable = "OBJECT";
-        private const string EnumerationTable = "ENUMERATION";
+        private const string OBJECT_TABLE = "OBJECT";
+        private const string ENUMERATION_TABLE = "ENUMERATION";
 
         private readonly XElement root;
         private readonly List<KeyValuePair<string, XElement>> entries = new List<KeyValuePair<string, XElement>>();
@@ -135,14 +135,14 @@ namespace DRAVEVIO.DTM500.Library
             root = XDocument.Load(dataDictionaryFile).Root;
             foreach (XElement element in root.Elements())
             {
-                string table = element.Name.LocalName == "Object" ? ObjectTable
-                    : element.Name.LocalName == "Enumeration" ? EnumerationTable
+                string table = element.Name.LocalName == "Object" ? OBJECT_TABLE
+                    : element.Name.LocalName == "Enumeration" ? ENUMERATION_TABLE
                     : element.Name.LocalName == "Sequence" ? "SEQUENCE" : null;
                 if (table != null)
                 {
                     entries.Add(new KeyValuePair<string, XElement>(table, element));
                 }
-                if (table == ObjectTable)
+                if (table == OBJECT_TABLE)
                 {
                     DDObject item = new DDObject
                     {
