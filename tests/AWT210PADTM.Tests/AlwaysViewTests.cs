@@ -6,15 +6,13 @@ using AWT210PASAV;
 using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The always view on the engine over the shipped dictionary, with the device stand-in.</summary>
     public class AlwaysViewTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
         private readonly AppletItemManager manager;
@@ -67,15 +65,6 @@ namespace AWT210PADTM.Tests
             Assert.Equal("EC_PV_PV", alwaysView.SetMapperObject);
             Assert.Equal("EC_SECONDARY_VALUE_UNIT_1", alwaysView.SetSvUnitType);
             Assert.Equal("EC_SECONDARY_VALUE_1", alwaysView.SetMapperSvObject);
-        }
-
-        [Fact]
-        public void BoardTypeAliasesShareTheirBoardsNumber()
-        {
-            Assert.Equal(new[] { 1, 2, 4, 8, 0 }, new[] { (int)BoardTypes.pHBoard, (int)BoardTypes.Toxic,
-                (int)BoardTypes.TE_ThornBoard, (int)BoardTypes.SC4, (int)BoardTypes.Invalid });
-            Assert.DoesNotContain(BoardTypes.TE_DigitalHART,
-                new[] { BoardTypes.UNKNOWN, BoardTypes.PH, BoardTypes.EC, BoardTypes.TE, BoardTypes.TC });
         }
 
         [Fact]

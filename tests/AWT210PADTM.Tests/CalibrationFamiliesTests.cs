@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
@@ -17,9 +18,6 @@ namespace AWT210PADTM.Tests
     /// </summary>
     public sealed class CalibrationFamiliesTests : IDisposable
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
         private readonly AWT210PADtm dtm = new AWT210PADtm();
@@ -84,18 +82,12 @@ namespace AWT210PADTM.Tests
         /// <summary>Runs the reports and the UI messages of the test thread until the condition holds.</summary>
         private void Until(Func<bool> done, Func<string> shown = null)
         {
-            DateTime end = DateTime.Now + Wait;
-            while (!done())
+            TestHelp.Until(done, shown, () =>
             {
-                Assert.True(DateTime.Now < end, "timed out" + (shown == null ? "" : " showing " + shown()));
                 Action work;
                 while (context.Work.TryTake(out work))
-                {
                     work();
-                }
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            });
         }
 
         /// <summary>Waits until the loader shows a screen of the type, then gives it.</summary>
@@ -103,16 +95,6 @@ namespace AWT210PADTM.Tests
         {
             Until(() => loader.Current is T && loader.Current.Visible, () => loader.Current + " " + loader.Current.Visible);
             return (T)loader.Current;
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static void Click(Control screen, string text, int index = 0)
-        {
-            All(screen).OfType<Button>().Where(b => b.Text == text).ElementAt(index).PerformClick();
         }
 
         /// <summary>The device changes a value and the DTM sees it at once (as the next cyclic read would).</summary>

@@ -10,6 +10,7 @@ using Device;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
@@ -19,9 +20,6 @@ namespace AWT210PADTM.Tests
     /// </summary>
     public sealed class CalibrationTests : IDisposable
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
         private readonly AWT210PADtm dtm = new AWT210PADtm();
@@ -42,18 +40,6 @@ namespace AWT210PADTM.Tests
             form.Dispose();
         }
 
-        /// <summary>Pumps the UI thread's messages until the condition holds.</summary>
-        private static void Until(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now + Wait;
-            while (!condition() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(condition());
-        }
-
         /// <summary>Opens a function as the frame does and returns its page.</summary>
         private T Open<T>(string function) where T : Control, IView
         {
@@ -66,21 +52,6 @@ namespace AWT210PADTM.Tests
         private double Number(string item)
         {
             return double.Parse(device[item], CultureInfo.InvariantCulture);
-        }
-
-        private static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        private static T Find<T>(Control screen, string name) where T : Control
-        {
-            return All(screen).OfType<T>().Single(c => name == null || c.Name == name || c.Text == name);
-        }
-
-        private static void Click(Control screen, string name = null)
-        {
-            Find<Button>(screen, name).PerformClick();
         }
 
         /// <summary>Waits until the loader's front visible screen is of that type and returns it.</summary>

@@ -5,14 +5,13 @@ using System.Windows.Forms;
 using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The library's parameter controls on a form, bound to the real item manager and the device stand-in.</summary>
     public sealed class ControlTests : IDisposable
     {
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly AppletItemManager manager = new AppletItemManager(Dictionary) { Communication = new DeviceStandIn(Dictionary) };
         private readonly Form form = new Form();

@@ -8,14 +8,13 @@ using System.Xml;
 using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>J13: the Diagnostics function's page as the DTM opens it, and DiagHelper's reading of the configuration file.</summary>
     public sealed class DiagnosticsTests : IDisposable
     {
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly AWT210PADtm dtm = new AWT210PADtm();
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
@@ -36,18 +35,6 @@ namespace AWT210PADTM.Tests
             File.Delete(configFile);
         }
 
-        /// <summary>Pumps the UI thread's messages until the condition holds (the engine's notifications come from its thread).</summary>
-        private static bool Until(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(10))
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return condition();
-        }
-
         private PageHost<DiagnosticsConfiguration> Open()
         {
             PageHost<DiagnosticsConfiguration> host = (PageHost<DiagnosticsConfiguration>)dtm.GetActiveXControl("Diagnostics");
@@ -56,11 +43,6 @@ namespace AWT210PADTM.Tests
             window.Show();
             Assert.True(host.Init("diagnostics", "Diagnostics", dtm));
             return host;
-        }
-
-        private static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true)[0];
         }
 
         private void Load(string xml)
@@ -80,16 +62,16 @@ namespace AWT210PADTM.Tests
             Assert.Equal(3, DiagHelper.HtActiveDiagData.Count);
             Assert.Equal(2, DiagHelper.HtSimlnDiagData.Count);
             Assert.Equal("Reference impedance high (pH board)", ((Hashtable)DiagHelper.HtActiveDiagData[1])["Name"]);
-            Assert.True(Until(() => "Off".Equals(sensorDiagnostics.SelectedItem)));
+            Until(() => "Off".Equals(sensorDiagnostics.SelectedItem));
             Assert.False(limit.Visible);
 
             sensorDiagnostics.SelectedItem = "On";
             host.Apply();
-            Assert.True(Until(() => device["MVMeasurement_sensorDiag"] == "1" && limit.Visible && limit.Text == "120.00"));
+            Until(() => device["MVMeasurement_sensorDiag"] == "1" && limit.Visible && limit.Text == "120.00");
 
             limit.Text = "150";
             host.Apply();
-            Assert.True(Until(() => device["PH_REF_IMP_LIMIT_index0"] == "150"));
+            Until(() => device["PH_REF_IMP_LIMIT_index0"] == "150");
             Assert.True(host.PrepareToRelease());
         }
 
@@ -100,13 +82,13 @@ namespace AWT210PADTM.Tests
             device["MVMeasurement_sensorDiag"] = "1";
             PageHost<DiagnosticsConfiguration> host = Open();
             DTGLblCmbUnit sensorDiagnostics = Find<DTGLblCmbUnit>(host.Page, "cmbSensorDiagnostics1");
-            Assert.True(Until(() => "On".Equals(sensorDiagnostics.SelectedItem)));
+            Until(() => "On".Equals(sensorDiagnostics.SelectedItem));
             Assert.False(Find<DTGLabelTextUnit>(host.Page, "txtReferenceImpLimit1").Visible);
 
             sensorDiagnostics.SelectedItem = "Off";
             host.Apply();
 
-            Assert.True(Until(() => device["MVMeasurement_sensorDiag"] == "0"));
+            Until(() => device["MVMeasurement_sensorDiag"] == "0");
         }
 
         [Fact]

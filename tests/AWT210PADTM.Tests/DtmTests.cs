@@ -7,14 +7,13 @@ using Device;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The DTM object as the frame starts it, with the device stand-in as its channel.</summary>
     public class DtmTests
     {
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly AWT210PADtm dtm = new AWT210PADtm();
         private readonly DTGSVItems items;

@@ -8,16 +8,13 @@ using Device;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The Easy Setup wizard as the DTM opens it for the frame, online with the device stand-in.</summary>
     public sealed class EasySetupTests : IDisposable
     {
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
-
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
         private readonly AWT210PADtm dtm = new AWT210PADtm();
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
@@ -60,22 +57,12 @@ namespace AWT210PADTM.Tests
             return (T)Shown().Controls.Find(name, true).Concat(((Control)wizard).Controls.Find(name, true)).First();
         }
 
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now + Wait;
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         /// <summary>Presses Next (again while the page has not had the board type yet) until the page changes.</summary>
         private Control Next()
         {
             Control before = Shown();
             Button next = Find<Button>("btn2");
-            Pump(() =>
+            WaitFor(() =>
             {
                 next.PerformClick();
                 return closeRequests.Count > 0 || Shown() != before;
@@ -86,7 +73,7 @@ namespace AWT210PADTM.Tests
         private DTGLblCmbUnit Combo(string name)
         {
             DTGLblCmbUnit combo = Find<DTGLblCmbUnit>(name);
-            Pump(() => combo.SelectedItem != null);
+            WaitFor(() => combo.SelectedItem != null);
             return combo;
         }
 
@@ -96,10 +83,10 @@ namespace AWT210PADTM.Tests
             Open("1");
             Assert.IsType<EasySetuppH>(Next());
             DTGLabelTextUnit isopotential = Find<DTGLabelTextUnit>("IsopotentialPoint");
-            Pump(() => !isopotential.Visible);
+            WaitFor(() => !isopotential.Visible);
             Assert.False(isopotential.Visible);
             Combo("pHSensorType").SelectedIndex = 2;
-            Pump(() => isopotential.Visible);
+            WaitFor(() => isopotential.Visible);
             Assert.True(isopotential.Visible);
             isopotential.Text = "6.5";
             Assert.IsType<EasySetupCommunication>(Next());
@@ -131,10 +118,10 @@ namespace AWT210PADTM.Tests
             Open("2");
             Assert.IsType<EasySetupEC>(Next());
             DTGLblCmbUnit solution = Find<DTGLblCmbUnit>("ConcSolution");
-            Pump(() => !solution.Visible);
+            WaitFor(() => !solution.Visible);
             Assert.False(solution.Visible);
             Combo("MeasurementType").SelectedIndex = 1;
-            Pump(() => solution.Visible);
+            WaitFor(() => solution.Visible);
             Assert.True(solution.Visible);
             Assert.IsType<EasySetupCommunication>(Next());
             Find<DTGLabelTextUnit>("txtHARTTag1").Text = "TANK_2";

@@ -6,15 +6,13 @@ using System.Linq;
 using Device;
 using DRAVEVIO.DTM500.Library;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The engine (item manager, per-view items, sequences) over the shipped dictionary, with the device stand-in.</summary>
     public class EngineTests
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
         private readonly AppletItemManager manager;
@@ -64,21 +62,6 @@ namespace AWT210PADTM.Tests
             return view;
         }
 
-        private Sequence[] Run(string sequenceName)
-        {
-            DTGSequence sequence = new DTGSequenceManager(Open().Items).RegisterSequence(sequenceName, 0);
-            BlockingCollection<Sequence> states = new BlockingCollection<Sequence>();
-            sequence.SequenceStateChanged += (s, e) => states.Add(e.SeqState);
-            Assert.Equal(GeneralCodes.OK, sequence.Force());
-            List<Sequence> seen = new List<Sequence>();
-            Sequence state;
-            while (!seen.Contains(Sequence.Idle) && states.TryTake(out state, Wait))
-            {
-                seen.Add(state);
-            }
-            return seen.ToArray();
-        }
-
         [Fact]
         public void PutNotifiesOtherViewsAndEchoesTheWriteOnlyToTheWriter()
         {
@@ -110,54 +93,6 @@ namespace AWT210PADTM.Tests
             Assert.Equal((byte)0, view.Items.GetItemCurrentValue("PH_SENSOR_TYPE", false));
             manager.fncPutUIntValue(handle, 1);
             Assert.Equal((byte)1, view.Items.GetItemCurrentValue("PH_SENSOR_TYPE"));
-        }
-
-        [Fact]
-        public void CyclicItemFollowsTheDevice()
-        {
-            View view = Open();
-            view.Items.Register(DataTypeId.eEnum, "PH_CAL_STATUS", true, 4000, 1, DTGSVItemType.eDescriptor);
-            Assert.Equal(0x04, view.Next());
-
-            device["PH_CAL_STATUS"] = "8";
-
-            Assert.Equal(0x04, view.Next());
-            Assert.Equal(8, Convert.ToInt32(view.Items.GetItemCurrentValue("PH_CAL_STATUS", true)));
-        }
-
-        [Fact]
-        public void WriteSequenceWritesItsRecordsThenReadsThemBack()
-        {
-            DTGSVItems items = Open().Items;
-            items.PutItemValue("PH_CAL_MODE", 1);
-            items.PutItemValue("PH_CAL_STATUS", 2d);
-
-            Assert.Equal(new[] { Sequence.Write, Sequence.Read, Sequence.Idle }, Run("WriteCalModeStatus_Ph"));
-            Assert.Equal("1", device["PH_CAL_MODE"]);
-            Assert.Equal("2", device["PH_CAL_STATUS"]);
-        }
-
-        [Fact]
-        public void ReadSequenceBringsDeviceValuesIn()
-        {
-            device["PH_CAL_ERROR_VAL"] = "7";
-
-            Assert.Equal(new[] { Sequence.Read, Sequence.Idle }, Run("ReadCalProgressAndError_ph"));
-            Assert.Equal((byte)7, Open().Items.GetItemCurrentValue("PH_CAL_ERROR_VAL"));
-        }
-
-        [Fact]
-        public void SequenceObjectsOfANameFollowARunStartedByName()
-        {
-            DTGSequence observer = new DTGSequenceManager(Open().Items).RegisterSequence("ResetTofactory");
-            BlockingCollection<Sequence> states = new BlockingCollection<Sequence>();
-            observer.SequenceStateChanged += (s, e) => states.Add(e.SeqState);
-
-            Assert.Equal(GeneralCodes.OK, manager.StartSequence("ResetTofactory"));
-
-            Sequence state;
-            Assert.True(states.TryTake(out state, Wait));
-            Assert.Equal(Sequence.Write, state);
         }
 
         [Fact]

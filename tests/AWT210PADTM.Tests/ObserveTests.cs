@@ -10,24 +10,13 @@ using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Observe;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
     /// <summary>The library's example: the observe panel and the trend configuration, over the device stand-in.</summary>
     public class ObserveTests
     {
-        /// <summary>Pumps the UI thread until the condition holds (the controls are updated from the notification thread).</summary>
-        private static bool WaitFor(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         [Fact]
         public void PanelShowsADeviceChangeInTheControlOfItsValue()
         {

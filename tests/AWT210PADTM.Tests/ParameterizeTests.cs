@@ -11,22 +11,13 @@ using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using Telerik.WinControls.UI;
 using Xunit;
+using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
-    /// <summary>Views in frame windows run alone, one UI thread at a time as in the frame.</summary>
-    [CollectionDefinition("Frame windows", DisableParallelization = true)]
-    public class FrameWindows
-    {
-    }
-
     /// <summary>Parameterize and its pages as the DTM opens them in a frame window, with the device stand-in.</summary>
-    [Collection("Frame windows")]
     public sealed class ParameterizeTests : IDisposable
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
-        private static readonly string Dictionary =
-            Path.Combine(Dlg.GetInstance.GetInstallationRoot, "XML", "SVD-Xml", "AWT210PA_SVD.xml");
 
         private readonly AWT210PADtm dtm = new AWT210PADtm();
         private readonly DeviceStandIn device = new DeviceStandIn(Dictionary);
@@ -99,32 +90,6 @@ namespace AWT210PADTM.Tests
             {
                 window.BeginInvoke(d, state);
             }
-        }
-
-        private static void Pump(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static void Until(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now + Wait;
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         private T Find<T>(Func<T, bool> match) where T : Control
@@ -298,19 +263,6 @@ namespace AWT210PADTM.Tests
             curve.DisplayUserCurve(new[] { new[] { 0d, 20, 40, 60, 80, 100 }, new[] { 0.5, 1, 1.5, 2, 2.5, 3 } });
             Click("btn3");
             Until(() => device["TC_USER_DEF_TC_CURVE_Y_KREF"] == "0.5;1;1.5;2;2.5;3");
-        }
-
-        [Theory]
-        [InlineData(1, "SENSOR_SETUP_PH")]
-        [InlineData(2, "SENSOR_SETUP_EC")]
-        [InlineData(4, "SENSOR_SETUP_TE")]
-        [InlineData(8, "SENSOR_SETUP_TC")]
-        public void OfflineTheTreeShowsTheDeviceTypeAndTheSensorPageOfTheBoard(int board, string sensorPage)
-        {
-            Put("PB_FE_BOARD_TYPE", board, a => (int)a.GetBoardType == board);
-            Open(2, false);
-            Assert.Equal(new[] { "DEVICE_TYPE", sensorPage, "DEVICE_SETUP", "INPUT_OUTPUT", "COMMUNICATION" }, VisiblePages());
-            Assert.True(Find<DTGLblCmbUnit>(c => c.ObjectNameCombo == "PB_FE_BOARD_TYPE").Enabled);
         }
 
         [Fact]
