@@ -485,7 +485,7 @@ namespace DRAVEVIO.DTM500.Library
             Control objCtrl = new Control();
             try
             {
-                if (this.Parent.GetType() == typeof(Form))
+                if (this.Parent is Form)
                 {
                     Form objForm = this.Parent as Form;
                     if (objForm != null)
