@@ -335,7 +335,7 @@ namespace DRAVEVIO.DTM500.Library
                     // The condensed ranges do not overlap, so the order of these checks does not
                     // change the result. For example, 164 (0xA4) is maintenance, while 163 (0xA3)
                     // is good.
-                    if ((intStatusValue >= CONDENSED_FAIL_MIN1 && intStatusValue <= CONDENSED_FAIL_MAX1) || intStatusValue == CONDENSED_FAIL_VAL1 || intStatusValue == CONDENSED_FAIL_VAL2)
+                    if ((intStatusValue >= CONDENSED_FAIL_MIN1 && intStatusValue <= CONDENSED_FAIL_MAX1) || intStatusValue == CONDENSED_FAIL_VAL1 || intStatusValue == CONDENSED_FAIL_VAL2 || intStatusValue == CONDENSED_FAIL_VAL3)
                     {
                         SetIcon((int)enumStatus.BAD);
                     }
