@@ -359,12 +359,13 @@ namespace AWT210PADTM
         {
             try
             {
-                // The start state only sets the flag. A later DONE state runs the post-reset
+                // The start state sets the flag and advances. A later DONE state runs the post-reset
                 // handling only if this start was seen, so a DONE without a prior start does not
                 // open the progress window.
                 if (e.SeqState == Sequence.SEQ_where_START_STATE)
                 {
                     _blnWriteActive = true;
+                    _objSeqReset.DOAction(Sequence.SEQ_where_NEXT_JUMP);
                     return;
                 }
                 if (e.SeqState == Sequence.SEQ_STATE_DONE && _blnWriteActive)
@@ -432,12 +433,13 @@ namespace AWT210PADTM
             ShowProgress();
             if (!_blnConnected)
             {
-                _objSvItems.Connect("");
                 // Connect is requested only when no connection is known. The flag lets
                 // NotifyChanged clear CommunicationActive once the private Connect item reports
                 // true.
                 _blnStopTimer = true;
                 _alwaysView.CommunicationActive = true;
+                _tmrElapTimer.Start();
+                _objSvItems.Connect("");
             }
         }
 
