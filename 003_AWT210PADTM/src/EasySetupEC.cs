@@ -281,7 +281,6 @@ namespace AWT210PADTM
                 records.Add("Slot0_Index18_Read_Write");
                 records.Add("Slot0_Index36_Read_Write");
                 records.Add("Slot0_Index38_Read_Write");
-                records.Add("Slot0_Index37_Read_Write ");
                 sequence.AddRecordsToSequence("EasySetup_Download", records, SequenceType.Download);
             }
         }
