@@ -370,7 +370,7 @@ namespace AWT210PADTM
                                                 "Slot0_Index18_Read_Write",
                                                 "Slot0_Index36_Read_Write",
                                                 "Slot0_Index38_Read_Write",
-                                                "Slot0_Index37_Read_Write ",
+                                                "Slot0_Index37_Read_Write",
                                             };
                 objSequence.AddRecordsToSequence("EasySetup_Download", newLstRecordsList, SequenceType.TYPE_PARTIAL);
             }
