@@ -449,7 +449,7 @@ namespace AWT210PADTM
                 recordsToAdd.Add("Slot0_Index18_Read_Write");   //User defined curve conversion
                 recordsToAdd.Add("Slot0_Index36_Read_Write");   //OBJ_THREE_POINT_USER_CURVE
                 recordsToAdd.Add("Slot0_Index38_Read_Write");   //OBJ_SIX_POINT_USER_CURVE 
-                recordsToAdd.Add("Slot0_Index37_Read_Write ");  //OBJ_TEMPERATURE_PARAMETERS
+                recordsToAdd.Add("Slot0_Index37_Read_Write");   //OBJ_TEMPERATURE_PARAMETERS
 
                 seq.AddRecordsToSequence("EasySetup_Download", recordsToAdd, SequenceType.Write);
             }
