@@ -809,7 +809,7 @@ namespace AWT210PADTM
             this.EndMagnitude.MaxDropDownItems = 8;
             this.EndMagnitude.MaxLength = 0;
             this.EndMagnitude.Name = "EndMagnitude";
-            this.EndMagnitude.ObjectNameCombo = "PH_MAGNITUDES";
+            this.EndMagnitude.ObjectNameCombo = "PH_END_MAGNITUDE";
             this.EndMagnitude.ObjectNameUnit = "";
             this.EndMagnitude.RegisterStatusCombo = false;
             this.EndMagnitude.RegisterStatusUnit = false;
