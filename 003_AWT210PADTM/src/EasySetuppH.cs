@@ -367,7 +367,7 @@ namespace AWT210PADTM
                 lstPhParams.Add("Slot0_Index18_Read_Write");
                 lstPhParams.Add("Slot0_Index36_Read_Write");
                 lstPhParams.Add("Slot0_Index38_Read_Write");
-                lstPhParams.Add("Slot0_Index37_Read_Write ");
+                lstPhParams.Add("Slot0_Index37_Read_Write");
                 sequenceController.AddRecordsToSequence("EasySetup_Download", lstPhParams, SequenceType.Download);
             }
         }
