@@ -203,6 +203,7 @@ namespace AWT210PADTM
       _appletItemManager.fncUnRegisterView(this.sC_Success1);
       _appletItemManager.fncUnRegisterView(this.sC_UnstableInput1);
       _appletItemManager.fncUnRegisterView(this.sC_Error1);
+      _appletItemManager.fncUnRegisterView(this.autoBuffCalNoSecSeqPVSpan1);
     }
 
     #endregion
@@ -238,9 +239,13 @@ namespace AWT210PADTM
       this.sC_UnstableInput1.SetParent = _parentResource;
       _appletItemManager.fncRegisterView(this.sC_UnstableInput1);
 
-      // sC_Error1 and startPVSpanCal1 receive no parent resource, unlike the other screens.
+      // sC_Error1, startPVSpanCal1 and autoBuffCalNoSecSeqPVSpan1 receive no parent resource,
+      // unlike the other screens.
       this.sC_Error1.SetAlwaysView = _alwaysView;
       _appletItemManager.fncRegisterView(this.sC_Error1);
+
+      this.autoBuffCalNoSecSeqPVSpan1.SetAlwaysView = _alwaysView;
+      _appletItemManager.fncRegisterView(this.autoBuffCalNoSecSeqPVSpan1);
 
       // Handlers are attached every time this method runs, so a second call to
       // SetAppletItemManagRef would make each screen raise OnShowGUI into this panel twice.
