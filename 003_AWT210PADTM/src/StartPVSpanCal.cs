@@ -158,11 +158,11 @@ namespace AWT210PADTM
                         {
                             bCurrStateActive = false;
 
-                            // bWriteSequence is never cleared, so after one changed-read this
-                            // branch wins on every later completion and the calibration step is
-                            // skipped.
+                            // bWriteSequence is cleared on completion, so each later completion
+                            // is judged by its own reported state.
                             if (bWriteSequence) //write Complete
                             {
+                                bWriteSequence = false;
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);//unregister it
                             }
                             else if (bReadSequence)
