@@ -88,6 +88,8 @@ namespace AWT210PADTM
             _appletItemManager.fncUnRegisterView(tempCalSeq11);
             _appletItemManager.fncUnRegisterView(tempCalSeq21);
             _appletItemManager.fncUnRegisterView(tempCalSeq31);
+            _appletItemManager.fncUnRegisterView(tempCalSeq41);
+            _appletItemManager.fncUnRegisterView(tempCalSeqNoSecSeq1);
         }
 
         /// <summary>
@@ -112,6 +114,14 @@ namespace AWT210PADTM
             tempCalSeq31.SetAlwaysView = _alwaysView;
             tempCalSeq31.SetParent = _parentResource;
             _appletItemManager.fncRegisterView(tempCalSeq31);
+
+            tempCalSeq41.SetAlwaysView = _alwaysView;
+            tempCalSeq41.SetParent = _parentResource;
+            _appletItemManager.fncRegisterView(tempCalSeq41);
+
+            tempCalSeqNoSecSeq1.SetAlwaysView = _alwaysView;
+            tempCalSeqNoSecSeq1.SetParent = _parentResource;
+            _appletItemManager.fncRegisterView(tempCalSeqNoSecSeq1);
 
             startTempCal1.OnShowGUI += new EventHandler<CalEventArgs>(OnShowGUI);
             tempCalSeq11.OnShowGUI += new EventHandler<CalEventArgs>(OnShowGUI);
