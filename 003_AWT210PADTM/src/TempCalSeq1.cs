@@ -537,49 +537,49 @@ namespace AWT210PADTM
                 // The status and mode items of every board type are registered whatever the actual
                 // board is, so the names returned by GetStatusObject and GetModeObject are always
                 // registered here.
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "PH_CAL_STATUS",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "PH_CAL_STATUS",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "PH_CAL_MODE",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "PH_CAL_MODE",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "TE_CAL_STATUS",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "TE_CAL_STATUS",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "TE_CAL_MODE",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "TE_CAL_MODE",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "EC_CAL_STATUS",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "EC_CAL_STATUS",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "EC_CAL_MODE",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "EC_CAL_MODE",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "TC_CAL_STATUS",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "TC_CAL_STATUS",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this.DTGItems.Register(DataTypeId.DataTypeBool, "TC_CAL_MODE",
+                if (this.DTGItems.Register(DataTypeId.DataTypeUInt16, "TC_CAL_MODE",
                     false, DTGSVItemType.DTM500Svd) == null)
                 {
                     DebugTrace.LogError(strComponentName,
