@@ -26,8 +26,8 @@ namespace AWT210PADTM
         /// </summary>
         private bool bCurrWriteCalStateActive = false;
         /// <summary>
-        /// Set on abort of the read sequence; the end state shows the error only when this flag was
-        /// set first.
+        /// Set on start or abort of the read sequence; the end state shows the error only when this
+        /// flag was set first.
         /// </summary>
         private bool bReadErrActive = false;
         private IAlwaysView objAlwaysView = null;
@@ -143,12 +143,13 @@ namespace AWT210PADTM
                 {
                     case Sequence.start:
                         {
+                            bReadErrActive = true;
                             break;
                         }
                     case Sequence.end:
                         {
-                            // The result is acted on only when an abort came before the end; an
-                            // end without an abort leaves the panel hidden.
+                            // The result is acted on only when a start or an abort came before the
+                            // end; an end without either leaves the panel hidden.
                             if (bReadErrActive)
                             {
                                 // Cleared first, so that a repeated end state cannot show the
