@@ -98,9 +98,9 @@ namespace DRAVEVIO.DTM500.Library
                         case USERHANDLE_UNIT: this.SetUnit();
                             break;
                         // Unlike the other limits, the min value is applied only when the Good bit
-                        // is clear in the state info. Every other user handle updates the control
+                        // is set in the state info. Every other user handle updates the control
                         // regardless of status.
-                        case USERHANDLE_MIN: if ((lStateInfo & (int)ItemStatus.Good) == 0) this.SetMinValue();
+                        case USERHANDLE_MIN: if ((lStateInfo & (int)ItemStatus.Good) != 0) this.SetMinValue();
                             break;
                         case USERHANDLE_MAX: this.SetMaxValue();
                             break;

@@ -52,5 +52,6 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum DataChangesStates { MOCK_BY_VIEW = 0x08 }
 
-    public enum ItemStatus { Good = 0x10 }
+    /// <summary>Good: the value was read from the device or changed by the application; the engine reports no bad status.</summary>
+    public enum ItemStatus { Good = 0x02 | 0x04 }
 }
