@@ -924,8 +924,7 @@ namespace DRAVEVIO.DTM500.Library
             dtgAnalogBase1.objClass.RegisterConnectStatus();            
             if(! string.IsNullOrEmpty(strObjectNameStatus))
             {
-                objCycleValue = StatusImage;
-                objCycleValue.Register(clsAppletItemManager , Parent);
+                ((IRegUnregister)StatusImage).Register(clsAppletItemManager , Parent);
             }
 
             dtgLTUcycleValue.TextChanged += new EventHandler(this.dtgLTUcycleValue_TextChanged);
@@ -941,8 +940,7 @@ namespace DRAVEVIO.DTM500.Library
             GeneralCodes enmErrCode = dtgAnalogBase1.UnRegister();
             if (!string.IsNullOrEmpty(strObjectNameStatus))
             {
-                objCycleValue = StatusImage;
-                objCycleValue.UnRegister();
+                ((IRegUnregister)StatusImage).UnRegister();
             }
             return enmErrCode;                                
         }
