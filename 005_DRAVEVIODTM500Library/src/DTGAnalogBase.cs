@@ -1708,6 +1708,8 @@ namespace DRAVEVIO.DTM500.Library
             // min equals max this float division yields infinity instead of throwing.
             fltScaleFactor = SMALL_STEPS / (float)((dblMaxRange - dblMinRange) / 10);
 
+            if (sbBr != null)
+                sbBr.Dispose();
             sbBr = new SolidBrush(cBorder);
             GraphicsPath path = new GraphicsPath();
             Pen pen = new Pen(sbBr, 1);
@@ -2010,6 +2012,9 @@ namespace DRAVEVIO.DTM500.Library
                 }
             }
             gr.FillPath(sbBr, path);
+            pen.Dispose();
+            path.Dispose();
+            fnt.Dispose();
         }
 
         /// <summary>
