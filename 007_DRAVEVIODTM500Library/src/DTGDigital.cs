@@ -1877,7 +1877,10 @@ namespace DRAVEVIO.DTM500.Library
                 brush.Color = System.Drawing.Color.FromArgb(51, 51, 51);
                 // Font size grows in steps of 4 points per full 50 px of picture box height
                 // because of integer division. 89 px gives 4 points, and 100 px gives 8.
-                System.Drawing.Font currFont = new Font(this.Font.FontFamily, (float)(4.0 * (pbxMain.Height / 50)));
+                float fontSize = (float)(4.0 * (pbxMain.Height / 50));
+                if (fontSize <= 0)
+                    return;
+                System.Drawing.Font currFont = new Font(this.Font.FontFamily, fontSize);
                 // A string argument ignores the D format, and alignment 0 adds no padding, so this
                 // yields strUnit as it is; a null unit gives an empty string.
                 string strUnitToDraw = string.Format(objCurrentCulInfo, "{0,0:D}", strUnit);
@@ -1906,7 +1909,10 @@ namespace DRAVEVIO.DTM500.Library
                 brush.Color = System.Drawing.Color.FromArgb(255, 0, 0);
                 // Steps of 3 points per full 40 px of picture box height; an 89 px picture box
                 // gives 6 points.
-                System.Drawing.Font currFont = new Font(this.Font.FontFamily, (float)(3 * (pbxMain.Height / 40)));
+                float fontSize = (float)(3 * (pbxMain.Height / 40));
+                if (fontSize <= 0)
+                    return;
+                System.Drawing.Font currFont = new Font(this.Font.FontFamily, fontSize);
                 string strRangeError = string.Format(objCurrentCulInfo, "{0,0:D}", strMinGTMax);
                 currentGraphics.DrawString(strRangeError, currFont, brush,
                                             (rectDigital.X + LTU_LOCATION_FACTOR), (rectDigital.Bottom + 10));
