@@ -44,7 +44,7 @@ namespace DRAVEVIO.DTM500.Library
           retrstate = xe.Attributes["value"].InnerText;
           retrstate.ToUpper();
         }
-        if (retrstate == strstatus)
+        if (string.Equals(retrstate, strstatus, StringComparison.OrdinalIgnoreCase))
         {
           // This also finds status elements nested at any depth, not only direct children.
           XmlNodeList sts = xe.GetElementsByTagName("status");
