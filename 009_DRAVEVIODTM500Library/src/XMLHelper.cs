@@ -124,12 +124,14 @@ namespace DRAVEVIO.DTM500.Library
 
         if (strXpathToReqNode == null)
         {
-          // The last segment is resolved with SelectSingleNode, so only the first node matching
-          // that name is tested.
-          XmlNode tempNode = GetSpecificNode(parentNode, strReqNode);
-          if (tempNode != null)
-            if (string.CompareOrdinal(tempNode.InnerText, strReqNodeValue) == 0)
-              return tempNode;
+          // The last segment is resolved with SelectNodes, so every node matching that name is tested.
+          if (!parentNode.HasChildNodes)
+            return null;
+          XmlNodeList lastNodes = parentNode.SelectNodes(strReqNode);
+          if (lastNodes != null)
+            foreach (XmlNode tempNode in lastNodes)
+              if (string.CompareOrdinal(tempNode.InnerText, strReqNodeValue) == 0)
+                return tempNode;
           return null;
         }
         else
