@@ -353,9 +353,9 @@ namespace DRAVEVIO.DTM500.Library
                             this.Width         += (value - preLeft);
                             intLeftText         = value;
                             picIconBox.Left    += (value - preLeft);
-                            intLeftLblLabel     = picIconBox.Left + 8;
+                            intLeftLblLabel     = picIconBox.Left - MID_SPACE - intWidthLblLabel;
                             if(blnVisibleUnit)
-                                intLeftUnit = intLeftText + 6;
+                                intLeftUnit = intLeftText + intTextWidth + 6;
                         }
                         UpdateControls();
                     }
