@@ -2185,7 +2185,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             // Clicks only reach the view while a sequence is running. Before Register, objView is
             // null.
-            if (blnEnableCancelSeq)
+            if (blnEnableCancelSeq && objView != null)
                 objView.CancelSequence();
         }
 
