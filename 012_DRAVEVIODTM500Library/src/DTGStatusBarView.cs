@@ -249,8 +249,8 @@ namespace DRAVEVIO.DTM500.Library
                     if (!string.IsNullOrEmpty(fileName))
                     {
                         DRAVEVIO.DTM500.Library.Common.XmlDataReader dataReader = new Common.XmlDataReader(fileName);
-                        // short.Parse throws if the key is missing or not a number, and only
-                        // NullReferenceException is caught here.
+                        // short.Parse throws if the key is missing or not a number; the catch
+                        // below logs it, and the sequence progress is still registered.
                         short polltagi = short.Parse(dataReader.GetValue("Poll_TAGInterval"));
                         // The TAG item is registered with the poll interval from the SVD file; the
                         // lowercase name is tried first, then the uppercase one, and only a
@@ -263,7 +263,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
 			}
-            catch (NullReferenceException e)
+            catch (Exception e)
             {
                 DTGStatusBar.objDebugger.DTGDebugMessage(objDtgStatusBar.Name, Severity.Warning, e.Message + "\n" + e.Source);
             }
@@ -780,6 +780,8 @@ namespace DRAVEVIO.DTM500.Library
 							}
 							else
 							{
+								intSequenceCount--;
+								blnRemoved = true;
 								DTGStatusBar.objDebugger.DTGDebugMessage(objDtgStatusBar.Name, Severity.Error, "fncGetNextEntryHandle error = " + result.ToString());
 							}
 						}
