@@ -478,11 +478,13 @@ namespace AWT210PADTM
                         if (bCurrStateActive)
                         {
                             bCurrStateActive = false;
-                            // bWriteSequence is never cleared here, so once a write run has
-                            // stopped, every later stop only unregisters the sequence and skips
-                            // the read branch.
+                            // bWriteSequence is cleared on completion, so each later stop is
+                            // judged by its own reported state.
                             if (bWriteSequence)
+                            {
+                                bWriteSequence = false;
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
+                            }
                             else if (bReadSequence)
                             {
                                 bReadSequence = false;
