@@ -100,6 +100,20 @@ namespace AWT210PADTM.Tests
             Assert.True(wizard.PrepareToRelease());
         }
 
+        [Fact]
+        public void IonSelectivePhWritesMagnitudesAndEndMagnitudeEachToItsOwnItem()
+        {
+            device["PH_MEASUREMENT_TYPE"] = "117";
+            Open("1");
+            Assert.IsType<EasySetuppH>(Next());
+            Combo("Magnitudes").SelectedIndex = 2;
+            Combo("EndMagnitude").SelectedIndex = 1;
+            Assert.IsType<EasySetupCommunication>(Next());
+            Assert.Null(Next());
+
+            Assert.True(SpinWait.SpinUntil(() => device["PH_MAGNITUDES"] == "3" && device["PH_END_MAGNITUDE"] == "1", Wait));
+        }
+
         [Theory]
         [InlineData("2", typeof(EasySetupEC))]
         [InlineData("4", typeof(EasySetupTE))]
