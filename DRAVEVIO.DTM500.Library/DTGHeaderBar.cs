@@ -531,9 +531,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (objResourceParent != null)
                 {
-                    Image strImage = null;
-                    strImage = objResourceParent.GetImageFromResource(image);
-                    PBox.Image = strImage;
+                    PBox.Image = objResourceParent.GetImageFromResource(image);
                     PBox.SizeMode = PictureBoxSizeMode.Zoom;
                 }
             }
