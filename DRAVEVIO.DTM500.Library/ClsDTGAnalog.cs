@@ -932,7 +932,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns></returns>
         private GeneralCodes UnRegisterItemStatus()
         {
-            GeneralCodes enmResult = (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
+            GeneralCodes enmResult = objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
             return enmResult;
         }
 
@@ -946,7 +946,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                GeneralCodes enmResult = (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
+                GeneralCodes enmResult = objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
                 return enmResult;
             }
             catch (NullReferenceException e)
@@ -966,7 +966,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemUnitHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemUnitHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -985,7 +985,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMinHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMinHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1004,7 +1004,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMaxHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMaxHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1023,7 +1023,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1042,7 +1042,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLoLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLoLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1061,7 +1061,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1080,7 +1080,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiHiLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiHiLimHandle, true);
             }
             catch (NullReferenceException e)
             {

@@ -984,7 +984,7 @@ namespace DRAVEVIO.DTM500.Library
 
             // The handle is passed as stored. If the item was never registered, this passes
             // whatever value the field holds.
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
             intMyViewHandle,
              intMyItemValueHandle,
             true);
@@ -997,7 +997,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns>
         private GeneralCodes UnRegisterItemUnit()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
             intMyViewHandle,
              intMyItemUnitHandle,
             true);
@@ -1009,7 +1009,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns> 
         private GeneralCodes UnRegisterItemMin()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemMinHandle,
              true);
@@ -1021,7 +1021,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns> 
         private GeneralCodes UnRegisterItemMax()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemMaxHandle,
              true);
@@ -1033,7 +1033,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns>
         private GeneralCodes UnRegisterItemLoLim()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemLoLimHandle,
              true);
@@ -1045,7 +1045,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns>
         private GeneralCodes UnRegisterItemLoLoLim()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemLoLoLimHandle,
              true);
@@ -1057,7 +1057,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns>
         private GeneralCodes UnRegisterItemHiLim()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemHiLimHandle,
              true);
@@ -1069,7 +1069,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>Result of Registration in GeneralCode Format</returns>
         private GeneralCodes UnRegisterItemHiHiLim()
         {
-            return (GeneralCodes)objMyAppletRef.fncUnRegisterViewAtAppletItem(
+            return objMyAppletRef.fncUnRegisterViewAtAppletItem(
              intMyViewHandle,
               intMyItemHiHiLimHandle,
              true);

@@ -1766,46 +1766,46 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     if (dblMinRange <= dblLoLo && dblMaxRange >= dblLoLo)
                     {
-                        DrawLimitIcon(gr, cRed, (double)dblLoLo);
+                        DrawLimitIcon(gr, cRed, dblLoLo);
                     }
 
                     if (dblMinRange <= dblLo && dblMaxRange >= dblLo)
                     {
-                        DrawLimitIcon(gr, cOrange, (double)dblLo);
+                        DrawLimitIcon(gr, cOrange, dblLo);
                     }
 
                     if (dblMinRange <= dblHi && dblMaxRange >= dblHi)
                     {
-                        DrawLimitIcon(gr, cOrange, (double)dblHi);
+                        DrawLimitIcon(gr, cOrange, dblHi);
                     }
 
                     if (dblMinRange <= dblHiHi && dblMaxRange >= dblHiHi)
                     {
-                        DrawLimitIcon(gr, cRed, (double)dblHiHi);
+                        DrawLimitIcon(gr, cRed, dblHiHi);
                     }
                 }
                 else if (blnWarningAlarm)
                 {
                     if (dblMinRange <= dblLo && dblMaxRange >= dblLo)
                     {
-                        DrawLimitIcon(gr, cOrange, (double)dblLo);
+                        DrawLimitIcon(gr, cOrange, dblLo);
                     }
 
                     if (dblMinRange <= dblHi && dblMaxRange >= dblHi)
                     {
-                        DrawLimitIcon(gr, cOrange, (double)dblHi);
+                        DrawLimitIcon(gr, cOrange, dblHi);
                     }
                 }
                 else if (blnTripAlarm)
                 {
                     if (dblMinRange <= dblLoLo && dblMaxRange >= dblLoLo)
                     {
-                        DrawLimitIcon(gr, cRed, (double)dblLoLo);
+                        DrawLimitIcon(gr, cRed, dblLoLo);
                     }
 
                     if (dblMinRange <= dblHiHi && dblMaxRange >= dblHiHi)
                     {
-                        DrawLimitIcon(gr, cRed, (double)dblHiHi);
+                        DrawLimitIcon(gr, cRed, dblHiHi);
                     }
                 }
 

@@ -410,7 +410,7 @@ namespace DRAVEVIO.DTM500.Library
             // lookup that leaves it unchanged yields culture code 0.
             this.objAppManager.GetUIntValue(this.intLanguageCodehdl, ref intTempLanguageCode);
 
-            this.intLanguageCode = ((int)intTempLanguageCode);
+            this.intLanguageCode = intTempLanguageCode;
             if (gResourceServer != null)
                 gResourceServer.SetCulture(intLanguageCode);
 

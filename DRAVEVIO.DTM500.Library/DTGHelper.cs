@@ -140,7 +140,7 @@ namespace DRAVEVIO.DTM500.Library
 		{
 			double dblOutVal = 0;
 			if (0 > iInputValue)
-				dblOutVal = (long)(4294967296 + iInputValue);
+				dblOutVal = 4294967296 + iInputValue;
 			else
 				dblOutVal = iInputValue;
 			return (dblOutVal);

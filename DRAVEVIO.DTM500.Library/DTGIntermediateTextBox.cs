@@ -1656,9 +1656,9 @@ namespace DRAVEVIO.DTM500.Library
                                     + MID_SPACE + MID_SPACE + MID_PIC;
                         float dim = (float)(MIN_WIDTH_LBL + MIN_WIDTH_TXT + MIN_WIDTH_UNT);
 
-                        float textplus = (float)((float)MIN_WIDTH_TXT / (float)dim);
-                        float lblplus = (float)((float)MIN_WIDTH_LBL / (float)dim);
-                        float untplus = (float)((float)MIN_WIDTH_UNT / (float)dim);
+                        float textplus = (float)((float)MIN_WIDTH_TXT / dim);
+                        float lblplus = (float)((float)MIN_WIDTH_LBL / dim);
+                        float untplus = (float)((float)MIN_WIDTH_UNT / dim);
 
                         intWidthUnit = MIN_WIDTH_UNT + (int)((float)(((float)(this.Width - sub)) * untplus));
                         intWidthLblLabel = MIN_WIDTH_LBL + (int)((float)(((float)(this.Width - sub)) * lblplus));
@@ -1679,8 +1679,8 @@ namespace DRAVEVIO.DTM500.Library
                                     + MID_PIC + MID_SPACE;
                         float dim = (float)(MIN_WIDTH_LBL + MIN_WIDTH_TXT);
 
-                        float textplus = (float)((float)MIN_WIDTH_TXT / (float)dim);
-                        float lblplus = (float)((float)MIN_WIDTH_LBL / (float)dim);
+                        float textplus = (float)((float)MIN_WIDTH_TXT / dim);
+                        float lblplus = (float)((float)MIN_WIDTH_LBL / dim);
 
                         intWidthLblLabel = MIN_WIDTH_LBL + (int)((float)(((float)(this.Width - sub)) * lblplus));
                         intTextWidth = MIN_WIDTH_TXT + (int)((float)(((float)(this.Width - sub)) * textplus));
@@ -1703,8 +1703,8 @@ namespace DRAVEVIO.DTM500.Library
 
                         float dim = (float)(MIN_WIDTH_TXT + MIN_WIDTH_UNT);
 
-                        float textplus = (float)((float)MIN_WIDTH_TXT / (float)dim);
-                        float untplus = (float)((float)MIN_WIDTH_UNT / (float)dim);
+                        float textplus = (float)((float)MIN_WIDTH_TXT / dim);
+                        float untplus = (float)((float)MIN_WIDTH_UNT / dim);
 
                         intWidthUnit = MIN_WIDTH_UNT + (int)((float)(((float)(this.Width - sub)) * untplus));
                         intTextWidth = MIN_WIDTH_TXT + (int)((float)(((float)(this.Width - sub)) * textplus));

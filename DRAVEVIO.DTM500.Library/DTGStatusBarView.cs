@@ -255,9 +255,9 @@ namespace DRAVEVIO.DTM500.Library
                         // The TAG item is registered with the poll interval from the SVD file; the
                         // lowercase name is tried first, then the uppercase one, and only a
                         // failure of both is logged.
-                        if ((GeneralCodes)(int)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
+                        if ((GeneralCodes)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
                         {
-                            if ((GeneralCodes)(int)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("TAG", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
+                            if ((GeneralCodes)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("TAG", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
                                 DTGStatusBar.objDebugger.DTGDebugMessage(objDtgStatusBar.Name, Severity.Error, "Registration for TAG failed ");
                         }
                     }
@@ -293,7 +293,7 @@ namespace DRAVEVIO.DTM500.Library
                     if (_ProgressByDriver)
                     {  //ADTM-565
                         fncReturn = objAppletItemManager.GetUIntValueEx(lAppletItemHandle, ref unValue);
-                        if ((GeneralCodes)(int)ResultCode.DD_SUCCESS == fncReturn)
+                        if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
                         {
                             intCurrSeqProgress = (int)unValue;
                             if (objDtgStatusBar.InvokeRequired)
@@ -451,7 +451,7 @@ namespace DRAVEVIO.DTM500.Library
                         // here, which a non-connected state resets to 0.
                         if (nValue != intDiagnosisStatus)
                         {
-                            intDiagnosisStatus = (int)nValue;
+                            intDiagnosisStatus = nValue;
                             
                             if (objDtgStatusBar.InvokeRequired)
                                 objDtgStatusBar.BeginInvoke(new DTGStatusBar.SetProgressBarDeviceDiagnosisStatus(objDtgStatusBar.CallUpdateDeviceDignosisStatus), (DeviceDiagnosisStatus)nValue);
