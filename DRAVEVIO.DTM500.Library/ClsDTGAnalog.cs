@@ -932,8 +932,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns></returns>
         private GeneralCodes UnRegisterItemStatus()
         {
-            GeneralCodes enmResult = objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
-            return enmResult;
+            return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
         }
 
         /// <summary>
@@ -946,8 +945,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                GeneralCodes enmResult = objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
-                return enmResult;
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
             }
             catch (NullReferenceException e)
             {

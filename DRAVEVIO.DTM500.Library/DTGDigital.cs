@@ -2210,8 +2210,7 @@ namespace DRAVEVIO.DTM500.Library
 
         DataState IRegUnregister.ControlDataChanged()
         {
-            DataState objDataState = DataState.ErrorInProcessing;
-            return objDataState;
+            return DataState.ErrorInProcessing;
         }
 
         bool IRegUnregister.RefreshResourceString()

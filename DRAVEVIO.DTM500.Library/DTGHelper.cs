@@ -1354,9 +1354,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>converted binary string value</returns>
         public static string FncLongToBinString(int iVal)
         {
-            string sRet;
-            sRet = Convert.ToString(iVal, 2);
-            return sRet;
+            return Convert.ToString(iVal, 2);
         }
 
         /// <summary>

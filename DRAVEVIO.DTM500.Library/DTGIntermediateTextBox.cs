@@ -1146,8 +1146,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             get
             {
-                bool bTmp = !Editable;
-                return bTmp;
+                return !Editable;
             }
             set
             {

@@ -240,8 +240,7 @@ namespace DRAVEVIO.DTM500.Library
             // The parent must be stored before FillImageList, which reads icons through it.
             this.objParent = Parent;
             FillImageList();            
-            GeneralCodes fncRetVal = clsAppletItemManager.fncRegisterView(this);
-            return fncRetVal;
+            return clsAppletItemManager.fncRegisterView(this);
         }
 
         GeneralCodes IRegUnregister.UnRegister()

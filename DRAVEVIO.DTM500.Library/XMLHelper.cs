@@ -30,8 +30,7 @@ namespace DRAVEVIO.DTM500.Library
         return null;
       else if (node.HasChildNodes)
       {
-        XmlNode reqNode = node.SelectSingleNode(strNodeNamePath);
-        return reqNode;
+        return node.SelectSingleNode(strNodeNamePath);
       }
       return null;
     }
