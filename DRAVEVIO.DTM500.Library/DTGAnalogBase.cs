@@ -1905,8 +1905,8 @@ namespace DRAVEVIO.DTM500.Library
                 ptStartPoint.X = (float)(fltCentrePointX + fltRadius * Math.Cos(fltStartRadian));
                 ptStartPoint.Y = (float)(fltCentrePointY + fltRadius * Math.Sin(fltStartRadian));
 
-                ptEndPoint.X = (float)(fltCentrePointX + (fltRadius - (fltWidth / 13)) * Math.Cos(fltStartRadian));
-                ptEndPoint.Y = (float)(fltCentrePointY + (fltRadius - (fltWidth / 13)) * Math.Sin(fltStartRadian));
+                ptEndPoint.X = (float)(fltCentrePointX + (fltRadius - (fltWidth / LARGE_STEP_FACTOR)) * Math.Cos(fltStartRadian));
+                ptEndPoint.Y = (float)(fltCentrePointY + (fltRadius - (fltWidth / LARGE_STEP_FACTOR)) * Math.Sin(fltStartRadian));
 
                 // For an invalid range only the first and last large ticks are drawn, marking the
                 // two ends of the dial.
@@ -2001,10 +2001,10 @@ namespace DRAVEVIO.DTM500.Library
                             ptStartPoint.X = (float)(fltCentrePointX + fltRadius * Math.Cos(fltStartRadian));
                             ptStartPoint.Y = (float)(fltCentrePointY + fltRadius * Math.Sin(fltStartRadian));
 
-                            // Middle small ticks are width / 22 long, shorter than the width / 13
-                            // large ticks.
-                            ptEndPoint.X = (float)(fltCentrePointX + (fltRadius - (fltWidth / 22)) * Math.Cos(fltStartRadian));
-                            ptEndPoint.Y = (float)(fltCentrePointY + (fltRadius - (fltWidth / 22)) * Math.Sin(fltStartRadian));
+                            // Middle small ticks are width / SMALL_STEP_FACTOR (22) long, shorter
+                            // than the width / LARGE_STEP_FACTOR (13) large ticks.
+                            ptEndPoint.X = (float)(fltCentrePointX + (fltRadius - (fltWidth / SMALL_STEP_FACTOR)) * Math.Cos(fltStartRadian));
+                            ptEndPoint.Y = (float)(fltCentrePointY + (fltRadius - (fltWidth / SMALL_STEP_FACTOR)) * Math.Sin(fltStartRadian));
                             if (!(blnInvalidMinMax))
                                 gr.DrawLine(pen, ptStartPoint, ptEndPoint);
                         }

@@ -140,7 +140,7 @@ namespace DRAVEVIO.DTM500.Library
 		{
 			double dblOutVal = 0;
 			if (0 > iInputValue)
-				dblOutVal = 4294967296 + iInputValue;
+				dblOutVal = TWO_POWER32 + iInputValue;
 			else
 				dblOutVal = iInputValue;
 			return (dblOutVal);
@@ -163,14 +163,14 @@ namespace DRAVEVIO.DTM500.Library
             iOutputVal = 0;
             // Only 0 <= value < 4294967296 is accepted. Anything else, including NaN, returns
             // InvalidPar with the output left at 0.
-            if ((dblInputVal < 4294967296) && (0 <= dblInputVal))
+            if ((dblInputVal < TWO_POWER32) && (0 <= dblInputVal))
             {
-                if (dblInputVal > 2147483647)
+                if (dblInputVal > MAX_INT32)
                 {
                     // For inputs from 2147483648 upward, 2^32 is subtracted and the result is cast
                     // unchecked. This keeps the same 32-bit pattern. For example, 3000000000
                     // becomes -1294967296 and reads back as 3000000000 as a uint.
-                    iOutputVal = unchecked((uint)Convert.ToInt64(dblInputVal - 4294967296));
+                    iOutputVal = unchecked((uint)Convert.ToInt64(dblInputVal - TWO_POWER32));
                 }
                 else
                 {
@@ -326,7 +326,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         double dblValueDec = (System.Convert.ToDouble(iValue % 10) * iMultiplier);
                         iValue = iValue / 10;
-                        if (2147483647 < dblValueDec)
+                        if (MAX_INT32 < dblValueDec)
                         {
                             iMultiplier = (int)(dblValueDec - Math.Pow(2, DOUBLE_BIT_SIZE));
                             iOutoutValue = (iOutoutValue | iMultiplier);

@@ -30,8 +30,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// MID_SPACE is the gap between label and icon and between text box and unit; MID_PIC is
-        /// the gap after the icon. Several setters and ControlResize write these gaps as the
-        /// literals 6 and 8, so the two must change together.
+        /// the gap after the icon. The constructor, the setters and ControlResize lay the parts
+        /// out with these two names.
         /// </summary>
         private const int MID_SPACE = 6;
         private const int MID_PIC   = 8;
@@ -301,9 +301,9 @@ namespace DRAVEVIO.DTM500.Library
                             // 85 and the unit to 151.
                             this.Width         += (intLeftLblLabel - preLeft);
                             picIconBox.Left     = intLeftLblLabel + MID_SPACE + intWidthLblLabel;
-                            intLeftText = picIconBox.Left + 8 + picIconBox.Width;
+                            intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
                             if(lblUnit != null)
-                                intLeftUnit = (intLeftText + intTextWidth + 6);
+                                intLeftUnit = (intLeftText + intTextWidth + MID_SPACE);
                         }
                         UpdateControls();
                     }
@@ -355,7 +355,7 @@ namespace DRAVEVIO.DTM500.Library
                             picIconBox.Left    += (value - preLeft);
                             intLeftLblLabel     = picIconBox.Left - MID_SPACE - intWidthLblLabel;
                             if(blnVisibleUnit)
-                                intLeftUnit = intLeftText + intTextWidth + 6;
+                                intLeftUnit = intLeftText + intTextWidth + MID_SPACE;
                         }
                         UpdateControls();
                     }
@@ -390,9 +390,9 @@ namespace DRAVEVIO.DTM500.Library
                             // and unit are re-chained from the new label width.
                             intWidthLblLabel = value;
                             this.Width += intWidthLblLabel - iPre;
-                            picIconBox.Left = intLeftLblLabel + intWidthLblLabel + 6;
-                            intLeftText = picIconBox.Left + 8 + picIconBox.Width;
-                            intLeftUnit = intTextWidth + 6 + intLeftText;
+                            picIconBox.Left = intLeftLblLabel + intWidthLblLabel + MID_SPACE;
+                            intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
+                            intLeftUnit = intTextWidth + MID_SPACE + intLeftText;
                             UpdateControls();
                         }
                     }
@@ -427,11 +427,11 @@ namespace DRAVEVIO.DTM500.Library
                             // lblLabel is null once the label has been removed, and then the icon
                             // goes to the left edge.
                             if(lblLabel != null)
-                                picIconBox.Left     = intLeftLblLabel + intWidthLblLabel + 6;
+                                picIconBox.Left     = intLeftLblLabel + intWidthLblLabel + MID_SPACE;
                             else if(!blnVisibleLabel)
                                 picIconBox.Left     = 0;
-                            intLeftText = picIconBox.Left + 8 + picIconBox.Width;
-                            intLeftUnit = intTextWidth + 6 + intLeftText;
+                            intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
+                            intLeftUnit = intTextWidth + MID_SPACE + intLeftText;
                             UpdateControls();
                         }
                     }
@@ -467,11 +467,11 @@ namespace DRAVEVIO.DTM500.Library
                             intTextWidth = MIN_WIDTH_TXT;
                         this.Width             += intTextWidth - iPre;
                         if(lblLabel != null)
-                            picIconBox.Left         = intLeftLblLabel + intWidthLblLabel + 6;
+                            picIconBox.Left         = intLeftLblLabel + intWidthLblLabel + MID_SPACE;
                         else if(!blnVisibleLabel)
                             picIconBox.Left         = 0;
-                        intLeftText = picIconBox.Left + 8 + picIconBox.Width;
-                        intLeftUnit = intTextWidth + 6 + intLeftText;
+                        intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
+                        intLeftUnit = intTextWidth + MID_SPACE + intLeftText;
                         UpdateControls();
                     }
                 }
@@ -1665,8 +1665,8 @@ namespace DRAVEVIO.DTM500.Library
 
                         intLeftLblLabel = 0;
                         picIconBox.Left = intLeftLblLabel + MID_SPACE + intWidthLblLabel;
-                        intLeftText = picIconBox.Left + 8 + picIconBox.Width;
-                        intLeftUnit = intLeftText + 6 + intTextWidth;
+                        intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
+                        intLeftUnit = intLeftText + MID_SPACE + intTextWidth;
                     }
                     else
                     {
@@ -1686,7 +1686,7 @@ namespace DRAVEVIO.DTM500.Library
 
                         intLeftLblLabel = 0;
                         picIconBox.Left = intLeftLblLabel + MID_SPACE + intWidthLblLabel;
-                        intLeftText = picIconBox.Left + 8 + picIconBox.Width;
+                        intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
                         intLeftUnit = 0;
                     }
                 }
@@ -1710,8 +1710,8 @@ namespace DRAVEVIO.DTM500.Library
 
                         intLeftLblLabel = 0;
                         picIconBox.Left = 0;
-                        intLeftText = picIconBox.Left + 8 + picIconBox.Width;
-                        intLeftUnit = intLeftText + 6 + intTextWidth;
+                        intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
+                        intLeftUnit = intLeftText + MID_SPACE + intTextWidth;
                     }
                     else
                     {
@@ -1723,7 +1723,7 @@ namespace DRAVEVIO.DTM500.Library
 
                         intLeftLblLabel = 0;
                         picIconBox.Left = intLeftLblLabel;
-                        intLeftText = picIconBox.Left + 8 + picIconBox.Width;
+                        intLeftText = picIconBox.Left + MID_PIC + picIconBox.Width;
                         intLeftUnit = 0;
                     }
                 }
