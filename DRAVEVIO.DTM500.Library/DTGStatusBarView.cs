@@ -42,7 +42,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Variable to store current source value.
         /// </summary>
-        internal int intDataSet; //ADTM-565
+        internal int intDataSet;
 
         private string[] arrSequenceNames;
 
@@ -122,7 +122,7 @@ namespace DRAVEVIO.DTM500.Library
 		/// <summary>
 		/// UserDefinedValueHandle for FDT applet item FDT_ModifiedInDevice
 		/// </summary>
-        private const int USR_FDT_MODIFIED_IN_DEVICE = 14;		//ADTM-207
+        private const int USR_FDT_MODIFIED_IN_DEVICE = 14;
 
         private const int USR_DIAGNOSIS_STATUS = 15;
 
@@ -291,7 +291,7 @@ namespace DRAVEVIO.DTM500.Library
 				{
                     case USR_MDI_PROGRESS_VALUE:
                     if (_ProgressByDriver)
-                    {  //ADTM-565
+                    {
                         fncReturn = objAppletItemManager.GetUIntValueEx(lAppletItemHandle, ref unValue);
                         if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
                         {
@@ -339,7 +339,7 @@ namespace DRAVEVIO.DTM500.Library
                             objDtgStatusBar.ChangeDataSource();
                     }
                     break;
-                    case USR_FDT_LOCKED: //ADTM-583
+                    case USR_FDT_LOCKED:
                     fncReturn = objAppletItemManager.fncGetBooleanValue(lAppletItemHandle,ref blnFDTLocked);
                     if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
                     {
@@ -461,7 +461,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
 					break;
 
-                    case USR_FDT_MODIFIED_IN_DEVICE: //ADTM-207
+                    case USR_FDT_MODIFIED_IN_DEVICE:
 					blnValue = false;
 					fncReturn = objAppletItemManager.fncGetBooleanValue(lAppletItemHandle, ref blnValue);
 					if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
@@ -652,7 +652,7 @@ namespace DRAVEVIO.DTM500.Library
 			// When the driver owns the progress, cancelling only sets the CancelMDIProgressBar
 			// item to true; nothing is logged on that path.
 			if (_ProgressByDriver)
-			{ //ADTM-565
+			{
                 fncReturn = objAppletItemManager.GetItemHandle("&&private&&CancelMDIProgressBar", out intCancelProgressByDriver);
 
 				if (fncReturn == (GeneralCodes)ResultCode.DD_SUCCESS)

@@ -12,7 +12,7 @@ using static AWT210PADTM.Tests.TestHelp;
 
 namespace AWT210PADTM.Tests
 {
-    /// <summary>J13: the Diagnostics function's page as the DTM opens it, and DiagHelper's reading of the configuration file.</summary>
+    /// <summary>The Diagnostics function's page as the DTM opens it, and DiagHelper's reading of the configuration file.</summary>
     public sealed class DiagnosticsTests : IDisposable
     {
 

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AWT210PADTM.Tests
 {
-    /// <summary>Job L3: the library's static helpers.</summary>
+    /// <summary>The library's static helpers.</summary>
     public class HelperTests
     {
         [Fact]

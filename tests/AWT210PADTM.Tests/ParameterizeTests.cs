@@ -142,7 +142,7 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void J1LoadsFromTheDeviceWritesAppliedEditsAndCancelDiscards()
+        public void LoadsFromTheDeviceWritesAppliedEditsAndCancelDiscards()
         {
             Open(2, true);
             Assert.Equal(new[] { "SENSOR_SETUP_PH", "DEVICE_SETUP", "INPUT_OUTPUT", "COMMUNICATION" }, VisiblePages());
@@ -169,7 +169,7 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void J2SwitchesWriteProtectionAndRunsTheFactoryResetWithItsProgress()
+        public void SwitchesWriteProtectionAndRunsTheFactoryResetWithItsProgress()
         {
             // A view closed before must not answer, so each press acts once. It is closed as the frame closes its
             // window, and the window is kept (hidden) as the frame's UI thread outlives its windows: a page still
@@ -214,7 +214,7 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void J3WritesDampingAndTheFunctionGeneratorTable()
+        public void WritesDampingAndTheFunctionGeneratorTable()
         {
             Open(2, true);
             Assert.Equal("pH", Find<DTGLblCmbUnit>(c => c.ObjectNameCombo == "PH_PV_UNIT" && c.Parent.Text == "Engineering Range").SelectedItem);
@@ -239,7 +239,7 @@ namespace AWT210PADTM.Tests
         }
 
         [Fact]
-        public void J4DetectsTheTcTypeAndWritesTheUserCurveOfTheTcBoard()
+        public void DetectsTheTcTypeAndWritesTheUserCurveOfTheTcBoard()
         {
             device["PB_FE_BOARD_TYPE"] = "8";
             Put("PB_FE_BOARD_TYPE", 8, a => a.GetBoardType == BoardTypes.TC);
