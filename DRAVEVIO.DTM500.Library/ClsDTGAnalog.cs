@@ -932,8 +932,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns></returns>
         private GeneralCodes UnRegisterItemStatus()
         {
-            GeneralCodes enmResult = (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
-            return enmResult;
+            return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intMyItemStatusHandle, true);
         }
 
         /// <summary>
@@ -946,8 +945,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                GeneralCodes enmResult = (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
-                return enmResult;
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemValueHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -966,7 +964,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemUnitHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemUnitHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -985,7 +983,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMinHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMinHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1004,7 +1002,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMaxHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemMaxHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1023,7 +1021,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1042,7 +1040,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLoLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemLoLoLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1061,7 +1059,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiLimHandle, true);
             }
             catch (NullReferenceException e)
             {
@@ -1080,7 +1078,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                return (GeneralCodes)objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiHiLimHandle, true);
+                return objAppletRef.fncUnRegisterViewAtAppletItem((Object)intViewHandle, intItemHiHiLimHandle, true);
             }
             catch (NullReferenceException e)
             {

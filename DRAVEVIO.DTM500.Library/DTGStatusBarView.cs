@@ -42,7 +42,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Variable to store current source value.
         /// </summary>
-        internal int intDataSet; //ADTM-565
+        internal int intDataSet;
 
         private string[] arrSequenceNames;
 
@@ -122,7 +122,7 @@ namespace DRAVEVIO.DTM500.Library
 		/// <summary>
 		/// UserDefinedValueHandle for FDT applet item FDT_ModifiedInDevice
 		/// </summary>
-        private const int USR_FDT_MODIFIED_IN_DEVICE = 14;		//ADTM-207
+        private const int USR_FDT_MODIFIED_IN_DEVICE = 14;
 
         private const int USR_DIAGNOSIS_STATUS = 15;
 
@@ -255,9 +255,9 @@ namespace DRAVEVIO.DTM500.Library
                         // The TAG item is registered with the poll interval from the SVD file; the
                         // lowercase name is tried first, then the uppercase one, and only a
                         // failure of both is logged.
-                        if ((GeneralCodes)(int)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
+                        if ((GeneralCodes)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("tag", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
                         {
-                            if ((GeneralCodes)(int)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("TAG", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
+                            if ((GeneralCodes)ResultCode.DD_SUCCESS != objAppletItemManager.fncRegisterViewAtAppletItem("TAG", true, intViewHdl, ref intAppletItemHdl, USR_TAG, polltagi))
                                 DTGStatusBar.objDebugger.DTGDebugMessage(objDtgStatusBar.Name, Severity.Error, "Registration for TAG failed ");
                         }
                     }
@@ -291,9 +291,9 @@ namespace DRAVEVIO.DTM500.Library
 				{
                     case USR_MDI_PROGRESS_VALUE:
                     if (_ProgressByDriver)
-                    {  //ADTM-565
+                    {
                         fncReturn = objAppletItemManager.GetUIntValueEx(lAppletItemHandle, ref unValue);
-                        if ((GeneralCodes)(int)ResultCode.DD_SUCCESS == fncReturn)
+                        if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
                         {
                             intCurrSeqProgress = (int)unValue;
                             if (objDtgStatusBar.InvokeRequired)
@@ -339,7 +339,7 @@ namespace DRAVEVIO.DTM500.Library
                             objDtgStatusBar.ChangeDataSource();
                     }
                     break;
-                    case USR_FDT_LOCKED: //ADTM-583
+                    case USR_FDT_LOCKED:
                     fncReturn = objAppletItemManager.fncGetBooleanValue(lAppletItemHandle,ref blnFDTLocked);
                     if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
                     {
@@ -451,7 +451,7 @@ namespace DRAVEVIO.DTM500.Library
                         // here, which a non-connected state resets to 0.
                         if (nValue != intDiagnosisStatus)
                         {
-                            intDiagnosisStatus = (int)nValue;
+                            intDiagnosisStatus = nValue;
                             
                             if (objDtgStatusBar.InvokeRequired)
                                 objDtgStatusBar.BeginInvoke(new DTGStatusBar.SetProgressBarDeviceDiagnosisStatus(objDtgStatusBar.CallUpdateDeviceDignosisStatus), (DeviceDiagnosisStatus)nValue);
@@ -461,7 +461,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
 					break;
 
-                    case USR_FDT_MODIFIED_IN_DEVICE: //ADTM-207
+                    case USR_FDT_MODIFIED_IN_DEVICE:
 					blnValue = false;
 					fncReturn = objAppletItemManager.fncGetBooleanValue(lAppletItemHandle, ref blnValue);
 					if ((GeneralCodes)ResultCode.DD_SUCCESS == fncReturn)
@@ -652,7 +652,7 @@ namespace DRAVEVIO.DTM500.Library
 			// When the driver owns the progress, cancelling only sets the CancelMDIProgressBar
 			// item to true; nothing is logged on that path.
 			if (_ProgressByDriver)
-			{ //ADTM-565
+			{
                 fncReturn = objAppletItemManager.GetItemHandle("&&private&&CancelMDIProgressBar", out intCancelProgressByDriver);
 
 				if (fncReturn == (GeneralCodes)ResultCode.DD_SUCCESS)
