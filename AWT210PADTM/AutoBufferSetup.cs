@@ -50,7 +50,7 @@ namespace AWT210PADTM
         private string strCellValue = "0";
         private string strSensorType;
         private string strTempUnit;
-        private EventHandler<CalEventArgs> ce;
+        private EventHandler<CalEventArgs> m_OnShowGUI;
         private const string COMPONENT_NAME = "awt210-pH Auto Buffer etup";
         private const int VALIDATE_OK = 0;
         private const int VALIDATE_NOT_MONOTONE = 1;
@@ -94,35 +94,35 @@ namespace AWT210PADTM
 
         /// <summary>
         /// Handlers are combined and removed in a lock-free compare-exchange loop. When another
-        /// thread replaced ce between the read and the swap, the loop retries with the newer list,
+        /// thread replaced m_OnShowGUI between the read and the swap, the loop retries with the newer list,
         /// so no subscription is lost.
         /// </summary>
         internal event EventHandler<CalEventArgs> OnShowGUI
         {
             add
             {
-                EventHandler<CalEventArgs> _hidepgevnt = ce;
-                EventHandler<CalEventArgs> _hidepgevnt2;
+                EventHandler<CalEventArgs> handler = m_OnShowGUI;
+                EventHandler<CalEventArgs> comparand;
                 do
                 {
-                    _hidepgevnt2 = _hidepgevnt;
-                    EventHandler<CalEventArgs> _newevnt = (EventHandler<CalEventArgs>)Delegate.Combine(_hidepgevnt2, value);
-                    _hidepgevnt = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ce, _newevnt, _hidepgevnt2);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Combine(comparand, value);
+                    handler = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (_hidepgevnt != _hidepgevnt2);
+                while (handler != comparand);
 
             }
             remove
             {
-                EventHandler<CalEventArgs> _hidepgevnt = ce;
-                EventHandler<CalEventArgs> _hidepgevnt2;
+                EventHandler<CalEventArgs> handler = m_OnShowGUI;
+                EventHandler<CalEventArgs> comparand;
                 do
                 {
-                    _hidepgevnt2 = _hidepgevnt;
-                    EventHandler<CalEventArgs> _newevnt = (EventHandler<CalEventArgs>)Delegate.Remove(_hidepgevnt2, value);
-                    _hidepgevnt = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ce, _newevnt, _hidepgevnt2);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Remove(comparand, value);
+                    handler = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (_hidepgevnt != _hidepgevnt2);
+                while (handler != comparand);
 
             }
         }
@@ -636,19 +636,19 @@ namespace AWT210PADTM
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            if (this.ce != null)
+            if (this.m_OnShowGUI != null)
             {
                 if (this.InvokeRequired)
                 {
                     MethodInvoker objEventRUC = delegate()
                     {
-                        this.ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                        this.m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                     };
                     this.BeginInvoke(objEventRUC);
                 }
                 else
                 {
-                    this.ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                    this.m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                 }
             }
         }
@@ -985,38 +985,38 @@ namespace AWT210PADTM
                 case 8:
                 case 11:
                     {
-                        if (ce != null)
+                        if (m_OnShowGUI != null)
                         {
                             if (this.InvokeRequired)
                             {
                                 MethodInvoker objEvent = delegate()
                                 {
-                                    ce(this, new CalEventArgs("AutoBuffSeq1", false));
+                                    m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1", false));
                                 };
                                 this.BeginInvoke(objEvent);
                             }
                             else
                             {
-                                ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                                m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                             }
                         }
                         break;
                     }
                 default:
                     {
-                        if (ce != null)
+                        if (m_OnShowGUI != null)
                         {
                             if (this.InvokeRequired)
                             {
                                 MethodInvoker objEvent = delegate()
                                 {
-                                    ce(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
+                                    m_OnShowGUI(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
                                 };
                                 this.BeginInvoke(objEvent);
                             }
                             else
                             {
-                                ce(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
+                                m_OnShowGUI(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
                             }
 
                         }

@@ -37,7 +37,7 @@ namespace AWT210PADTM
         /// <summary>
         /// user defined handler (eveny) 
         /// </summary>
-        private EventHandler<CalEventArgs> hw;
+        private EventHandler<CalEventArgs> m_OnShowGUI;
 
         /// <summary>
         /// Represents the Cal sequence object
@@ -105,28 +105,28 @@ namespace AWT210PADTM
             add
             {
                 // The handler list is swapped in with a compare-exchange loop, so adds from
-                // different threads are not lost. If another thread changed hw in between, the
+                // different threads are not lost. If another thread changed m_OnShowGUI in between, the
                 // loop retries.
-                EventHandler<CalEventArgs> eventHandler = hw;
+                EventHandler<CalEventArgs> eventHandler = m_OnShowGUI;
                 EventHandler<CalEventArgs> eventHandler2;
                 do
                 {
                     eventHandler2 = eventHandler;
                     EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)System.Delegate.Combine(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref hw, value2, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref m_OnShowGUI, value2, eventHandler2);
                 }
                 while ((object)eventHandler != eventHandler2);
             }
             remove
             {
                 // Removal uses the same lock-free retry as add.
-                EventHandler<CalEventArgs> eventHandler = hw;
+                EventHandler<CalEventArgs> eventHandler = m_OnShowGUI;
                 EventHandler<CalEventArgs> eventHandler2;
                 do
                 {
                     eventHandler2 = eventHandler;
                     EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)System.Delegate.Remove(eventHandler2, value);
-                    eventHandler = System.Threading.Interlocked.CompareExchange(ref hw, value2, eventHandler2);
+                    eventHandler = System.Threading.Interlocked.CompareExchange(ref m_OnShowGUI, value2, eventHandler2);
                 }
                 while ((object)eventHandler != eventHandler2);
             }
@@ -699,19 +699,19 @@ namespace AWT210PADTM
         {
             // OK does nothing when no one is subscribed. Otherwise it asks the owner to show the
             // calibration start view again.
-            if (hw != null)
+            if (m_OnShowGUI != null)
             {
                 if (this.InvokeRequired)
                 {
                     System.Windows.Forms.MethodInvoker del = delegate
                         {
-                            hw(this, new CalEventArgs("DTM_CAL_COND_CONCEN_CAL", false));
+                            m_OnShowGUI(this, new CalEventArgs("DTM_CAL_COND_CONCEN_CAL", false));
                         };
                     this.BeginInvoke(del);
                 }
                 else
                 {
-                    hw(this, new CalEventArgs("DTM_CAL_COND_CONCEN_CAL", false));
+                    m_OnShowGUI(this, new CalEventArgs("DTM_CAL_COND_CONCEN_CAL", false));
                 }
             }
         }

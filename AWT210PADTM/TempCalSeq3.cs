@@ -23,7 +23,7 @@ namespace AWT210PADTM
         DTGSequence seqCurrSequence;
         DTGSequenceManager sequenceManager;
 
-        EventHandler<CalEventArgs> ob;
+        EventHandler<CalEventArgs> m_OnShowGUI;
 
         IContainer components;
         GroupBox grpTemperatureCal;
@@ -52,39 +52,39 @@ namespace AWT210PADTM
         {
             add
             {
-                EventHandler<CalEventArgs> ov;
-                EventHandler<CalEventArgs> op;
+                EventHandler<CalEventArgs> comparand;
+                EventHandler<CalEventArgs> handler;
 
                 // Lock-free subscribe. It reads the current delegate, builds a combined one, and
                 // stores it only if the field still holds what was read. If another thread changed
                 // the field in between, the loop retries, so no subscriber is lost to a race.
-                op = ob;
+                handler = m_OnShowGUI;
                 do
                 {
-                    ov = op;
-                    EventHandler<CalEventArgs> nv = (EventHandler<CalEventArgs>)Delegate.Combine(ov, value);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Combine(comparand, value);
 
-                    op = System.Threading.Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ob, nv, ov);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (op != ov);
+                while (handler != comparand);
             }
             remove
             {
-                EventHandler<CalEventArgs> ov;
-                EventHandler<CalEventArgs> op;
+                EventHandler<CalEventArgs> comparand;
+                EventHandler<CalEventArgs> handler;
 
                 // Same compare-and-swap loop as add, with Delegate.Remove. Removing a handler that
                 // was never added leaves the list unchanged, and the loop still ends after one
                 // pass.
-                op = ob;
+                handler = m_OnShowGUI;
                 do
                 {
-                    ov = op;
-                    EventHandler<CalEventArgs> nv = (EventHandler<CalEventArgs>)Delegate.Remove(ov, value);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Remove(comparand, value);
 
-                    op = System.Threading.Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ob, nv, ov);
+                    handler = System.Threading.Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (op != ov);
+                while (handler != comparand);
 
             }
         }
@@ -240,7 +240,7 @@ namespace AWT210PADTM
             objRegUnReg = dtgLabelTextUnit1;
             objRegUnReg.UnRegister();
             // With no subscriber, OK only releases the values and the screen stays as it is.
-            if (ob != null)
+            if (m_OnShowGUI != null)
             {
 
                 // The OK handler can run off the UI thread. In that case the view-change event is
@@ -250,14 +250,14 @@ namespace AWT210PADTM
                 {
                     MethodInvoker mi = delegate () {
                         
-                        ob(this, new CalEventArgs("DTM_TEMP_CAL", false));
+                        m_OnShowGUI(this, new CalEventArgs("DTM_TEMP_CAL", false));
                     };
                     this.BeginInvoke(mi);
                 }
                 else
                 {
 
-                    ob(this, new CalEventArgs("DTM_TEMP_CAL", false));
+                    m_OnShowGUI(this, new CalEventArgs("DTM_TEMP_CAL", false));
 
                 }
 
