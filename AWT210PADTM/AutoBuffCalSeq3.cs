@@ -54,7 +54,7 @@ namespace AWT210PADTM
         /// <summary>
         /// Stop ClassFxCop warning for local variable scope 
         /// </summary>
-        private bool blnTestVar;
+        private bool blnRegisterCyclicItems;
 
         /// <summary>
         /// Stop ClassFxCop warning for local variable scope 
@@ -530,7 +530,7 @@ namespace AWT210PADTM
                 //
                 //Register PH_CAL_PROGRESS_TIMER and PH_CAL_STATUS for the first time
                 //
-                blnTestVar = true;
+                blnRegisterCyclicItems = true;
 
                 seqCurrReadCalProgSequence.SequenceStateChanged +=
                new EventHandler<SequenceStateEventArgs>(
@@ -566,9 +566,9 @@ namespace AWT210PADTM
                             //
                             //Register and read objects
                             // 
-                            if (blnTestVar == true)
+                            if (blnRegisterCyclicItems == true)
                             {
-                                blnTestVar = false;
+                                blnRegisterCyclicItems = false;
                                 // PH_CAL_PROGRESS_TIMER is registered with cyclic reading (true,
                                 // 3000, 2) and PH_CAL_STATUS with (true, 4000, 5). Their changes
                                 // arrive through IView.NotifyChanged, which drives both the

@@ -25,7 +25,7 @@ namespace AWT210PADTM
         bool bCurrWriteStateActive = false;
         bool blnCalStatusWrite = false;
         bool blnReadCalProgress = false;
-        bool blnTestVar = false;
+        bool blnRegisterCyclicItems = false;
         /// <summary>
         /// Set after the read half of the load chain finishes; it makes the next write sequence's
         /// idle go on to progress reading instead of leaving the step.
@@ -296,14 +296,14 @@ namespace AWT210PADTM
             GeneralCodes genCodes = GeneralCodes.ERROR;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
-                // blnTestVar is set before Force so the first idle of this sequence registers the
+                // blnRegisterCyclicItems is set before Force so the first idle of this sequence registers the
                 // polling items exactly once.
                 seqCurrReadCalProgSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
                 if (seqCurrReadCalProgSequence == null)
                 {
                     return genCodes;
                 }
-                blnTestVar = true;
+                blnRegisterCyclicItems = true;
                 seqCurrReadCalProgSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrReadCalProgSequence_SequenceStateChanged);
                 genCodes = seqCurrReadCalProgSequence.Force();
                 if (genCodes != GeneralCodes.OK)
@@ -329,9 +329,9 @@ namespace AWT210PADTM
                             // the sequence is then released.
                             seqCurrReadCalProgSequence.Adjust();
                             sequenceManager.UnRegisterSequence(seqCurrReadCalProgSequence.Identifier);
-                            if (blnTestVar)
+                            if (blnRegisterCyclicItems)
                             {
-                                blnTestVar = false;
+                                blnRegisterCyclicItems = false;
                                 // Progress timer is read cyclically, 1000 with 2, and status 2000
                                 // with 5; NotifyChanged then receives their updates. A failed
                                 // registration is only logged, and the flow continues.

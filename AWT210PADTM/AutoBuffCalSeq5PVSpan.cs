@@ -66,7 +66,7 @@ namespace AWT210PADTM
         /// Set just before the progress read sequence is forced. Its IDLE handler clears it, so the
         /// progress items are registered at most once per forced read.
         /// </summary>
-        private bool blnTestVar = false;
+        private bool blnRegisterCyclicItems = false;
         /// <summary>
         /// Picks what the shared write handler does on IDLE. True means the read of progress
         /// follows, as in the start-up chain. False means the span calibration screen is shown, as
@@ -393,7 +393,7 @@ namespace AWT210PADTM
                 }
                 // Must be set before Force. The IDLE handler uses it to register the progress
                 // items once.
-                blnTestVar = true;
+                blnRegisterCyclicItems = true;
                 this.seqCurrReadCalProgSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(this.seqCurrReadCalProgSequence_SequenceStateChanged);
                 seqResult = this.seqCurrReadCalProgSequence.Force();
                 
@@ -418,9 +418,9 @@ namespace AWT210PADTM
                             // sequences.
                             this.seqCurrReadCalProgSequence.Adjust();
                             this.sequenceManager.UnRegisterSequence(this.seqCurrReadCalProgSequence.Identifier);
-                            if (blnTestVar)
+                            if (blnRegisterCyclicItems)
                             {
-                                blnTestVar = false;
+                                blnRegisterCyclicItems = false;
                                 // Registers the progress timer with MidShortTimeout and 2, and the
                                 // status with LongTimeout and 5. From here on, changes arrive in
                                 // NotifyChanged. A failed registration is only logged.

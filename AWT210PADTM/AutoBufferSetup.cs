@@ -24,7 +24,7 @@ namespace AWT210PADTM
         private bool bUserCrv1Enabled;
         private bool bUserCrv2Enabled;
         private bool bWriteSequence;
-        private int dblTmp;
+        private int intTempUnit;
         private double dblVal;
         private DataGridView DgvGridview;
         private DataGridView DgvTempGridView;
@@ -200,7 +200,7 @@ namespace AWT210PADTM
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
                             // code 33, the accepted range is -4 to 302. For any other code, a
                             // temperature edit is neither converted nor pushed.
-                            if (dblTmp == 1001)
+                            if (intTempUnit == 1001)
                             {
                                 if (j >= -20 && j <= 150)
                                 {
@@ -213,7 +213,7 @@ namespace AWT210PADTM
                                 }
 
                             }
-                            else if (dblTmp == 33)
+                            else if (intTempUnit == 33)
                             {
                                 if (j >= -4 && j <= 302)
                                 {
@@ -1205,23 +1205,23 @@ namespace AWT210PADTM
                     case "EC_SECONDARY_VALUE_UNIT_1":
                     case "PH_SECONDARY_VALUE_UNIT_1":
                         {
-                            // dblTmp keeps the unit code of the last unit notification, and the
+                            // intTempUnit keeps the unit code of the last unit notification, and the
                             // temperature range check in grdUserCurve_CellEndEdit reads it. Codes
                             // other than 1001 and 1002 leave nOldTempVal unchanged, so no
                             // conversion runs for them.
-                            dblTmp = Convert.ToInt32(this.DTGItems.GetItemCurrentValue(item.ItemName, true), this.objCurrentCultureInfo.NumberFormat);
-                            if (dblTmp != 1001 && dblTmp != 1002)
+                            intTempUnit = Convert.ToInt32(this.DTGItems.GetItemCurrentValue(item.ItemName, true), this.objCurrentCultureInfo.NumberFormat);
+                            if (intTempUnit != 1001 && intTempUnit != 1002)
                             {
                                 break;
                             }
                             // The grid temperatures are converted only when the unit really
                             // changes and a previous unit is known. nOldTempVal starts at 0, so
                             // the first 1001 or 1002 notification only takes the unit.
-                            if (!dblTmp.Equals(this.nOldTempVal) && this.nOldTempVal != 0)
+                            if (!intTempUnit.Equals(this.nOldTempVal) && this.nOldTempVal != 0)
                             {
                                 this.ApplyTempLimitBussinessLogic();
                             }
-                            this.nOldTempVal = dblTmp;
+                            this.nOldTempVal = intTempUnit;
                             break;
                         }
 

@@ -18,7 +18,7 @@ namespace AWT210PADTM
         private bool _blnDisposed;//Dispose of the In Stance 
         private bool _blnInNext;
         private bool _isLaunchedfromEasySetup;
-        private uint _mEasurementeCconcSolution;
+        private uint _measurementEcConcSolution;
         private uint _measurementTeanalyzerTypeEc;
         private IAlwaysView _objAlwaysView;//Always View ref
         private IAppletItemManager _objAppManager;
@@ -75,9 +75,9 @@ namespace AWT210PADTM
                 dtgCtrlItemHandler1.Register(_objAppManager, this);
 
                 //Start the form
-                GeneralCodes lngViewResult = _objAppManager.fncStartFormbyRef(ref _objIView, "AWT210PADTM.EasySetupCommunication");
+                GeneralCodes enmResult = _objAppManager.fncStartFormbyRef(ref _objIView, "AWT210PADTM.EasySetupCommunication");
 
-                if (lngViewResult != GeneralCodes.OK)
+                if (enmResult != GeneralCodes.OK)
                 {
                     return false;
                 }

@@ -14,7 +14,7 @@ namespace AWT210PADTM
 
         private bool _blnDisposed;
         private bool _isLaunchedfromEasySetup;
-        private uint _mEasurementeCconcSolution;
+        private uint _measurementEcConcSolution;
         private uint _measurementTeanalyzerTypeEc;
         private AWT210PASAV.IAlwaysView _objAlwaysView;
         private IAppletItemManager _objAppManager;
@@ -189,7 +189,7 @@ namespace AWT210PADTM
                     _measurementTeanalyzerTypeEc = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_MEASUREMENT_TYPE"), ObjCurrentCulture.NumberFormat);
                     break;
                 case "EC_CONCENTRATION_SOLUTION":
-                    _mEasurementeCconcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_CONCENTRATION_SOLUTION"), ObjCurrentCulture.NumberFormat);
+                    _measurementEcConcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_CONCENTRATION_SOLUTION"), ObjCurrentCulture.NumberFormat);
                     break;
                 case "EC_SENSOR_GROUP":
                     _mvMeasurementsensorGroup = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_SENSOR_GROUP"), ObjCurrentCulture.NumberFormat);
@@ -292,7 +292,7 @@ namespace AWT210PADTM
             // solution 4 shows the solution, unit, curve name and curve; type 117 with any other
             // solution shows only the solution.
             bool isConcentration = _measurementTeanalyzerTypeEc == 117u;
-            bool isUserDefinedSolution = isConcentration && _mEasurementeCconcSolution == 4u;
+            bool isUserDefinedSolution = isConcentration && _measurementEcConcSolution == 4u;
 
             ConcSolution.Visible = isConcentration;
             ConcUnit.Visible = isUserDefinedSolution;
@@ -304,7 +304,7 @@ namespace AWT210PADTM
             // any other group enables it again.
             if (_mvMeasurementsensorGroup == 1u)
             {
-                if (_mEasurementeCconcSolution != 4u)
+                if (_measurementEcConcSolution != 4u)
                 {
                     _objDtgItems.PutItemValue("EC_CONCENTRATION_SOLUTION", 4);
                 }

@@ -28,7 +28,7 @@ namespace AWT210PADTM
         private bool _blnDisposed;
         private bool _blnInNext;
         private bool _isLaunchedfromEasySetup;
-        private uint _mEasurementtCconcSolution;
+        private uint _measurementTcConcSolution;
         private uint _measurementTeanalyzerTypeTc;
         private IAlwaysView _objAlwaysView;
         private IAppletItemManager _objAppManager;
@@ -227,7 +227,7 @@ namespace AWT210PADTM
                     break;
 
                 case "TC_CONCENTRATION_SOLUTION":
-                    _mEasurementtCconcSolution =
+                    _measurementTcConcSolution =
                         Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_CONCENTRATION_SOLUTION"),
                                          ObjCurrentCulture.NumberFormat);
                     break;
@@ -299,9 +299,9 @@ namespace AWT210PADTM
         private void SetRules()
         {
             ConcSolution.Visible = (_measurementTeanalyzerTypeTc == 117);
-            ConcUnit.Visible = ((_measurementTeanalyzerTypeTc == 117) && (_mEasurementtCconcSolution == 4));
-            ConcCurveName.Visible = (_measurementTeanalyzerTypeTc == 117) && (_mEasurementtCconcSolution == 4);
-            userCurveUserDefTCCurve2.Visible = ((_measurementTeanalyzerTypeTc == 117) && (_mEasurementtCconcSolution == 4));
+            ConcUnit.Visible = ((_measurementTeanalyzerTypeTc == 117) && (_measurementTcConcSolution == 4));
+            ConcCurveName.Visible = (_measurementTeanalyzerTypeTc == 117) && (_measurementTcConcSolution == 4);
+            userCurveUserDefTCCurve2.Visible = ((_measurementTeanalyzerTypeTc == 117) && (_measurementTcConcSolution == 4));
            
         }
 

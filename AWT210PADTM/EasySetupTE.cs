@@ -82,8 +82,8 @@ namespace AWT210PADTM
                 
                 if (_objFDTManagerRef != null)
                 {   //checks scenario to launch dtm from Easy Setup
-                    IDTMStartAlwaysCallback ala = (IDTMStartAlwaysCallback)_objFDTManagerRef.FetchStartAlwaysView();
-                    _objAlwaysView = (IAlwaysView)ala;
+                    IDTMStartAlwaysCallback objStartAlwaysCallback = (IDTMStartAlwaysCallback)_objFDTManagerRef.FetchStartAlwaysView();
+                    _objAlwaysView = (IAlwaysView)objStartAlwaysCallback;
                 }
 
                 _objIView = this;   // this is for interface treatment

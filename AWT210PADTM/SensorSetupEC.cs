@@ -56,7 +56,7 @@ namespace AWT210PADTM
         /// <summary>
         /// For currently selected Measurement EC Concentration Solution
         /// </summary>
-        private uint _mEasurementeCconcSolution;
+        private uint _measurementEcConcSolution;
         /// <summary>
         /// For currently selected Measurement EC Temperature Auto-TC option
         /// </summary>
@@ -147,7 +147,7 @@ namespace AWT210PADTM
                     SetRules();
                     break;
                 case "EC_CONCENTRATION_SOLUTION":
-                    _mEasurementeCconcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_CONCENTRATION_SOLUTION"), ObjCurrentCulture.NumberFormat);
+                    _measurementEcConcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("EC_CONCENTRATION_SOLUTION"), ObjCurrentCulture.NumberFormat);
                     if (InvokeRequired)
                     {
                         BeginInvoke(new MethodInvoker(SetRules));
@@ -331,11 +331,11 @@ namespace AWT210PADTM
                 //cmbConductivityUnit
             cmbConductivityUnit.Visible = _measurementTeanalyzerTypeEc == 113;//Conductivity
                 //cmbConcUnit
-            cmbConcUnit3.Visible = _measurementTeanalyzerTypeEc == 117 && _mEasurementeCconcSolution == 4;//Concentration
+            cmbConcUnit3.Visible = _measurementTeanalyzerTypeEc == 117 && _measurementEcConcSolution == 4;//Concentration
             //txtConcCurveName
-            txtConcCurveName1.Visible = _measurementTeanalyzerTypeEc == 117 && _mEasurementeCconcSolution == 4;//Concentration
+            txtConcCurveName1.Visible = _measurementTeanalyzerTypeEc == 117 && _measurementEcConcSolution == 4;//Concentration
             //UserCurveNewUserDefTCCurvetxtConcCurveName
-            userCurveUserDefTCCurve3.Visible = _measurementTeanalyzerTypeEc == 117 && _mEasurementeCconcSolution == 4;//Concentration
+            userCurveUserDefTCCurve3.Visible = _measurementTeanalyzerTypeEc == 117 && _measurementEcConcSolution == 4;//Concentration
 
             //TEMPERATUE COMPENSATION
                 // txtManualTemp
@@ -354,7 +354,7 @@ namespace AWT210PADTM
             // The inner check stops that second pass from writing again, so there is no loop.
             if (_mvMeasurementsensorGroup == 1)
             {
-                if (_mEasurementeCconcSolution != 4)
+                if (_measurementEcConcSolution != 4)
                 {
                     // This write goes through _objDtgItems with a numeric value, while the auto TC
                     // reset below uses the string-based PutItemValue helper.

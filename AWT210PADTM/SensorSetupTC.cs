@@ -17,7 +17,7 @@ namespace AWT210PADTM
 	    #region TC
 
         private bool _connectState;
-        private uint _mEasurementtCconcSolution;
+        private uint _measurementTcConcSolution;
 	    private uint _measurementTeanalyzerTypeTc;
         private uint _mvMeasurementtempAutoTCOption;
 	    private uint _mvMeasurementTempCompType;
@@ -104,7 +104,7 @@ namespace AWT210PADTM
                     // conversion does not depend on the user's regional settings.
                     _measurementTeanalyzerTypeTc = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_MEASUREMENT_TYPE"), this.ObjCurrentCulture.NumberFormat);
                     break;
-                case "TC_CONCENTRATION_SOLUTION": _mEasurementtCconcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_CONCENTRATION_SOLUTION"), this.ObjCurrentCulture.NumberFormat);
+                case "TC_CONCENTRATION_SOLUTION": _measurementTcConcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_CONCENTRATION_SOLUTION"), this.ObjCurrentCulture.NumberFormat);
                     break;
                 case "TC_TEMP_COMP_TYPE": _mvMeasurementTempCompType = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_TEMP_COMP_TYPE"), this.ObjCurrentCulture.NumberFormat);
                     break;
@@ -269,13 +269,13 @@ namespace AWT210PADTM
             cmbConductivityUnit.Visible = (_measurementTeanalyzerTypeTc == 113);
             //Concentration Solution
             this.cmbConcUnit2.Visible = (_measurementTeanalyzerTypeTc == 117) &&
-                (_mEasurementtCconcSolution == 4);
+                (_measurementTcConcSolution == 4);
             // The curve name, concentration unit and concentration curve all appear only when type
             // is 117 and the solution is 4.
-            this.txtConcCurveName1.Visible = (_measurementTeanalyzerTypeTc == 117) && _mEasurementtCconcSolution == 4;
+            this.txtConcCurveName1.Visible = (_measurementTeanalyzerTypeTc == 117) && _measurementTcConcSolution == 4;
             // Concentration Solution
             this.userCurveUserDefTCCurve2.Visible = (_measurementTeanalyzerTypeTc == 117) &&
-                (_mEasurementtCconcSolution == 4);
+                (_measurementTcConcSolution == 4);
             // Axis titles are reapplied on every pass so the curve control keeps these labels.
             this.userCurveUserDefTCCurve2.X_AxisTitle = "Conductivity";
             this.userCurveUserDefTCCurve2.Y_AxisTitle = "Concentration";

@@ -14,7 +14,7 @@ namespace AWT210PADTM
         private readonly string strComponentName = "Calibration - one point seq 4";
         private bool bCurrStateActive;
         private bool bCurrWriteStateActive;
-        private bool blnTestVar = false;
+        private bool blnRegisterCyclicItems = false;
         private bool bnCalDone;
         private bool bReadSequence;
         private bool bWriteSequence;
@@ -275,7 +275,7 @@ namespace AWT210PADTM
         }
 
         /// <summary>
-        /// Setting blnTestVar marks that the next write completion should register cyclic
+        /// Setting blnRegisterCyclicItems marks that the next write completion should register cyclic
         /// PH_CAL_STATUS.
         /// </summary>
         private Units ExecuteSequence(string strSequenceName)
@@ -288,7 +288,7 @@ namespace AWT210PADTM
                 {
                     return objResult;
                 }
-                blnTestVar = true;
+                blnRegisterCyclicItems = true;
                 seqCurrSequence.SequenceStateChanged += seqCurrSequence_SequenceStateChanged;
                 objResult = seqCurrSequence.Force();
             }
@@ -332,14 +332,14 @@ namespace AWT210PADTM
                                     // after the status write has finished, so status changes that
                                     // come earlier are not acted on.
                                     bnCalDone = true;
-                                    if (blnTestVar)
+                                    if (blnRegisterCyclicItems)
                                     {
-                                        blnTestVar = false;
+                                        blnRegisterCyclicItems = false;
                                         // PH_CAL_STATUS is registered again here, this time with
                                         // cyclic reading (5000, 3). That is what feeds
                                         // NotifyChanged, which picks the next screen. The
                                         // registration is done only once per ExecuteSequence call,
-                                        // guarded by blnTestVar.
+                                        // guarded by blnRegisterCyclicItems.
                                         if ((objDtgItems.Register(DataTypeId.Unsigned16, "PH_CAL_STATUS", true, 5000,
                                                                   3, DTGSVItemType.Manual) == null))
                                         {
