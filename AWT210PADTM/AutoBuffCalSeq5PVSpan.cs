@@ -244,8 +244,8 @@ namespace AWT210PADTM
             // The write sequence that follows sends what was put.
             this.DTGItems.Register(DataTypeId.Int, "TC_CAL_MODE", false, DTGSVItemType.SVItemLocal);
             this.DTGItems.Register(DataTypeId.Int, "TC_CAL_STATUS", false, DTGSVItemType.SVItemLocal);
-            this.DTGItems.PutItemValue("TC_CAL_MODE", (Int32)0);//exit calibration mode
-            this.DTGItems.PutItemValue("TC_CAL_STATUS", (Int32)0);//exit calibration mode
+            this.DTGItems.PutItemValue("TC_CAL_MODE", 0);//exit calibration mode
+            this.DTGItems.PutItemValue("TC_CAL_STATUS", 0);//exit calibration mode
             this.DTGItems.UnRegister(DTGItems.GetItemByName("TC_CAL_STATUS"));
             this.DTGItems.UnRegister(DTGItems.GetItemByName("TC_CAL_MODE"));
             if (this.InvokeRequired)

@@ -533,7 +533,7 @@ namespace AWT210PADTM
                     return ViewResult.FAIL;
                 }
 
-                DTGSVItem DTGItem = DTGItems.GetItemByHandle((int)lAppletItemHandle);
+                DTGSVItem DTGItem = DTGItems.GetItemByHandle(lAppletItemHandle);
 
                 if (DTGItem == null)
                 {

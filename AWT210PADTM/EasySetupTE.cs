@@ -82,7 +82,7 @@ namespace AWT210PADTM
                 
                 if (_objFDTManagerRef != null)
                 {   //checks scenario to launch dtm from Easy Setup
-                    IDTMStartAlwaysCallback objStartAlwaysCallback = (IDTMStartAlwaysCallback)_objFDTManagerRef.FetchStartAlwaysView();
+                    IDTMStartAlwaysCallback objStartAlwaysCallback = _objFDTManagerRef.FetchStartAlwaysView();
                     _objAlwaysView = (IAlwaysView)objStartAlwaysCallback;
                 }
 

@@ -775,7 +775,7 @@ namespace AWT210PADTM
             try
             {
                 // Changes flagged to suppress callbacks are ignored entirely.
-                if ((iState & (int)NotifyStateInfo.APPITEM_STATECHANGE_SUPPRESSCALLBACK) != 0)
+                if ((iState & NotifyStateInfo.APPITEM_STATECHANGE_SUPPRESSCALLBACK) != 0)
                 {
                     return ViewResult.OK;
                 }
@@ -799,7 +799,7 @@ namespace AWT210PADTM
 
                 // Changes that carry only a new value are not acted on here. Only state changes
                 // reach the switch.
-                if ((iState & (int)NotifyStateInfo.APPITEM_STATECHANGE_VALUEONLY) == 0)
+                if ((iState & NotifyStateInfo.APPITEM_STATECHANGE_VALUEONLY) == 0)
                 {
 
                     switch (dtgItemObject.ItemName)

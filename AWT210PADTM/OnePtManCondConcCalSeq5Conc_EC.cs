@@ -221,7 +221,7 @@ namespace AWT210PADTM
                     return ViewResult.ViewResult_Warning;
                 }
 
-                DTGSVItem Item = (DTGSVItem)this.DTGItems.GetItemByHandle(lAppletItemHandle);
+                DTGSVItem Item = this.DTGItems.GetItemByHandle(lAppletItemHandle);
 
                 if (Item == null)
                 {

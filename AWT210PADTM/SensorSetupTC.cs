@@ -132,26 +132,26 @@ namespace AWT210PADTM
             _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             _appletItemManager = clsAppletItemManager;
             //Registering viewlets data items
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_MEASUREMENT_TYPE", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_MEASUREMENT_TYPE", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object TC_MEASUREMENT_TYPE");
             }
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_CONCENTRATION_SOLUTION", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_CONCENTRATION_SOLUTION", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object TC_CONCENTRATION_SOLUTION");
             }
 
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_TEMP_COMP_TYPE", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_TEMP_COMP_TYPE", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TE_TEMP_COMP_TYPE");
             }
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_AUTO_TC_OPTION", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_AUTO_TC_OPTION", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TC_AUTO_TC_OPTION");
             }
             // This item is registered like the others but is not handled in NotifyChanged, so its
             // changes only trigger nothing beyond the logged registration.
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "Hart_dummy_254", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "Hart_dummy_254", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TC_AUTO_TC_OPTION");
             }

@@ -100,7 +100,7 @@ namespace AWT210PADTM
             objRegUnReg.UnRegister();
             // A fresh sequence is registered on every click, so a second click before the first
             // run aborts adds a second handler on a new instance.
-            seqWriteSequence = sequenceManager.RegisterSequence("WriteBufCal2Pt", 0) as DTGSequence;
+            seqWriteSequence = sequenceManager.RegisterSequence("WriteBufCal2Pt", 0);
             seqWriteSequence.SequenceStateChanged += seqWriteSequence_SequenceStateChanged;
             seqWriteSequence.Force();
         }
@@ -212,7 +212,7 @@ namespace AWT210PADTM
 
             if (!String.IsNullOrEmpty(strSequenceName))
             {
-                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 0) as DTGSequence;
+                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
                 if (seqCurrWriteSequence == null)
                     return gnrlCodesResult;
                 seqCurrWriteSequence.SequenceStateChanged += seqCurrWriteSequence_SequenceStateChanged;
@@ -292,7 +292,7 @@ namespace AWT210PADTM
             GeneralCodes gnrlCodesResult = GeneralCodes.Error;   
             if (!String.IsNullOrEmpty(strSequenceName))
             {
-                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0) as DTGSequence;
+                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
                 if (seqCurrSequence == null)
                     return gnrlCodesResult;
                 seqCurrSequence.SequenceStateChanged += seqCurrSequence_SequenceStateChanged;
