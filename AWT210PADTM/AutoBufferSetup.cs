@@ -158,11 +158,9 @@ namespace AWT210PADTM
         /// </summary>
         private int GetIndex(string ctrlName)
         {
-            int indexCtrlName = 0;
             int nameCount = ctrlName.Length;
             string i = ctrlName.Remove(0, nameCount - 1);
-            indexCtrlName = int.Parse(i, objCurrentCultInfo.NumberFormat) - 1;
-            return indexCtrlName;
+            return int.Parse(i, objCurrentCultInfo.NumberFormat) - 1;
         }
 
         void grdUserCurve_CellEnter(object sender, DataGridViewCellEventArgs e)
