@@ -198,7 +198,7 @@ namespace AWT210PADTM
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
                             // code 33, the accepted range is -4 to 302. For any other code, a
                             // temperature edit is neither converted nor pushed.
-                            if (intTempUnit == 1001)
+                            if (intTempUnit == Constants.TEMPERATURE_DEGC)
                             {
                                 if (j >= -20 && j <= 150)
                                 {
@@ -387,11 +387,11 @@ namespace AWT210PADTM
         public void FillGrid()
         {
             int unitCode = Convert.ToInt32(this.DTGItems.GetItemCurrentValue("PH_SECONDARY_VALUE_UNIT_1", true), objCurrentCultureInfo.NumberFormat);
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_C");
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_F");
             }
@@ -1208,7 +1208,7 @@ namespace AWT210PADTM
                             // other than 1001 and 1002 leave nOldTempVal unchanged, so no
                             // conversion runs for them.
                             intTempUnit = Convert.ToInt32(this.DTGItems.GetItemCurrentValue(item.ItemName, true), this.objCurrentCultureInfo.NumberFormat);
-                            if (intTempUnit != 1001 && intTempUnit != 1002)
+                            if (intTempUnit != Constants.TEMPERATURE_DEGC && intTempUnit != Constants.TEMPERATURE_DEGF)
                             {
                                 break;
                             }
@@ -1492,11 +1492,11 @@ namespace AWT210PADTM
         {
             int unitCode = Convert.ToInt32(this.DTGItems.GetItemCurrentValue("PH_SECONDARY_VALUE_UNIT_1", true), objCurrentCultureInfo.NumberFormat);
 
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_C");
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_F");
             }
@@ -1513,14 +1513,14 @@ namespace AWT210PADTM
                     // the thread culture.
                     double temp = Convert.ToDouble(arrGrdView[i][0, j].Value);
 
-                    if (unitCode == 1001)
+                    if (unitCode == Constants.TEMPERATURE_DEGC)
                     {
                         double retVal = ReCalculateDegrees(unitCode, temp);
 
                         this.DTGItems.PutItemValue("PH_USER_DEF_BUFF" + (i + 1) + "_TEMP_VAL_index_" + j + "", retVal);
                         arrGrdView[i][0, j].Value = Convert.ToString(retVal, this.objDefaultCultureInfo.NumberFormat);
                     }
-                    else if (unitCode == 1002)
+                    else if (unitCode == Constants.TEMPERATURE_DEGF)
                     {
                         double retVal = ReCalculateDegrees(unitCode, temp);
 
@@ -1569,12 +1569,12 @@ namespace AWT210PADTM
         {
             double retVal = 0.0;
 
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 // Degree Celcius
                 retVal = ((dbValue - 32) * 0.555555);
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 // Degree Fahrenhiet
                 retVal = ((dbValue * 1.8) + 32);

@@ -266,16 +266,16 @@ namespace AWT210PADTM
             // Field visibility follows the cached measurement type. Value 111 enables the
             // sensor-type field, and 117 enables the valence, magnitude, end mV and PV unit
             // fields.
-            pHSensorType.Visible = _measurementPhanalyzerTypePh == 111;
+            pHSensorType.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_PH;
             // Isopotential point and asymmetric potential appear only for type 111 combined with
             // sensor type 2.
-            IsopotentialPoint.Visible = _measurementPhanalyzerTypePh == 111 && _measurementPhpHSensor == 2;
-            AsymmetricPot.Visible = _measurementPhanalyzerTypePh == 111 && _measurementPhpHSensor == 2;
-            Valence.Visible = _measurementPhanalyzerTypePh == 117;
-            txtEndmV1.Visible = _measurementPhanalyzerTypePh == 117;
-            Magnitudes.Visible = _measurementPhanalyzerTypePh == 117;
-            EndMagnitude.Visible = _measurementPhanalyzerTypePh == 117;
-            PVUnit.Visible = _measurementPhanalyzerTypePh == 117;
+            IsopotentialPoint.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_PH && _measurementPhpHSensor == 2;
+            AsymmetricPot.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_PH && _measurementPhpHSensor == 2;
+            Valence.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
+            txtEndmV1.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
+            Magnitudes.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
+            EndMagnitude.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
+            PVUnit.Visible = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
 
             // TempCompType and cmbTempCompAuto sit at the same position, so exactly one of them is
             // visible. Value 0 shows the manual combo, and any other value shows the auto combo.
@@ -295,8 +295,8 @@ namespace AWT210PADTM
             // The solution coefficient fields appear only for compensation type 2. The pH
             // coefficient is shown for type 111 and the mV coefficient for any other type, so at
             // most one of the two is shown.
-            pHSolnCoeff.Visible = (_measurementPhanalyzerTypePh == 111) && (_mvMeasurementTempCompType == 2);
-            mVSolnCoeff.Visible = (_measurementPhanalyzerTypePh != 111) && (_mvMeasurementTempCompType == 2);
+            pHSolnCoeff.Visible = (_measurementPhanalyzerTypePh == Constants.ANALYZER_PH) && (_mvMeasurementTempCompType == 2);
+            mVSolnCoeff.Visible = (_measurementPhanalyzerTypePh != Constants.ANALYZER_PH) && (_mvMeasurementTempCompType == 2);
         }
 
         private void Cleanup()

@@ -288,7 +288,7 @@ namespace AWT210PADTM
                     // The limits go in before the rescaled offset is written, so the new value is
                     // judged against the range for the new unit. 40 and 72 are the same span in
                     // the two units: 40 × 9/5 = 72.
-                    if (currTempUnit == 1001)
+                    if (currTempUnit == Constants.TEMPERATURE_DEGC)
                     {
                         DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), 40.0);
                         DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), -40.0);
@@ -297,7 +297,7 @@ namespace AWT210PADTM
                             dbTempOffset);
                         DTGItems.PutItemValue(GetTempOffsetObject(), recalulateValue);
                     }
-                    else if (currTempUnit == 1002)
+                    else if (currTempUnit == Constants.TEMPERATURE_DEGF)
                     {
                         DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), 72.0);
                         DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), -72.0);
@@ -475,9 +475,9 @@ namespace AWT210PADTM
 
             // Unit code 1001 divides by 9/5 and 1002 multiplies by 9/5, so an offset of 9.0
             // becomes 5.0 under 1001 and 5.0 becomes 9.0 under 1002. Any other code returns 0.0.
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
                 dbRecalValue = dbValue / (9.0 / 5.0);
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
                 dbRecalValue = dbValue * (9.0 / 5.0);
 
             return dbRecalValue;
@@ -809,7 +809,7 @@ namespace AWT210PADTM
                           objCurrentCultureInfo.NumberFormat);
                             // Only unit codes 1001 and 1002 take part. Any other code leaves
                             // nOldTempVal unchanged, so it does not count as a change.
-                            if (iCurrentUnit == 1001 || iCurrentUnit == 1002)
+                            if (iCurrentUnit == Constants.TEMPERATURE_DEGC || iCurrentUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 // Acts only when the unit differs from the last one seen.
                                 // nOldTempVal starts at 32, so the first 1001 or 1002 after load
@@ -841,7 +841,7 @@ namespace AWT210PADTM
                         case "EC_SECONDARY_VALUE_UNIT_1":
                             iCurrentUnit = Convert.ToInt32(DTGItems.GetItemCurrentValue("EC_SECONDARY_VALUE_UNIT_1", true),
                           objCurrentCultureInfo.NumberFormat);
-                            if (iCurrentUnit == 1001 || iCurrentUnit == 1002)
+                            if (iCurrentUnit == Constants.TEMPERATURE_DEGC || iCurrentUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 if (!iCurrentUnit.Equals(nOldTempVal) && nOldTempVal != 0)
                                 {
@@ -865,7 +865,7 @@ namespace AWT210PADTM
                         case "TC_SECONDARY_VALUE_UNIT_1":
                             iCurrentUnit = Convert.ToInt32(DTGItems.GetItemCurrentValue("TC_SECONDARY_VALUE_UNIT_1", true),
                          objCurrentCultureInfo.NumberFormat);
-                            if (iCurrentUnit == 1001 || iCurrentUnit == 1002)
+                            if (iCurrentUnit == Constants.TEMPERATURE_DEGC || iCurrentUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 if (!iCurrentUnit.Equals(nOldTempVal) && nOldTempVal != 0)
                                 {
@@ -888,7 +888,7 @@ namespace AWT210PADTM
                         case "TE_SECONDARY_VALUE_UNIT_1":
                             iCurrentUnit = Convert.ToInt32(DTGItems.GetItemCurrentValue("TE_SECONDARY_VALUE_UNIT_1", true),
                           objCurrentCultureInfo.NumberFormat);
-                            if (iCurrentUnit == 1001 || iCurrentUnit == 1002)
+                            if (iCurrentUnit == Constants.TEMPERATURE_DEGC || iCurrentUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 if (!iCurrentUnit.Equals(nOldTempVal) && nOldTempVal != 0)
                                 {

@@ -404,12 +404,12 @@ namespace AWT210PADTM
             switch(unitValue)
             {
                 //celsius
-                case 1001:
+                case Constants.TEMPERATURE_DEGC:
                     txtManualTemp2.ToolTipText = "-20...+300";
                     txtReferenceTemp3.ToolTipText = "-20...+200";
                     break;
                 //fahrenheit
-                case 1002:
+                case Constants.TEMPERATURE_DEGF:
                     txtManualTemp2.ToolTipText = "-4...+572";
                     txtReferenceTemp3.ToolTipText = "-4...+392";
                     break;

@@ -219,12 +219,12 @@ namespace AWT210PADTM
         {
             // Only 1001 and 1002 change the tooltips; any other unit code leaves the previous
             // range text in place.
-            if (unitValue == 1001) // for °C unit.
+            if (unitValue == Constants.TEMPERATURE_DEGC) // for °C unit.
             {
                 this.txtManaualTemp2.ToolTipText = "-20...+300";
                 this.txtReferenceTemp2.ToolTipText = "-4...+392";
             }
-            if (unitValue == 1002) // for °F unit.
+            if (unitValue == Constants.TEMPERATURE_DEGF) // for °F unit.
             {
                 this.txtManaualTemp2.ToolTipText = "-4...+572";
                 this.txtReferenceTemp2.ToolTipText = "25...738";

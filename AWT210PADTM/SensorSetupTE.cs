@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Jigfdt.Fdt100;
 using System.Globalization;
 using DRAVEVIO.DTM500.Library;
+using AWT210PASAV;
 
 
 namespace AWT210PADTM
@@ -257,12 +258,12 @@ namespace AWT210PADTM
         /// </summary>
         internal void UnitChanged(uint unitValue)
         {
-            if (unitValue == 1001u)            
+            if (unitValue == Constants.TEMPERATURE_DEGC)            
             {
                 this.txtManaualTemp1.ToolTipText = "-20...+300";
                 this.txtReferenceTemp1.ToolTipText = "-4...+392";
             }
-            if (unitValue == 1002u)            
+            if (unitValue == Constants.TEMPERATURE_DEGF)            
             {
                 this.txtManaualTemp1.ToolTipText = "-4...+572";
                 this.txtReferenceTemp1.ToolTipText = "25...738";

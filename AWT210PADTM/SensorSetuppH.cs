@@ -44,10 +44,10 @@ namespace AWT210PADTM
         {
             switch (unitValue)
             {
-                case 1001:
+                case Constants.TEMPERATURE_DEGC:
                     txtManualTemp2.ToolTipText = "-20...+300";
                     break;
-                case 1002:
+                case Constants.TEMPERATURE_DEGF:
                     txtManualTemp2.ToolTipText = "-4...+572";
                     break;
             }
@@ -115,8 +115,8 @@ namespace AWT210PADTM
         /// </summary>
         private void SetRules()
         {
-            bool ph = _measurementPhanalyzerTypePh == 111;
-            bool concentration = _measurementPhanalyzerTypePh == 117;
+            bool ph = _measurementPhanalyzerTypePh == Constants.ANALYZER_PH;
+            bool concentration = _measurementPhanalyzerTypePh == Constants.ANALYZER_ION_CONC;
             bool manual = _mvMeasurementTempCompType == 0;
             cmbPhSensorType4.Visible = ph;
             txtIsopotentialPoint2.Visible = ph && _measurementPhpHSensor == 2;
