@@ -200,7 +200,7 @@ namespace AWT210PADTM
                             // temperature edit is neither converted nor pushed.
                             if (intTempUnit == Constants.TEMPERATURE_DEGC)
                             {
-                                if (j >= -20 && j <= 150)
+                                if (j >= Constants.MINLIMIT_DEGC_BUFFTAB && j <= Constants.MAXLIMIT_DEGC_BUFFTAB)
                                 {
                                     arrGrdView[intIndex].CurrentCell.Value = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
                                     this.OnCellChanged(intIndex + 1, e.ColumnIndex, e.RowIndex);
@@ -213,7 +213,7 @@ namespace AWT210PADTM
                             }
                             else if (intTempUnit == 33)
                             {
-                                if (j >= -4 && j <= 302)
+                                if (j >= Constants.MINLIMIT_DEGF_BUFFTAB && j <= Constants.MAXLIMIT_DEGF_BUFFTAB)
                                 {
                                     arrGrdView[intIndex].CurrentCell.Value = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
                                     this.OnCellChanged(intIndex + 1, e.ColumnIndex, e.RowIndex);
@@ -1572,12 +1572,12 @@ namespace AWT210PADTM
             if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 // Degree Celcius
-                retVal = ((dbValue - 32) * 0.555555);
+                retVal = ((dbValue - Constants.CONVERSIONFACTOR_CONSTANT) * Constants.CONVERSIONFACTOR_FARENHEIT);
             }
             else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 // Degree Fahrenhiet
-                retVal = ((dbValue * 1.8) + 32);
+                retVal = ((dbValue * Constants.CONVERSIONFACTOR_CETIGRATES) + Constants.CONVERSIONFACTOR_CONSTANT);
             }
             return retVal;
         }

@@ -290,8 +290,8 @@ namespace AWT210PADTM
                     // the two units: 40 × 9/5 = 72.
                     if (currTempUnit == Constants.TEMPERATURE_DEGC)
                     {
-                        DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), 40.0);
-                        DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), -40.0);
+                        DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), Constants.MAXLIMIT_DEGC_TEMPOFFST);
+                        DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), Constants.MINLIMIT_DEGC_TEMPOFFST);
                         Double recalulateValue = ReCalculateDegrees(
                             currTempUnit,
                             dbTempOffset);
@@ -299,8 +299,8 @@ namespace AWT210PADTM
                     }
                     else if (currTempUnit == Constants.TEMPERATURE_DEGF)
                     {
-                        DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), 72.0);
-                        DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), -72.0);
+                        DTGItems.PutItemValue("&&CurrentLimitMax&&" + GetTempOffsetObject(), Constants.MAXLIMIT_DEGF_TEMPOFFST);
+                        DTGItems.PutItemValue("&&CurrentLimitMin&&" + GetTempOffsetObject(), Constants.MINLIMIT_DEGF_TEMPOFFST);
                         Double recalulateValue = ReCalculateDegrees(
                             currTempUnit,
                             dbTempOffset);
