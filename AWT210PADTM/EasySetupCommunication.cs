@@ -97,7 +97,7 @@ namespace AWT210PADTM
         /// Always reports true. ActiveX closing is limited to pages flagged through
         /// IsLaunchedFromEasySetUp.
         /// </summary>
-        public bool PrepareToRelease() //Fix for DTM_STD_REQ_049, 050
+        public bool PrepareToRelease()
         {
             //Close ActiveX since Applet's Form Unload is not Raised because of FDT Issue.
             if (_isLaunchedfromEasySetup)

@@ -83,7 +83,7 @@ namespace AWT210PADTM
             ItemManager.fncRegisterView(screen);
         }
 
-        /// <summary>Joins the steps written for the names the first commit has no class for (CalibrationStep).</summary>
+        /// <summary>Joins the CalibrationStep screens, the steps that have no screen class of their own.</summary>
         private protected void Join(params CalibrationStep[] steps)
         {
             foreach (CalibrationStep step in steps)

@@ -9,7 +9,7 @@ using DRAVEVIO.DTM500.Library;
 namespace AWT210PADTM
 {
     /// <summary>
-    /// Base of the calibration steps the first commit names only by their CalEventArgs name (AutoBuffSeq1,
+    /// Base of the calibration steps known only by their CalEventArgs name (AutoBuffSeq1,
     /// OnePtCalSeq3, TwoPtCalSeq8, ...): a group of message lines, device values and buttons, top to bottom, and the
     /// steps its sibling screens each write out: put the calibration mode and status of a board and run its write
     /// sequence, run a sequence and go on when it ends, poll an item, and request the next screen by name.
@@ -84,7 +84,7 @@ namespace AWT210PADTM
 
         /// <summary>
         /// Adds a device value with its caption and unit (an item or the unit text); editable values are not polled
-        /// (the first-commit screens leave shown values editable too).
+        /// (the sibling screen classes leave shown values editable too).
         /// BOARD in the names stands for the board's prefix; no item name shows the primary value.
         /// </summary>
         protected DTGLabelTextUnit AddValue(string captionId, string item, string unit, bool editable = false)
