@@ -24,7 +24,7 @@ namespace AWT210PADTM
         private bool bUserCrv1Enabled;
         private bool bUserCrv2Enabled;
         private bool bWriteSequence;
-        private int dblTmp;
+        private int intTempUnit;
         private double dblVal;
         private DataGridView DgvGridview;
         private DataGridView DgvTempGridView;
@@ -50,7 +50,7 @@ namespace AWT210PADTM
         private string strCellValue = "0";
         private string strSensorType;
         private string strTempUnit;
-        private EventHandler<CalEventArgs> ce;
+        private EventHandler<CalEventArgs> m_OnShowGUI;
         private const string COMPONENT_NAME = "awt210-pH Auto Buffer etup";
         private const int VALIDATE_OK = 0;
         private const int VALIDATE_NOT_MONOTONE = 1;
@@ -94,35 +94,35 @@ namespace AWT210PADTM
 
         /// <summary>
         /// Handlers are combined and removed in a lock-free compare-exchange loop. When another
-        /// thread replaced ce between the read and the swap, the loop retries with the newer list,
+        /// thread replaced m_OnShowGUI between the read and the swap, the loop retries with the newer list,
         /// so no subscription is lost.
         /// </summary>
         internal event EventHandler<CalEventArgs> OnShowGUI
         {
             add
             {
-                EventHandler<CalEventArgs> _hidepgevnt = ce;
-                EventHandler<CalEventArgs> _hidepgevnt2;
+                EventHandler<CalEventArgs> handler = m_OnShowGUI;
+                EventHandler<CalEventArgs> comparand;
                 do
                 {
-                    _hidepgevnt2 = _hidepgevnt;
-                    EventHandler<CalEventArgs> _newevnt = (EventHandler<CalEventArgs>)Delegate.Combine(_hidepgevnt2, value);
-                    _hidepgevnt = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ce, _newevnt, _hidepgevnt2);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Combine(comparand, value);
+                    handler = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (_hidepgevnt != _hidepgevnt2);
+                while (handler != comparand);
 
             }
             remove
             {
-                EventHandler<CalEventArgs> _hidepgevnt = ce;
-                EventHandler<CalEventArgs> _hidepgevnt2;
+                EventHandler<CalEventArgs> handler = m_OnShowGUI;
+                EventHandler<CalEventArgs> comparand;
                 do
                 {
-                    _hidepgevnt2 = _hidepgevnt;
-                    EventHandler<CalEventArgs> _newevnt = (EventHandler<CalEventArgs>)Delegate.Remove(_hidepgevnt2, value);
-                    _hidepgevnt = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref ce, _newevnt, _hidepgevnt2);
+                    comparand = handler;
+                    EventHandler<CalEventArgs> value2 = (EventHandler<CalEventArgs>)Delegate.Remove(comparand, value);
+                    handler = Interlocked.CompareExchange<EventHandler<CalEventArgs>>(ref m_OnShowGUI, value2, comparand);
                 }
-                while (_hidepgevnt != _hidepgevnt2);
+                while (handler != comparand);
 
             }
         }
@@ -158,11 +158,9 @@ namespace AWT210PADTM
         /// </summary>
         private int GetIndex(string ctrlName)
         {
-            int indexCtrlName = 0;
             int nameCount = ctrlName.Length;
             string i = ctrlName.Remove(0, nameCount - 1);
-            indexCtrlName = int.Parse(i, objCurrentCultInfo.NumberFormat) - 1;
-            return indexCtrlName;
+            return int.Parse(i, objCurrentCultInfo.NumberFormat) - 1;
         }
 
         void grdUserCurve_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -200,9 +198,9 @@ namespace AWT210PADTM
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
                             // code 33, the accepted range is -4 to 302. For any other code, a
                             // temperature edit is neither converted nor pushed.
-                            if (dblTmp == 1001)
+                            if (intTempUnit == Constants.TEMPERATURE_DEGC)
                             {
-                                if (j >= -20 && j <= 150)
+                                if (j >= Constants.MINLIMIT_DEGC_BUFFTAB && j <= Constants.MAXLIMIT_DEGC_BUFFTAB)
                                 {
                                     arrGrdView[intIndex].CurrentCell.Value = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
                                     this.OnCellChanged(intIndex + 1, e.ColumnIndex, e.RowIndex);
@@ -213,9 +211,9 @@ namespace AWT210PADTM
                                 }
 
                             }
-                            else if (dblTmp == 33)
+                            else if (intTempUnit == 33)
                             {
-                                if (j >= -4 && j <= 302)
+                                if (j >= Constants.MINLIMIT_DEGF_BUFFTAB && j <= Constants.MAXLIMIT_DEGF_BUFFTAB)
                                 {
                                     arrGrdView[intIndex].CurrentCell.Value = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
                                     this.OnCellChanged(intIndex + 1, e.ColumnIndex, e.RowIndex);
@@ -389,11 +387,11 @@ namespace AWT210PADTM
         public void FillGrid()
         {
             int unitCode = Convert.ToInt32(this.DTGItems.GetItemCurrentValue("PH_SECONDARY_VALUE_UNIT_1", true), objCurrentCultureInfo.NumberFormat);
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_C");
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_F");
             }
@@ -636,19 +634,19 @@ namespace AWT210PADTM
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            if (this.ce != null)
+            if (this.m_OnShowGUI != null)
             {
                 if (this.InvokeRequired)
                 {
                     MethodInvoker objEventRUC = delegate()
                     {
-                        this.ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                        this.m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                     };
                     this.BeginInvoke(objEventRUC);
                 }
                 else
                 {
-                    this.ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                    this.m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                 }
             }
         }
@@ -985,38 +983,38 @@ namespace AWT210PADTM
                 case 8:
                 case 11:
                     {
-                        if (ce != null)
+                        if (m_OnShowGUI != null)
                         {
                             if (this.InvokeRequired)
                             {
                                 MethodInvoker objEvent = delegate()
                                 {
-                                    ce(this, new CalEventArgs("AutoBuffSeq1", false));
+                                    m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1", false));
                                 };
                                 this.BeginInvoke(objEvent);
                             }
                             else
                             {
-                                ce(this, new CalEventArgs("AutoBuffSeq1",false));
+                                m_OnShowGUI(this, new CalEventArgs("AutoBuffSeq1",false));
                             }
                         }
                         break;
                     }
                 default:
                     {
-                        if (ce != null)
+                        if (m_OnShowGUI != null)
                         {
                             if (this.InvokeRequired)
                             {
                                 MethodInvoker objEvent = delegate()
                                 {
-                                    ce(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
+                                    m_OnShowGUI(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
                                 };
                                 this.BeginInvoke(objEvent);
                             }
                             else
                             {
-                                ce(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
+                                m_OnShowGUI(this, new CalEventArgs("AutoBuffCal_NoSecSeq",false));
                             }
 
                         }
@@ -1205,23 +1203,23 @@ namespace AWT210PADTM
                     case "EC_SECONDARY_VALUE_UNIT_1":
                     case "PH_SECONDARY_VALUE_UNIT_1":
                         {
-                            // dblTmp keeps the unit code of the last unit notification, and the
+                            // intTempUnit keeps the unit code of the last unit notification, and the
                             // temperature range check in grdUserCurve_CellEndEdit reads it. Codes
                             // other than 1001 and 1002 leave nOldTempVal unchanged, so no
                             // conversion runs for them.
-                            dblTmp = Convert.ToInt32(this.DTGItems.GetItemCurrentValue(item.ItemName, true), this.objCurrentCultureInfo.NumberFormat);
-                            if (dblTmp != 1001 && dblTmp != 1002)
+                            intTempUnit = Convert.ToInt32(this.DTGItems.GetItemCurrentValue(item.ItemName, true), this.objCurrentCultureInfo.NumberFormat);
+                            if (intTempUnit != Constants.TEMPERATURE_DEGC && intTempUnit != Constants.TEMPERATURE_DEGF)
                             {
                                 break;
                             }
                             // The grid temperatures are converted only when the unit really
                             // changes and a previous unit is known. nOldTempVal starts at 0, so
                             // the first 1001 or 1002 notification only takes the unit.
-                            if (!dblTmp.Equals(this.nOldTempVal) && this.nOldTempVal != 0)
+                            if (!intTempUnit.Equals(this.nOldTempVal) && this.nOldTempVal != 0)
                             {
                                 this.ApplyTempLimitBussinessLogic();
                             }
-                            this.nOldTempVal = dblTmp;
+                            this.nOldTempVal = intTempUnit;
                             break;
                         }
 
@@ -1494,11 +1492,11 @@ namespace AWT210PADTM
         {
             int unitCode = Convert.ToInt32(this.DTGItems.GetItemCurrentValue("PH_SECONDARY_VALUE_UNIT_1", true), objCurrentCultureInfo.NumberFormat);
 
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_C");
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 this.strTempUnit = this.objAlwaysView.LoadResString("ENUM_UNIT_DEG_F");
             }
@@ -1515,14 +1513,14 @@ namespace AWT210PADTM
                     // the thread culture.
                     double temp = Convert.ToDouble(arrGrdView[i][0, j].Value);
 
-                    if (unitCode == 1001)
+                    if (unitCode == Constants.TEMPERATURE_DEGC)
                     {
                         double retVal = ReCalculateDegrees(unitCode, temp);
 
                         this.DTGItems.PutItemValue("PH_USER_DEF_BUFF" + (i + 1) + "_TEMP_VAL_index_" + j + "", retVal);
                         arrGrdView[i][0, j].Value = Convert.ToString(retVal, this.objDefaultCultureInfo.NumberFormat);
                     }
-                    else if (unitCode == 1002)
+                    else if (unitCode == Constants.TEMPERATURE_DEGF)
                     {
                         double retVal = ReCalculateDegrees(unitCode, temp);
 
@@ -1571,15 +1569,15 @@ namespace AWT210PADTM
         {
             double retVal = 0.0;
 
-            if (unitCode == 1001)
+            if (unitCode == Constants.TEMPERATURE_DEGC)
             {
                 // Degree Celcius
-                retVal = ((dbValue - 32) * 0.555555);
+                retVal = ((dbValue - Constants.CONVERSIONFACTOR_CONSTANT) * Constants.CONVERSIONFACTOR_FARENHEIT);
             }
-            else if (unitCode == 1002)
+            else if (unitCode == Constants.TEMPERATURE_DEGF)
             {
                 // Degree Fahrenhiet
-                retVal = ((dbValue * 1.8) + 32);
+                retVal = ((dbValue * Constants.CONVERSIONFACTOR_CETIGRATES) + Constants.CONVERSIONFACTOR_CONSTANT);
             }
             return retVal;
         }

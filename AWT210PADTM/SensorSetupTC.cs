@@ -17,7 +17,7 @@ namespace AWT210PADTM
 	    #region TC
 
         private bool _connectState;
-        private uint _mEasurementtCconcSolution;
+        private uint _measurementTcConcSolution;
 	    private uint _measurementTeanalyzerTypeTc;
         private uint _mvMeasurementtempAutoTCOption;
 	    private uint _mvMeasurementTempCompType;
@@ -104,7 +104,7 @@ namespace AWT210PADTM
                     // conversion does not depend on the user's regional settings.
                     _measurementTeanalyzerTypeTc = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_MEASUREMENT_TYPE"), this.ObjCurrentCulture.NumberFormat);
                     break;
-                case "TC_CONCENTRATION_SOLUTION": _mEasurementtCconcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_CONCENTRATION_SOLUTION"), this.ObjCurrentCulture.NumberFormat);
+                case "TC_CONCENTRATION_SOLUTION": _measurementTcConcSolution = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_CONCENTRATION_SOLUTION"), this.ObjCurrentCulture.NumberFormat);
                     break;
                 case "TC_TEMP_COMP_TYPE": _mvMeasurementTempCompType = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("TC_TEMP_COMP_TYPE"), this.ObjCurrentCulture.NumberFormat);
                     break;
@@ -132,26 +132,26 @@ namespace AWT210PADTM
             _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             _appletItemManager = clsAppletItemManager;
             //Registering viewlets data items
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_MEASUREMENT_TYPE", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_MEASUREMENT_TYPE", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object TC_MEASUREMENT_TYPE");
             }
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_CONCENTRATION_SOLUTION", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_CONCENTRATION_SOLUTION", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object TC_CONCENTRATION_SOLUTION");
             }
 
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_TEMP_COMP_TYPE", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_TEMP_COMP_TYPE", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TE_TEMP_COMP_TYPE");
             }
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_AUTO_TC_OPTION", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "TC_AUTO_TC_OPTION", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TC_AUTO_TC_OPTION");
             }
             // This item is registered like the others but is not handled in NotifyChanged, so its
             // changes only trigger nothing beyond the logged registration.
-            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "Hart_dummy_254", (bool)false, DTGSVItemType.ENUMERATED) == null)
+            if (_objDtgItems.Register(DataTypeId.enumUNSIGNED8, "Hart_dummy_254", false, DTGSVItemType.ENUMERATED) == null)
             {
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object TC_AUTO_TC_OPTION");
             }
@@ -219,12 +219,12 @@ namespace AWT210PADTM
         {
             // Only 1001 and 1002 change the tooltips; any other unit code leaves the previous
             // range text in place.
-            if (unitValue == 1001) // for °C unit.
+            if (unitValue == Constants.TEMPERATURE_DEGC) // for °C unit.
             {
                 this.txtManaualTemp2.ToolTipText = "-20...+300";
                 this.txtReferenceTemp2.ToolTipText = "-4...+392";
             }
-            if (unitValue == 1002) // for °F unit.
+            if (unitValue == Constants.TEMPERATURE_DEGF) // for °F unit.
             {
                 this.txtManaualTemp2.ToolTipText = "-4...+572";
                 this.txtReferenceTemp2.ToolTipText = "25...738";
@@ -269,13 +269,13 @@ namespace AWT210PADTM
             cmbConductivityUnit.Visible = (_measurementTeanalyzerTypeTc == 113);
             //Concentration Solution
             this.cmbConcUnit2.Visible = (_measurementTeanalyzerTypeTc == 117) &&
-                (_mEasurementtCconcSolution == 4);
+                (_measurementTcConcSolution == 4);
             // The curve name, concentration unit and concentration curve all appear only when type
             // is 117 and the solution is 4.
-            this.txtConcCurveName1.Visible = (_measurementTeanalyzerTypeTc == 117) && _mEasurementtCconcSolution == 4;
+            this.txtConcCurveName1.Visible = (_measurementTeanalyzerTypeTc == 117) && _measurementTcConcSolution == 4;
             // Concentration Solution
             this.userCurveUserDefTCCurve2.Visible = (_measurementTeanalyzerTypeTc == 117) &&
-                (_mEasurementtCconcSolution == 4);
+                (_measurementTcConcSolution == 4);
             // Axis titles are reapplied on every pass so the curve control keeps these labels.
             this.userCurveUserDefTCCurve2.X_AxisTitle = "Conductivity";
             this.userCurveUserDefTCCurve2.Y_AxisTitle = "Concentration";
