@@ -187,7 +187,9 @@ namespace AWT210PADTM.Tests
             Assert.True(protection.Enabled);
 
             protection.PerformClick();
-            Until(() => device["PB_WRITE_LOCKING"] == "0");
+            // The next press starts from the value this run reads back, so it waits for the run's end too.
+            Until(() => device["PB_WRITE_LOCKING"] == "0"
+                && Convert.ToInt32(items.GetItemCurrentValue("&&Sequence_Progress&&WriteSoftwareWriteProtection_On")) == 100);
             protection.PerformClick();
             Until(() => device["PB_WRITE_LOCKING"] == "2457");
 
