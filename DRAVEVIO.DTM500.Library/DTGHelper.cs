@@ -410,11 +410,11 @@ namespace DRAVEVIO.DTM500.Library
                 else
                 {
                     sInputValue = sInputValue.Trim();
-                    // The text is cut near the first NUL, but only when the NUL is not the first
+                    // The text is cut at the first NUL, but only when the NUL is not the first
                     // character.
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     // Anything of two characters or less cannot carry a prefix and a digit, so it
                     // stays InvalidPar.
                     if (2 < sInputValue.Length) // simple test
@@ -510,7 +510,7 @@ namespace DRAVEVIO.DTM500.Library
                     sInputValue = sInputValue.Trim();
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     if (2 < sInputValue.Length) // simple test
                     {
                         iPos = sInputValue.IndexOf(HEXPREFIX);
@@ -601,7 +601,7 @@ namespace DRAVEVIO.DTM500.Library
                     sInputValue = sInputValue.Trim();
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     if (2 < sInputValue.Length) // simple test
                     {
                         iPos = sInputValue.IndexOf(HEXPREFIX);
@@ -1269,17 +1269,16 @@ namespace DRAVEVIO.DTM500.Library
                     i = sVal.IndexOf('\0', 0);        // search for null character
                     if (0 < i)
                     {
-                        sVal = sVal.Substring(0, i - 1);
+                        sVal = sVal.Substring(0, i);
                     }
                     if (2 < sVal.Length)            // simple test
                     {
                         i = sVal.IndexOf(HEXPREFIX, 0);
                         if (0 == i)                     // try parse hex value
                         {
-                            sVal = "&h" + sVal;    // try parse hex value
-                            if (int.TryParse(sVal, out lRet))
-                                lRet = Convert.ToInt32(sVal, CultureInfo.CurrentCulture);
-                            retval = GeneralCodes.OK;
+                            sVal = sVal.Remove(0, 2);    // try parse hex value
+                            if (int.TryParse(sVal, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out lRet))
+                                retval = GeneralCodes.OK;
                             return retval;
                         }
                         else                             // try parse bin value
@@ -1288,11 +1287,11 @@ namespace DRAVEVIO.DTM500.Library
                             if (0 == i)
                             {
                                 // A length of at most 34 means "0b" plus at most 32 binary digits.
-                                // Only "0" and "1" are accepted, and any other digit throws
-                                // ArithmeticException.
+                                // Only "0" and "1" are accepted; any other digit throws
+                                // ArithmeticException or FormatException, returned as InvalidPar.
                                 if (35 > sVal.Length) // test 34 chars without prefix
                                 {
-                                    if (byte.TryParse(sVal.Substring(2), out bytOne))
+                                    if (byte.TryParse(sVal.Substring(2, 1), out bytOne))
                                     {
                                         if (bytOne > 1)
                                         {
@@ -1317,7 +1316,7 @@ namespace DRAVEVIO.DTM500.Library
                                         }
                                         if (bUppBitSet)
                                         {
-                                            lRet = lRet | System.Convert.ToInt32(0x80000000);
+                                            lRet = lRet | unchecked((int)0x80000000);
                                         }
                                         retval = GeneralCodes.OK;
                                         return retval;
@@ -1339,6 +1338,16 @@ namespace DRAVEVIO.DTM500.Library
                 retval = GeneralCodes.InvalidPar;
             }
             catch (IndexOutOfRangeException ex)
+            {
+                objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
+                retval = GeneralCodes.InvalidPar;
+            }
+            catch (ArithmeticException ex)
+            {
+                objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
+                retval = GeneralCodes.InvalidPar;
+            }
+            catch (FormatException ex)
             {
                 objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
                 retval = GeneralCodes.InvalidPar;

@@ -111,5 +111,37 @@ namespace AWT210PADTM.Tests
             Assert.Equal(string.Empty, StatusHelper.GetInstance.DisplayDescription("7", root, "EXPANDED"));
             Directory.Delete(root, true);
         }
+
+        [Theory]
+        [InlineData("0x1A", GeneralCodes.OK, 26)]
+        [InlineData("0xFFFFFFFF", GeneralCodes.OK, -1)]
+        [InlineData("0xZZ", GeneralCodes.InvalidPar, null)]
+        [InlineData("0b101", GeneralCodes.OK, 5)]
+        [InlineData("0b10000000000000000000000000000011", GeneralCodes.OK, int.MinValue + 3)]
+        [InlineData("0b11111111111111111111111111111111", GeneralCodes.OK, -1)]
+        [InlineData("0b12", GeneralCodes.InvalidPar, null)]
+        [InlineData("0b1a", GeneralCodes.InvalidPar, null)]
+        public void StringToLongReadsHexAndBinaryPrefixes(string text, GeneralCodes code, int? expected)
+        {
+            int value = 7;
+            Assert.Equal(code, DTGHelper.StringToLong(text, ref value));
+            if (expected.HasValue)
+                Assert.Equal(expected.Value, value);
+        }
+
+        [Fact]
+        public void StringParsersCutAtTheNulAndKeepTheLastDigit()
+        {
+            int value = 0;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.StringToLong("0x1A\0\0", ref value));
+            Assert.Equal(26, value);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToLong("0x1A\0\0", ref value));
+            Assert.Equal(26, value);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToLong("0b101\0", CultureInfo.InvariantCulture, ref value));
+            Assert.Equal(5, value);
+            uint unsignedValue = 0;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToUint("0x1A\0", CultureInfo.InvariantCulture, ref unsignedValue));
+            Assert.Equal(26u, unsignedValue);
+        }
     }
 }
