@@ -687,7 +687,7 @@ namespace DRAVEVIO.DTM500.Library
                     // ConvertStringToAsciiIntern produces both forms.
                     int escPos = sInput.IndexOf('\\', iNextPos); // search for Esc character
 
-                    if (0 < escPos) // found Esc
+                    if (0 <= escPos) // found Esc
                     {
                         rstr = rstr + sInput.Substring(iNextPos, escPos - iNextPos); // copy substring
                         if (0 == string.Compare("\\", sInput.Substring(escPos + 1, 1))) // test + 
@@ -699,12 +699,13 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             // Putting "1" in front of the four hex digits gives a value of at
                             // least 0x10000 whenever the digits are valid hex, so bit 16 serves as
-                            // a success marker. Invalid hex throws FormatException, which is
-                            // caught below and returned as FormatError.
+                            // a success marker, and masking with 65535 gives the character. Invalid
+                            // hex throws FormatException, which is caught below and returned as
+                            // FormatError.
                             int iCharCode = Convert.ToInt32("1" + sInput.Substring(escPos + 1, 4), 16);
                             if (0 < (iCharCode & 65536)) // D800..DBFF so far,other constrollled later
                             {
-                                iCharCode = Convert.ToInt32(sInput.Substring(escPos + 1, 4));
+                                iCharCode = (iCharCode & 65535);
                                 rstr = rstr + char.ConvertFromUtf32(iCharCode);
                                 iNextPos = escPos + 5;
                             }
@@ -771,7 +772,7 @@ namespace DRAVEVIO.DTM500.Library
                 do
                 {
                     int escPos = sInput.IndexOf('\\', iNextPos);
-                    if (0 < escPos)
+                    if (0 <= escPos)
                     {
                         rstr = rstr + sInput.Substring(iNextPos, escPos - iNextPos);
                         if (0 == string.Compare("\\", sInput.Substring(escPos + 1, 1)))

@@ -143,5 +143,24 @@ namespace AWT210PADTM.Tests
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToUint("0x1A\0", CultureInfo.InvariantCulture, ref unsignedValue));
             Assert.Equal(26u, unsignedValue);
         }
+
+        [Fact]
+        public void EscapedTextDecodesHexEscapesAnywhereAndRoundTrips()
+        {
+            string[,] cases = { { "a\\000ab", "a\nb" }, { "x\\0041", "xA" }, { "\\\\ab", "\\ab" }, { "\\20ac\\0009", "\u20ac\t" } };
+            for (int i = 0; i < cases.GetLength(0); i++)
+            {
+                string decoded = null;
+                Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToStringIntern(cases[i, 0], ref decoded));
+                Assert.Equal(cases[i, 1], decoded);
+                string encoded = null;
+                DTGHelper.ConvertStringToAsciiIntern(cases[i, 1], ref encoded);
+                Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToStringIntern(encoded, ref decoded));
+                Assert.Equal(cases[i, 1], decoded);
+            }
+            byte[] octets = null;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToOctetsIntern("\\0aA", ref octets));
+            Assert.Equal(new byte[] { 10, 65 }, octets);
+        }
     }
 }
