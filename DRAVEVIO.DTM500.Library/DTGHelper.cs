@@ -1867,17 +1867,16 @@ namespace DRAVEVIO.DTM500.Library
             GeneralCodes eRetVal = ddm.GetEnumerationData(sEnm, out sEnmString, out enm_def);
             if (eRetVal == GeneralCodes.OK)
             {
-                // Positions index the keys in dictionary enumeration order. A position outside 0
-                // to Count - 1 throws IndexOutOfRangeException. A failed lookup returns 0, which
-                // cannot be told apart from a real value of 0.
+                // Positions index the keys in dictionary enumeration order. A position past
+                // Count - 1 returns -1, as does a failed lookup; FncEnumPosFromVal stops at -1.
                 int[] enmStrVal = new int[enm_def.Keys.Count];
                 enm_def.Keys.CopyTo(enmStrVal, 0);
 
-                return (enmStrVal[iPos]);
+                return (iPos < enmStrVal.Length ? enmStrVal[iPos] : -1);
             }
             else
             {
-                return 0;
+                return -1;
             }
         }
 

@@ -162,5 +162,17 @@ namespace AWT210PADTM.Tests
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToOctetsIntern("\\0aA", ref octets));
             Assert.Equal(new byte[] { 10, 65 }, octets);
         }
+
+        [Fact]
+        public void EnumPositionIsMinusOneForAMissingValueOrEnumeration()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "enumpos" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<DD><Enumeration Name='E'><Entry Value='3'>a</Entry><Entry Value='7'>b</Entry></Enumeration></DD>");
+            DDManager ddm = new DDManager(file);
+            Assert.Equal(1, DTGHelper.FncEnumPosFromVal("E", ddm, 7));
+            Assert.Equal(-1, DTGHelper.FncEnumPosFromVal("E", ddm, 5));
+            Assert.Equal(-1, DTGHelper.FncEnumPosFromVal("missing", ddm, 0));
+            File.Delete(file);
+        }
     }
 }
