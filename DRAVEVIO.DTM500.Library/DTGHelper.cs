@@ -201,7 +201,7 @@ namespace DRAVEVIO.DTM500.Library
                 // Each nibble is one decimal digit, with the lowest nibble being the units. For
                 // example, 0x1234 (4660) yields 1234. A nibble of 10 or more stops the loop with
                 // InvalidPar.
-                while (0 < intInputValue)
+                while (0 != intInputValue)
                 {
                     btNibbleValue = System.Convert.ToByte(intInputValue & 15);
                     if (10 > btNibbleValue)

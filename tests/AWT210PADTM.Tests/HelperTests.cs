@@ -50,6 +50,8 @@ namespace AWT210PADTM.Tests
             double dbl;
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertBcdToDouble(0x1234, out dbl));
             Assert.Equal(1234, dbl);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertBcdToDouble(unchecked((int)0x98765432), out dbl));
+            Assert.Equal(98765432, dbl);
             Assert.Equal(GeneralCodes.InvalidPar, DTGHelper.ConvertBcdToDouble(0x1A, out dbl));
             int bcd;
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertDoubleToBcd(1234, out bcd));
