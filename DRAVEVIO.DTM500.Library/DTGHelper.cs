@@ -201,7 +201,7 @@ namespace DRAVEVIO.DTM500.Library
                 // Each nibble is one decimal digit, with the lowest nibble being the units. For
                 // example, 0x1234 (4660) yields 1234. A nibble of 10 or more stops the loop with
                 // InvalidPar.
-                while (0 < intInputValue)
+                while (0 != intInputValue)
                 {
                     btNibbleValue = System.Convert.ToByte(intInputValue & 15);
                     if (10 > btNibbleValue)
@@ -410,11 +410,11 @@ namespace DRAVEVIO.DTM500.Library
                 else
                 {
                     sInputValue = sInputValue.Trim();
-                    // The text is cut near the first NUL, but only when the NUL is not the first
+                    // The text is cut at the first NUL, but only when the NUL is not the first
                     // character.
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     // Anything of two characters or less cannot carry a prefix and a digit, so it
                     // stays InvalidPar.
                     if (2 < sInputValue.Length) // simple test
@@ -510,7 +510,7 @@ namespace DRAVEVIO.DTM500.Library
                     sInputValue = sInputValue.Trim();
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     if (2 < sInputValue.Length) // simple test
                     {
                         iPos = sInputValue.IndexOf(HEXPREFIX);
@@ -601,7 +601,7 @@ namespace DRAVEVIO.DTM500.Library
                     sInputValue = sInputValue.Trim();
                     iPos = sInputValue.IndexOf('\0');
                     if (0 < iPos)
-                        sInputValue = sInputValue.Substring(0, iPos - 1);
+                        sInputValue = sInputValue.Substring(0, iPos);
                     if (2 < sInputValue.Length) // simple test
                     {
                         iPos = sInputValue.IndexOf(HEXPREFIX);
@@ -687,7 +687,7 @@ namespace DRAVEVIO.DTM500.Library
                     // ConvertStringToAsciiIntern produces both forms.
                     int escPos = sInput.IndexOf('\\', iNextPos); // search for Esc character
 
-                    if (0 < escPos) // found Esc
+                    if (0 <= escPos) // found Esc
                     {
                         rstr = rstr + sInput.Substring(iNextPos, escPos - iNextPos); // copy substring
                         if (0 == string.Compare("\\", sInput.Substring(escPos + 1, 1))) // test + 
@@ -699,12 +699,13 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             // Putting "1" in front of the four hex digits gives a value of at
                             // least 0x10000 whenever the digits are valid hex, so bit 16 serves as
-                            // a success marker. Invalid hex throws FormatException, which is
-                            // caught below and returned as FormatError.
+                            // a success marker, and masking with 65535 gives the character. Invalid
+                            // hex throws FormatException, which is caught below and returned as
+                            // FormatError.
                             int iCharCode = Convert.ToInt32("1" + sInput.Substring(escPos + 1, 4), 16);
                             if (0 < (iCharCode & 65536)) // D800..DBFF so far,other constrollled later
                             {
-                                iCharCode = Convert.ToInt32(sInput.Substring(escPos + 1, 4));
+                                iCharCode = (iCharCode & 65535);
                                 rstr = rstr + char.ConvertFromUtf32(iCharCode);
                                 iNextPos = escPos + 5;
                             }
@@ -771,7 +772,7 @@ namespace DRAVEVIO.DTM500.Library
                 do
                 {
                     int escPos = sInput.IndexOf('\\', iNextPos);
-                    if (0 < escPos)
+                    if (0 <= escPos)
                     {
                         rstr = rstr + sInput.Substring(iNextPos, escPos - iNextPos);
                         if (0 == string.Compare("\\", sInput.Substring(escPos + 1, 1)))
@@ -1269,17 +1270,16 @@ namespace DRAVEVIO.DTM500.Library
                     i = sVal.IndexOf('\0', 0);        // search for null character
                     if (0 < i)
                     {
-                        sVal = sVal.Substring(0, i - 1);
+                        sVal = sVal.Substring(0, i);
                     }
                     if (2 < sVal.Length)            // simple test
                     {
                         i = sVal.IndexOf(HEXPREFIX, 0);
                         if (0 == i)                     // try parse hex value
                         {
-                            sVal = "&h" + sVal;    // try parse hex value
-                            if (int.TryParse(sVal, out lRet))
-                                lRet = Convert.ToInt32(sVal, CultureInfo.CurrentCulture);
-                            retval = GeneralCodes.OK;
+                            sVal = sVal.Remove(0, 2);    // try parse hex value
+                            if (int.TryParse(sVal, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out lRet))
+                                retval = GeneralCodes.OK;
                             return retval;
                         }
                         else                             // try parse bin value
@@ -1288,11 +1288,11 @@ namespace DRAVEVIO.DTM500.Library
                             if (0 == i)
                             {
                                 // A length of at most 34 means "0b" plus at most 32 binary digits.
-                                // Only "0" and "1" are accepted, and any other digit throws
-                                // ArithmeticException.
+                                // Only "0" and "1" are accepted; any other digit throws
+                                // ArithmeticException or FormatException, returned as InvalidPar.
                                 if (35 > sVal.Length) // test 34 chars without prefix
                                 {
-                                    if (byte.TryParse(sVal.Substring(2), out bytOne))
+                                    if (byte.TryParse(sVal.Substring(2, 1), out bytOne))
                                     {
                                         if (bytOne > 1)
                                         {
@@ -1317,7 +1317,7 @@ namespace DRAVEVIO.DTM500.Library
                                         }
                                         if (bUppBitSet)
                                         {
-                                            lRet = lRet | System.Convert.ToInt32(0x80000000);
+                                            lRet = lRet | unchecked((int)0x80000000);
                                         }
                                         retval = GeneralCodes.OK;
                                         return retval;
@@ -1339,6 +1339,16 @@ namespace DRAVEVIO.DTM500.Library
                 retval = GeneralCodes.InvalidPar;
             }
             catch (IndexOutOfRangeException ex)
+            {
+                objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
+                retval = GeneralCodes.InvalidPar;
+            }
+            catch (ArithmeticException ex)
+            {
+                objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
+                retval = GeneralCodes.InvalidPar;
+            }
+            catch (FormatException ex)
             {
                 objDTGDebuggerHelper.DTGDebugMessage(strComponentName, Severity.Warning, ex.Message + "\t" + ex.Source);
                 retval = GeneralCodes.InvalidPar;
@@ -1857,17 +1867,16 @@ namespace DRAVEVIO.DTM500.Library
             GeneralCodes eRetVal = ddm.GetEnumerationData(sEnm, out sEnmString, out enm_def);
             if (eRetVal == GeneralCodes.OK)
             {
-                // Positions index the keys in dictionary enumeration order. A position outside 0
-                // to Count - 1 throws IndexOutOfRangeException. A failed lookup returns 0, which
-                // cannot be told apart from a real value of 0.
+                // Positions index the keys in dictionary enumeration order. A position past
+                // Count - 1 returns -1, as does a failed lookup; FncEnumPosFromVal stops at -1.
                 int[] enmStrVal = new int[enm_def.Keys.Count];
                 enm_def.Keys.CopyTo(enmStrVal, 0);
 
-                return (enmStrVal[iPos]);
+                return (iPos < enmStrVal.Length ? enmStrVal[iPos] : -1);
             }
             else
             {
-                return 0;
+                return -1;
             }
         }
 

@@ -50,6 +50,8 @@ namespace AWT210PADTM.Tests
             double dbl;
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertBcdToDouble(0x1234, out dbl));
             Assert.Equal(1234, dbl);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertBcdToDouble(unchecked((int)0x98765432), out dbl));
+            Assert.Equal(98765432, dbl);
             Assert.Equal(GeneralCodes.InvalidPar, DTGHelper.ConvertBcdToDouble(0x1A, out dbl));
             int bcd;
             Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertDoubleToBcd(1234, out bcd));
@@ -110,6 +112,69 @@ namespace AWT210PADTM.Tests
             Assert.Equal("Good (condensed)", StatusHelper.GetInstance.DisplayDescription("128", root, "CONDENSED"));
             Assert.Equal(string.Empty, StatusHelper.GetInstance.DisplayDescription("7", root, "EXPANDED"));
             Directory.Delete(root, true);
+        }
+
+        [Theory]
+        [InlineData("0x1A", GeneralCodes.OK, 26)]
+        [InlineData("0xFFFFFFFF", GeneralCodes.OK, -1)]
+        [InlineData("0xZZ", GeneralCodes.InvalidPar, null)]
+        [InlineData("0b101", GeneralCodes.OK, 5)]
+        [InlineData("0b10000000000000000000000000000011", GeneralCodes.OK, int.MinValue + 3)]
+        [InlineData("0b11111111111111111111111111111111", GeneralCodes.OK, -1)]
+        [InlineData("0b12", GeneralCodes.InvalidPar, null)]
+        [InlineData("0b1a", GeneralCodes.InvalidPar, null)]
+        public void StringToLongReadsHexAndBinaryPrefixes(string text, GeneralCodes code, int? expected)
+        {
+            int value = 7;
+            Assert.Equal(code, DTGHelper.StringToLong(text, ref value));
+            if (expected.HasValue)
+                Assert.Equal(expected.Value, value);
+        }
+
+        [Fact]
+        public void StringParsersCutAtTheNulAndKeepTheLastDigit()
+        {
+            int value = 0;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.StringToLong("0x1A\0\0", ref value));
+            Assert.Equal(26, value);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToLong("0x1A\0\0", ref value));
+            Assert.Equal(26, value);
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToLong("0b101\0", CultureInfo.InvariantCulture, ref value));
+            Assert.Equal(5, value);
+            uint unsignedValue = 0;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertStringToUint("0x1A\0", CultureInfo.InvariantCulture, ref unsignedValue));
+            Assert.Equal(26u, unsignedValue);
+        }
+
+        [Fact]
+        public void EscapedTextDecodesHexEscapesAnywhereAndRoundTrips()
+        {
+            string[,] cases = { { "a\\000ab", "a\nb" }, { "x\\0041", "xA" }, { "\\\\ab", "\\ab" }, { "\\20ac\\0009", "\u20ac\t" } };
+            for (int i = 0; i < cases.GetLength(0); i++)
+            {
+                string decoded = null;
+                Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToStringIntern(cases[i, 0], ref decoded));
+                Assert.Equal(cases[i, 1], decoded);
+                string encoded = null;
+                DTGHelper.ConvertStringToAsciiIntern(cases[i, 1], ref encoded);
+                Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToStringIntern(encoded, ref decoded));
+                Assert.Equal(cases[i, 1], decoded);
+            }
+            byte[] octets = null;
+            Assert.Equal(GeneralCodes.OK, DTGHelper.ConvertAsciiToOctetsIntern("\\0aA", ref octets));
+            Assert.Equal(new byte[] { 10, 65 }, octets);
+        }
+
+        [Fact]
+        public void EnumPositionIsMinusOneForAMissingValueOrEnumeration()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "enumpos" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<DD><Enumeration Name='E'><Entry Value='3'>a</Entry><Entry Value='7'>b</Entry></Enumeration></DD>");
+            DDManager ddm = new DDManager(file);
+            Assert.Equal(1, DTGHelper.FncEnumPosFromVal("E", ddm, 7));
+            Assert.Equal(-1, DTGHelper.FncEnumPosFromVal("E", ddm, 5));
+            Assert.Equal(-1, DTGHelper.FncEnumPosFromVal("missing", ddm, 0));
+            File.Delete(file);
         }
     }
 }
