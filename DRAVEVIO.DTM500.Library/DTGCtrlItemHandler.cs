@@ -75,7 +75,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Registers objControl itself if it is an IRegUnregister, otherwise the ones beneath it.
-        /// The registration flag is left unchanged. Before Register has run, nothing is registered
+        /// A control that fails to register undoes every registration and clears the registration
+        /// flag, as a failed Register leaves it. Before Register has run, nothing is registered
         /// and Success is returned.
         /// </summary>
         public GeneralCodes RegisterDynamic(Control objControl)
@@ -335,10 +336,12 @@ namespace DRAVEVIO.DTM500.Library
 
                     if (dtgCtrl.Register(objView.AppletItemManager, objParent) != GeneralCodes.Success)
                     {
-                        // Undoes every control registered so far and empties both lists. The
+                        // Undoes every control registered so far, empties both lists and clears
+                        // the registration flag, so commit and discard report the failure. The
                         // failing control has not yet reached lstControlsOriginal, so it is not
                         // unregistered.
                         UnRegisterControls();
+                        blnRegisterstatus = false;
                         return false;
                     }
                     // Added only after a successful Register, so every entry here is a registered

@@ -120,5 +120,18 @@ namespace AWT210PADTM.Tests
             ((IRegUnregister)label).Register(manager, parent);
             Assert.Equal("7.00", label.Text);
         }
+
+        [Fact]
+        public void HandlerWhoseDynamicControlFailsToRegisterFailsItsCommit()
+        {
+            DTGCtrlItemHandler handler = Add(new DTGCtrlItemHandler());
+            DTGLabelTextUnit box = Add(new DTGLabelTextUnit { ObjectNameText = "PH_ISO_POTENTIAL" });
+            handler.Register(manager, parent);
+            Assert.Equal(GeneralCodes.Fail, handler.RegisterDynamic(Add(new DTGStatus { ObjectNameStatus = "NO_SUCH_ITEM" })));
+
+            box.Text = "6";
+            Assert.False(handler.CommitDataChanges());
+            Assert.NotEqual("6", Value("PH_ISO_POTENTIAL"));
+        }
     }
 }
