@@ -190,10 +190,9 @@ namespace AWT210PADTM
                     {
                         if (e.ColumnIndex == 0)
                         {
-                            // This conversion uses the thread culture, unlike the TryParse above,
-                            // which uses objCurrentCultInfo. The two can parse the same text
-                            // differently.
-                            double j = Convert.ToDouble(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString());
+                            // Parsed with objCurrentCultInfo, as the TryParse above and the value
+                            // stored below, so the range check sees the number that is stored.
+                            double j = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
 
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
                             // code 33, the accepted range is -4 to 302. For any other code, a
