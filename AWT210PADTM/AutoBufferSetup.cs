@@ -195,7 +195,7 @@ namespace AWT210PADTM
                             double j = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
 
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
-                            // code 33, the accepted range is -4 to 302. For any other code, a
+                            // code 1002, the accepted range is -4 to 302. For any other code, a
                             // temperature edit is neither converted nor pushed.
                             if (intTempUnit == Constants.TEMPERATURE_DEGC)
                             {
@@ -210,7 +210,7 @@ namespace AWT210PADTM
                                 }
 
                             }
-                            else if (intTempUnit == 33)
+                            else if (intTempUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 if (j >= Constants.MINLIMIT_DEGF_BUFFTAB && j <= Constants.MAXLIMIT_DEGF_BUFFTAB)
                                 {
