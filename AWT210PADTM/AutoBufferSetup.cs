@@ -1508,9 +1508,9 @@ namespace AWT210PADTM
                 for (int j = 0; j < 5; j++)
                 {
                     double val = Convert.ToDouble(this.DTGItems.GetItemCurrentValue("PH_USER_DEF_BUFF" + (i + 1) + "_TEMP_VAL_index_" + j + ""), this.objDefaultCultureInfo.NumberFormat);
-                    // The cell may hold en-US text from NotifyChanged, and it is parsed here with
-                    // the thread culture.
-                    double temp = Convert.ToDouble(arrGrdView[i][0, j].Value);
+                    // The cell may hold en-US text from NotifyChanged, so it is parsed here with
+                    // the same culture.
+                    double temp = Convert.ToDouble(arrGrdView[i][0, j].Value, this.objDefaultCultureInfo.NumberFormat);
 
                     if (unitCode == Constants.TEMPERATURE_DEGC)
                     {
