@@ -288,7 +288,7 @@ namespace AWT210PADTM
         {
             DgvGridview = (DataGridView)sender;
             intIndex = this.GetIndex(DgvGridview.Name);
-            strCellValue = arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString();
+            strCellValue = Convert.ToString(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value, this.objDefaultCultureInfo);
         }
 
         /// <summary>
