@@ -1745,10 +1745,11 @@ namespace AWT210PADTM
             double initR = 0.0;
             double tempR = 0.0;
 
-            // Cells are parsed with the en-US culture. A cell that does not parse counts as 0, so
-            // two rows left at 0 count as a double definition.
-            double.TryParse(GridView[0, 0].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempL);
-            double.TryParse(GridView[0, 1].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
+            // Cells are read and parsed with the en-US culture (an edited cell holds a number). A
+            // cell that does not parse counts as 0, so two rows left at 0 count as a double
+            // definition.
+            double.TryParse(Convert.ToString(GridView[0, 0].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempL);
+            double.TryParse(Convert.ToString(GridView[0, 1].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
 
             if (tempL == tempR)
             {
@@ -1756,8 +1757,8 @@ namespace AWT210PADTM
                 return retVal;
             }
 
-            double.TryParse(GridView[1, 0].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initL);
-            double.TryParse(GridView[1, 1].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
+            double.TryParse(Convert.ToString(GridView[1, 0].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initL);
+            double.TryParse(Convert.ToString(GridView[1, 1].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
 
             // The first two pH values fix the direction for the whole table. For example, 4.0 then
             // 7.0 sets ascending, after which 7.0 then 6.9 fails. Equal pH values later on are
@@ -1781,9 +1782,9 @@ namespace AWT210PADTM
             for (i = 2; i < 5; ++i)
             {
                 tempL = tempR;
-                double.TryParse(GridView[0, i].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
+                double.TryParse(Convert.ToString(GridView[0, i].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
                 initL = initR;
-                double.TryParse(GridView[1, i].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
+                double.TryParse(Convert.ToString(GridView[1, i].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
 
                 if (tempL == tempR)
                 {
