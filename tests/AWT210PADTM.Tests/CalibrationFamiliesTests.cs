@@ -307,5 +307,76 @@ namespace AWT210PADTM.Tests
             Assert.IsType<CondConcLoader>(Show(pvZero, "DTM_CAL_COND_CONCEN_CAL").Current);
             Assert.IsType<AutotBuffCalHoldOpCurrentPVZero>(Show(pvZero, "AutoBuffSeq1").Current);
         }
+
+        /// <summary>
+        /// On a system whose culture uses a decimal comma (the device culture stays en-US), the user-defined buffer
+        /// table takes an edited temperature as typed, converts the temperatures as shown on a unit change, and checks
+        /// and writes the edits in degF against the degF limits.
+        /// </summary>
+        [Fact]
+        public void BufferTableTemperaturesFollowEditsAndUnitChangesOnADecimalCommaSystem()
+        {
+            System.Globalization.CultureInfo system = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+            System.Globalization.CultureInfo thread = Thread.CurrentThread.CurrentCulture;
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture =
+                new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                items.PutItemValue("PH_USER_DEF_BUFF1_TEMP_VAL_index_0", 1.5);
+                DataGridView table1 = OpenBufferTable1();
+                Until(() => "1.5".Equals(table1[0, 0].Value), () => "" + table1[0, 0].Value);
+
+                EditTemperature(table1, 3, "25.5");
+                Assert.Equal(25.5, BufferTemperature(3));
+
+                items.PutItemValue("PH_SECONDARY_VALUE_UNIT_1", 1002);
+                Until(() => Math.Abs(BufferTemperature(3) - 77.9) < 0.001, () => "" + BufferTemperature(3));
+                Assert.Equal(34.7, BufferTemperature(0), 3);
+
+                EditTemperature(table1, 4, "400");
+                EditTemperature(table1, 1, "100");
+                Assert.Equal(new object[] { "86", 86.0, 100.0 }, new[] { table1[0, 4].Value, BufferTemperature(4), BufferTemperature(1) });
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = system;
+                Thread.CurrentThread.CurrentCulture = thread;
+            }
+        }
+
+        [Fact]
+        public void ABufferTableCellWithoutItsDeviceValueCanBeEdited()
+        {
+            DataGridView table1 = OpenBufferTable1();
+            Until(() => table1[0, 2].Value != null);
+            table1[0, 2].Value = null;
+
+            EditTemperature(table1, 2, "15");
+
+            Assert.Equal(15.0, BufferTemperature(2));
+        }
+
+        /// <summary>Opens the auto buffer setup with the user-defined buffer type and shows table 1.</summary>
+        private DataGridView OpenBufferTable1()
+        {
+            Play("PH_AUTO_CAL_BUFF_TYPE", 0);
+            AutoBufferSetup setup = Shows<AutoBufferSetup>(Open<AutoBufferLoader>("DTM_PERFORM_AUTO_BUFF_CAL"));
+            Click(setup, "btnUserDefSoln1");
+            return Find<DataGridView>(setup, "grdUserDefSoln1");
+        }
+
+        /// <summary>Types the text into the temperature cell of the row, as the user does, and ends the edit.</summary>
+        private static void EditTemperature(DataGridView table, int row, string text)
+        {
+            table.CurrentCell = table[0, row];
+            table.BeginEdit(true);
+            table.EditingControl.Text = text;
+            table.EndEdit();
+        }
+
+        private double BufferTemperature(int row)
+        {
+            return Convert.ToDouble(items.GetItemCurrentValue("PH_USER_DEF_BUFF1_TEMP_VAL_index_" + row));
+        }
     }
 }
