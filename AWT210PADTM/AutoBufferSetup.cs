@@ -190,13 +190,12 @@ namespace AWT210PADTM
                     {
                         if (e.ColumnIndex == 0)
                         {
-                            // This conversion uses the thread culture, unlike the TryParse above,
-                            // which uses objCurrentCultInfo. The two can parse the same text
-                            // differently.
-                            double j = Convert.ToDouble(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString());
+                            // Parsed with objCurrentCultInfo, as the TryParse above and the value
+                            // stored below, so the range check sees the number that is stored.
+                            double j = Convert.ToDouble(i, objCurrentCultInfo.NumberFormat);
 
                             // With unit code 1001, temperatures from -20 to 150 are accepted. With
-                            // code 33, the accepted range is -4 to 302. For any other code, a
+                            // code 1002, the accepted range is -4 to 302. For any other code, a
                             // temperature edit is neither converted nor pushed.
                             if (intTempUnit == Constants.TEMPERATURE_DEGC)
                             {
@@ -211,7 +210,7 @@ namespace AWT210PADTM
                                 }
 
                             }
-                            else if (intTempUnit == 33)
+                            else if (intTempUnit == Constants.TEMPERATURE_DEGF)
                             {
                                 if (j >= Constants.MINLIMIT_DEGF_BUFFTAB && j <= Constants.MAXLIMIT_DEGF_BUFFTAB)
                                 {
@@ -289,7 +288,7 @@ namespace AWT210PADTM
         {
             DgvGridview = (DataGridView)sender;
             intIndex = this.GetIndex(DgvGridview.Name);
-            strCellValue = arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value.ToString();
+            strCellValue = Convert.ToString(arrGrdView[intIndex][e.ColumnIndex, e.RowIndex].Value, this.objDefaultCultureInfo);
         }
 
         /// <summary>
@@ -1509,9 +1508,9 @@ namespace AWT210PADTM
                 for (int j = 0; j < 5; j++)
                 {
                     double val = Convert.ToDouble(this.DTGItems.GetItemCurrentValue("PH_USER_DEF_BUFF" + (i + 1) + "_TEMP_VAL_index_" + j + ""), this.objDefaultCultureInfo.NumberFormat);
-                    // The cell may hold en-US text from NotifyChanged, and it is parsed here with
-                    // the thread culture.
-                    double temp = Convert.ToDouble(arrGrdView[i][0, j].Value);
+                    // The cell may hold en-US text from NotifyChanged, so it is parsed here with
+                    // the same culture.
+                    double temp = Convert.ToDouble(arrGrdView[i][0, j].Value, this.objDefaultCultureInfo.NumberFormat);
 
                     if (unitCode == Constants.TEMPERATURE_DEGC)
                     {
@@ -1746,10 +1745,11 @@ namespace AWT210PADTM
             double initR = 0.0;
             double tempR = 0.0;
 
-            // Cells are parsed with the en-US culture. A cell that does not parse counts as 0, so
-            // two rows left at 0 count as a double definition.
-            double.TryParse(GridView[0, 0].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempL);
-            double.TryParse(GridView[0, 1].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
+            // Cells are read and parsed with the en-US culture (an edited cell holds a number). A
+            // cell that does not parse counts as 0, so two rows left at 0 count as a double
+            // definition.
+            double.TryParse(Convert.ToString(GridView[0, 0].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempL);
+            double.TryParse(Convert.ToString(GridView[0, 1].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
 
             if (tempL == tempR)
             {
@@ -1757,8 +1757,8 @@ namespace AWT210PADTM
                 return retVal;
             }
 
-            double.TryParse(GridView[1, 0].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initL);
-            double.TryParse(GridView[1, 1].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
+            double.TryParse(Convert.ToString(GridView[1, 0].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initL);
+            double.TryParse(Convert.ToString(GridView[1, 1].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
 
             // The first two pH values fix the direction for the whole table. For example, 4.0 then
             // 7.0 sets ascending, after which 7.0 then 6.9 fails. Equal pH values later on are
@@ -1782,9 +1782,9 @@ namespace AWT210PADTM
             for (i = 2; i < 5; ++i)
             {
                 tempL = tempR;
-                double.TryParse(GridView[0, i].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
+                double.TryParse(Convert.ToString(GridView[0, i].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out tempR);
                 initL = initR;
-                double.TryParse(GridView[1, i].Value.ToString(), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
+                double.TryParse(Convert.ToString(GridView[1, i].Value, this.objDefaultCultureInfo), NumberStyles.Any, this.objDefaultCultureInfo.NumberFormat, out initR);
 
                 if (tempL == tempR)
                 {
