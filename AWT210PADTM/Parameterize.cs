@@ -274,9 +274,12 @@ namespace AWT210PADTM
             var itfSequence = _objAppManager.GetISequenceInstance;
             List<string> recordsToClear;
             var retVal = itfSequence.GetAllRecordsOfSequence(@"Parameterize_Upload", out recordsToClear);
-            // Upload records are added only when the existing ones could be read.
+            // The upload records are replaced only when the existing ones could be read.
             if (retVal == RecSeqStatus.Success)
             {
+                // The old records are removed first, so repeated From Device clicks do not pile up
+                // duplicate records.
+                itfSequence.RemoveRecordsOfSequence(@"Parameterize_Upload", recordsToClear);
                 var seqData = new List<string>();
                 XmlNode xmlSeqNode = null;
                 switch (bdType)

@@ -298,5 +298,22 @@ namespace AWT210PADTM.Tests
             Assert.False(Find<Button>(b => b.Text == "Set Write Protection").Enabled);
             Assert.DoesNotContain(All(view).OfType<Button>(), b => b.Name == "btn3");
         }
+
+        [Fact]
+        public void FromDeviceKeepsOneSetOfUploadRecordsHoweverOftenItIsClicked()
+        {
+            Open(2, true);
+            ISequence sequences = dtm.FetchAppletItemmanager().GetISequenceInstance;
+            List<string> board, records;
+            sequences.GetAllRecordsOfSequence("Parameterize_Upload_Ph", out board);
+            foreach (string tag in new[] { "TANK1", "TANK2", "TANK3" })
+            {
+                device["PB_TAG_DESC"] = tag;
+                Header("tsBtnFromDev");
+                Until(() => Text("PB_TAG_DESC").Text == tag);
+                sequences.GetAllRecordsOfSequence("Parameterize_Upload", out records);
+                Assert.Equal(board, records.Where(r => r.Length > 0));
+            }
+        }
     }
 }
