@@ -1594,10 +1594,11 @@ namespace AWT210PADTM
                         _svItems.StartSequence(sequanceName);
                     }
                 }
-                else
+                else if (dlgResult == DialogResult.No)
                 {
                     // Answering No still downloads when the device is the source, because the
                     // committed values must reach the device. Only the database save is skipped.
+                    // Cancel downloads nothing and keeps the view open.
                     if (Math.Abs(_dblDataSet - 2) < double.Epsilon)
                     {
                         _svItems.StartSequence(sequanceName);

@@ -315,5 +315,44 @@ namespace AWT210PADTM.Tests
                 Assert.Equal(board, records.Where(r => r.Length > 0));
             }
         }
+
+        /// <summary>Clicks the button of that text in the next modal box (a message box) that opens.</summary>
+        private System.Windows.Forms.Timer Answer(string button)
+        {
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += (s, e) =>
+            {
+                Button answer = Application.OpenForms.Cast<Form>().Where(f => f != window && f.Visible)
+                    .SelectMany(f => All(f).OfType<Button>()).FirstOrDefault(b => b.Text == button);
+                if (answer == null)
+                    return;
+                watch.Stop();
+                answer.PerformClick();
+            };
+            watch.Start();
+            return watch;
+        }
+
+        [Theory]
+        [InlineData("Yes", true)]
+        [InlineData("No", true)]
+        [InlineData("Cancel", false)]
+        public void OkWithTheDeviceAsSourceDownloadsAndClosesUnlessTheSyncQuestionIsCancelled(string answer, bool downloadsAndCloses)
+        {
+            Open(2, true);
+            Header("tsbDev");
+            Until(() => Item("&&private&&CurrentSource") == "2");
+            Text("PB_TAG_DESC").Text = "TANK9";
+            using (Answer(answer))
+            {
+                Click("btn1");
+                if (downloadsAndCloses)
+                    Until(() => device["PB_TAG_DESC"] == "TANK9" && closed.Count == 1);
+                else
+                    Pump(1500);
+            }
+            Assert.Equal(downloadsAndCloses ? "TANK9" : "AWT210", device["PB_TAG_DESC"]);
+            Assert.Equal(downloadsAndCloses ? 1 : 0, closed.Count);
+        }
     }
 }
