@@ -844,6 +844,14 @@ namespace AWT210PADTM
                 // through the switch untouched.
                 if (objAppletItem.ItemName == "&&private&&Connect")
                 {
+                    // The notification arrives off the UI thread; the controls and nodes are
+                    // changed on it, so the notification is handled again there.
+                    if (InvokeRequired)
+                    {
+                        BeginInvoke(new MethodInvoker(() =>
+                            ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong)));
+                        return ViewResult.OK;
+                    }
                     //Get Connection state
                     _connectState = (ConnectState)Convert.ToInt16(_svItems.GetItemCurrentValue("&&private&&Connect"), ObjCurrentCultureInfo.NumberFormat);
 

@@ -354,5 +354,30 @@ namespace AWT210PADTM.Tests
             Assert.Equal(downloadsAndCloses ? "TANK9" : "AWT210", device["PB_TAG_DESC"]);
             Assert.Equal(downloadsAndCloses ? 1 : 0, closed.Count);
         }
+
+        [Fact]
+        public void ConnectingWhileOpenChangesTheControlsOnTheUIThread()
+        {
+            // The connection state reaches the view on the engine's notification thread; with the check on, a control
+            // touched from there throws.
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Open(2, false);
+                Assert.Contains("DEVICE_TYPE", VisiblePages());
+                Assert.False(Find<Button>(b => b.Text == "Reset To Defaults").Enabled);
+
+                Assert.True(dtm.Connect());
+                Until(() => !VisiblePages().Contains("DEVICE_TYPE"));
+                Until(() => Find<Button>(b => b.Text == "Reset To Defaults").Enabled);
+                Assert.False(Find<DTGLblCmbUnit>(c => c.Parent.Text == "Select Device Type").Enabled);
+                Assert.Empty(closed);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
     }
 }
