@@ -1742,9 +1742,9 @@ namespace AWT210PADTM
                 // Root-level nodes have no parent, and the click is ignored.
                 var parentNode = e.Node.GetParentByDepth(e.Node.Level - 1);
                 if (parentNode == null) return;
-                // A child of the root whose text equals the component name opens its own page.
-                // Deeper nodes open their parent's page.
-                if (parentNode.Text == STR_COMPONENT_NAME)
+                // A child of the root (tagged with the component name; its text is the translated
+                // resource) opens its own page. Deeper nodes open their parent's page.
+                if (STR_COMPONENT_NAME.Equals(parentNode.Tag))
                 {
                     if (e.Node.Tag != null)
                         ShowControl(e.Node.Tag.ToString());
