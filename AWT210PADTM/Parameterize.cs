@@ -1492,6 +1492,9 @@ namespace AWT210PADTM
                                     "", 0);
                                 if (res == DialogResult.Yes)
                                 {
+                                    // As for OK, the download sequence is first set for the
+                                    // current board type, so the board's edits reach the device.
+                                    SetDownloadSequence();
                                     ConditionalClose(caller, sequenceName);
                                 }
                                 else

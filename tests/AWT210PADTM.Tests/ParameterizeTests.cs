@@ -379,5 +379,23 @@ namespace AWT210PADTM.Tests
                 Control.CheckForIllegalCrossThreadCalls = check;
             }
         }
+
+        [Fact]
+        public void ClosingWithEditsAnsweredYesWritesTheBoardsEditsToTheDevice()
+        {
+            // The frame closes the view with pending edits: save them (Yes), to the data set as well (Yes).
+            Open(2, true);
+            Header("tsbDev");
+            Until(() => Item("&&private&&CurrentSource") == "2");
+            Text("PH_DAMPING_TIME").Text = "7";
+            Text("PB_TAG_DESC").Text = "TANK5";
+            using (Answer("Yes"))
+            using (Answer("Yes"))
+            {
+                ((IDtmActiveXControl)view).PrepareToRelease();
+                Until(() => device["PB_TAG_DESC"] == "TANK5");
+                Until(() => device["PH_DAMPING_TIME"] == "7", () => device["PH_DAMPING_TIME"]);
+            }
+        }
     }
 }
