@@ -274,9 +274,12 @@ namespace AWT210PADTM
             var itfSequence = _objAppManager.GetISequenceInstance;
             List<string> recordsToClear;
             var retVal = itfSequence.GetAllRecordsOfSequence(@"Parameterize_Upload", out recordsToClear);
-            // Upload records are added only when the existing ones could be read.
+            // The upload records are replaced only when the existing ones could be read.
             if (retVal == RecSeqStatus.Success)
             {
+                // The old records are removed first, so repeated From Device clicks do not pile up
+                // duplicate records.
+                itfSequence.RemoveRecordsOfSequence(@"Parameterize_Upload", recordsToClear);
                 var seqData = new List<string>();
                 XmlNode xmlSeqNode = null;
                 switch (bdType)
@@ -841,6 +844,14 @@ namespace AWT210PADTM
                 // through the switch untouched.
                 if (objAppletItem.ItemName == "&&private&&Connect")
                 {
+                    // The notification arrives off the UI thread; the controls and nodes are
+                    // changed on it, so the notification is handled again there.
+                    if (InvokeRequired)
+                    {
+                        BeginInvoke(new MethodInvoker(() =>
+                            ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong)));
+                        return ViewResult.OK;
+                    }
                     //Get Connection state
                     _connectState = (ConnectState)Convert.ToInt16(_svItems.GetItemCurrentValue("&&private&&Connect"), ObjCurrentCultureInfo.NumberFormat);
 
@@ -1481,6 +1492,9 @@ namespace AWT210PADTM
                                     "", 0);
                                 if (res == DialogResult.Yes)
                                 {
+                                    // As for OK, the download sequence is first set for the
+                                    // current board type, so the board's edits reach the device.
+                                    SetDownloadSequence();
                                     ConditionalClose(caller, sequenceName);
                                 }
                                 else
@@ -1591,10 +1605,11 @@ namespace AWT210PADTM
                         _svItems.StartSequence(sequanceName);
                     }
                 }
-                else
+                else if (dlgResult == DialogResult.No)
                 {
                     // Answering No still downloads when the device is the source, because the
                     // committed values must reach the device. Only the database save is skipped.
+                    // Cancel downloads nothing and keeps the view open.
                     if (Math.Abs(_dblDataSet - 2) < double.Epsilon)
                     {
                         _svItems.StartSequence(sequanceName);
@@ -1730,9 +1745,9 @@ namespace AWT210PADTM
                 // Root-level nodes have no parent, and the click is ignored.
                 var parentNode = e.Node.GetParentByDepth(e.Node.Level - 1);
                 if (parentNode == null) return;
-                // A child of the root whose text equals the component name opens its own page.
-                // Deeper nodes open their parent's page.
-                if (parentNode.Text == STR_COMPONENT_NAME)
+                // A child of the root (tagged with the component name; its text is the translated
+                // resource) opens its own page. Deeper nodes open their parent's page.
+                if (STR_COMPONENT_NAME.Equals(parentNode.Tag))
                 {
                     if (e.Node.Tag != null)
                         ShowControl(e.Node.Tag.ToString());

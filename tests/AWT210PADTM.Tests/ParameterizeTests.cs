@@ -298,5 +298,104 @@ namespace AWT210PADTM.Tests
             Assert.False(Find<Button>(b => b.Text == "Set Write Protection").Enabled);
             Assert.DoesNotContain(All(view).OfType<Button>(), b => b.Name == "btn3");
         }
+
+        [Fact]
+        public void FromDeviceKeepsOneSetOfUploadRecordsHoweverOftenItIsClicked()
+        {
+            Open(2, true);
+            ISequence sequences = dtm.FetchAppletItemmanager().GetISequenceInstance;
+            List<string> board, records;
+            sequences.GetAllRecordsOfSequence("Parameterize_Upload_Ph", out board);
+            foreach (string tag in new[] { "TANK1", "TANK2", "TANK3" })
+            {
+                device["PB_TAG_DESC"] = tag;
+                Header("tsBtnFromDev");
+                Until(() => Text("PB_TAG_DESC").Text == tag);
+                sequences.GetAllRecordsOfSequence("Parameterize_Upload", out records);
+                Assert.Equal(board, records.Where(r => r.Length > 0));
+            }
+        }
+
+        /// <summary>Clicks the button of that text in the next modal box (a message box) that opens.</summary>
+        private System.Windows.Forms.Timer Answer(string button)
+        {
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+            watch.Tick += (s, e) =>
+            {
+                Button answer = Application.OpenForms.Cast<Form>().Where(f => f != window && f.Visible)
+                    .SelectMany(f => All(f).OfType<Button>()).FirstOrDefault(b => b.Text == button);
+                if (answer == null)
+                    return;
+                watch.Stop();
+                answer.PerformClick();
+            };
+            watch.Start();
+            return watch;
+        }
+
+        [Theory]
+        [InlineData("Yes", true)]
+        [InlineData("No", true)]
+        [InlineData("Cancel", false)]
+        public void OkWithTheDeviceAsSourceDownloadsAndClosesUnlessTheSyncQuestionIsCancelled(string answer, bool downloadsAndCloses)
+        {
+            Open(2, true);
+            Header("tsbDev");
+            Until(() => Item("&&private&&CurrentSource") == "2");
+            Text("PB_TAG_DESC").Text = "TANK9";
+            using (Answer(answer))
+            {
+                Click("btn1");
+                if (downloadsAndCloses)
+                    Until(() => device["PB_TAG_DESC"] == "TANK9" && closed.Count == 1);
+                else
+                    Pump(1500);
+            }
+            Assert.Equal(downloadsAndCloses ? "TANK9" : "AWT210", device["PB_TAG_DESC"]);
+            Assert.Equal(downloadsAndCloses ? 1 : 0, closed.Count);
+        }
+
+        [Fact]
+        public void ConnectingWhileOpenChangesTheControlsOnTheUIThread()
+        {
+            // The connection state reaches the view on the engine's notification thread; with the check on, a control
+            // touched from there throws.
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Open(2, false);
+                Assert.Contains("DEVICE_TYPE", VisiblePages());
+                Assert.False(Find<Button>(b => b.Text == "Reset To Defaults").Enabled);
+
+                Assert.True(dtm.Connect());
+                Until(() => !VisiblePages().Contains("DEVICE_TYPE"));
+                Until(() => Find<Button>(b => b.Text == "Reset To Defaults").Enabled);
+                Assert.False(Find<DTGLblCmbUnit>(c => c.Parent.Text == "Select Device Type").Enabled);
+                Assert.Empty(closed);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
+        [Fact]
+        public void ClosingWithEditsAnsweredYesWritesTheBoardsEditsToTheDevice()
+        {
+            // The frame closes the view with pending edits: save them (Yes), to the data set as well (Yes).
+            Open(2, true);
+            Header("tsbDev");
+            Until(() => Item("&&private&&CurrentSource") == "2");
+            Text("PH_DAMPING_TIME").Text = "7";
+            Text("PB_TAG_DESC").Text = "TANK5";
+            using (Answer("Yes"))
+            using (Answer("Yes"))
+            {
+                ((IDtmActiveXControl)view).PrepareToRelease();
+                Until(() => device["PB_TAG_DESC"] == "TANK5");
+                Until(() => device["PH_DAMPING_TIME"] == "7", () => device["PH_DAMPING_TIME"]);
+            }
+        }
     }
 }
